@@ -13,4 +13,24 @@ namespace VeltaRen
         {
         }
     }
+
+    /// <summary>
+    /// Return codes of the serial, Modbus and FTP transports: 0 is success, failures are
+    /// negative (-7 is the transports' own "line not open / no answer").
+    /// </summary>
+    public enum SERIALCOMM_ERROR_CODES
+    {
+        SERCOM_NO_ERROR = 0,
+        DEVICE_NOT_AVAILABLE = -7,
+        WAIT_ABANDONED = -128,
+        E_DEVICE_RESPONSE_ERROR = -1100,
+        ERROR_CONNECTION_REFUSED = -1225,
+        ERROR_DEVICE_TIMEOUT = -1460
+    }
+
+    public enum ModbusCommErrCode
+    {
+        SERCOM_NO_ERROR = SERIALCOMM_ERROR_CODES.SERCOM_NO_ERROR,
+        DEVICE_NOT_AVAILABLE = SERIALCOMM_ERROR_CODES.DEVICE_NOT_AVAILABLE
+    }
 }

@@ -43,6 +43,8 @@ namespace VeltaRen
             if (ClientSocket != null) return 0;
             try
             {
+                // Zero-padded octets ("010") would be read as octal.
+                ipString = string.Join(".", Array.ConvertAll(ipString.Split('.'), o => o.TrimStart('0').PadLeft(1, '0')));
                 IPEndPoint ipepServer = new IPEndPoint(IPAddress.Parse(ipString), iPort);
 
                 ClientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -165,7 +167,7 @@ namespace VeltaRen
 
             try
             {
-                response = new byte[BUFFERSIZE];
+                byte[] response = new byte[BUFFERSIZE];
                 noBytes = ClientSocket.Receive(response, response.Length, SocketFlags.None);
                 if (noBytes > 0)
                 {

@@ -143,9 +143,8 @@ namespace VeltaRen
                 msg_out[nOff++] = 61;
                 nOff = GetBytesFromFloatValue(ref msg_out, nOff, fVal);
                 msg_out[nOff++] = ETX;
-                // The count nOff - 4 starts at index 3 and stops before the ETX byte just written,
-                // so ETX stays out of this check.
-                msg_out[nOff++] = GetBCC(msg_out, 3, nOff - 4, 0);
+                // The count nOff - 3 starts at index 3 and includes the ETX byte just written.
+                msg_out[nOff++] = GetBCC(msg_out, 3, nOff - 3, 0);
                 // A trailing zero byte is sent after the BCC; sendBytes is one byte longer than
                 // nOff for this reason.
                 msg_out[nOff] = 0;
@@ -278,7 +277,7 @@ namespace VeltaRen
                     nOff = GetBytesFromIntValue(ref msg_out, nOff, fbWrite.data_int[i], false);
 
                 msg_out[nOff++] = ETX;
-                // Here the count nOff - 3 from index 3 includes the ETX byte, unlike RealWrite.
+                // As in RealWrite, the count nOff - 3 from index 3 includes the ETX byte.
                 msg_out[nOff++] = GetBCC(msg_out, 3, nOff - 3, 0);
                 msg_out[nOff] = 0;
                 byte[] sendBytes = new byte[nOff + 1];
@@ -461,9 +460,9 @@ namespace VeltaRen
                 oldTime = DateTime.Now.AddMilliseconds(m_SerPara.TimeOut);
                 do
                 {
-                    recBytes = null;
+                    recBytes = new byte[1];
                     System.Threading.Thread.Sleep(0);
-                    nRecByte = m_SerComm.Read(ref recBytes, nOffs, nMaxBytesIn);
+                    nRecByte = m_SerComm.Read(ref recBytes, 0, nMaxBytesIn);
                     if (nRecByte > 0 && (recBytes != null) && (recBytes.Length > 0))
                     {
                         int ret = -7;

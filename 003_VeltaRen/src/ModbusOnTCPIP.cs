@@ -87,9 +87,9 @@ namespace VeltaRen
             if (m_Ethn == null)
                 return (int)SERIALCOMM_ERROR_CODES.DEVICE_NOT_AVAILABLE;
 
-            // Sized for a 10-byte header plus payload but never less than 12; for example, noWords
-            // 3 gives max(12, 16) = 16 bytes.
-            lpData = new byte[Math.Max(0x0C, 10 + noWords * 2)];
+            // Sized exactly: 12 bytes for one word, else a 13-byte header plus payload; for
+            // example, noWords 3 gives 19 bytes.
+            lpData = new byte[noWords > 1 ? 13 + noWords * 2 : 12];
 
             if( usTransID < (0xFFFF))
                 usTransID++;
@@ -144,9 +144,7 @@ namespace VeltaRen
             nCounter++;
             buffer[9] = lpBytes[0];
             nCounter++;
-            // The count field carries anzWords * 2, not anzWords; for example, 4 words sends
-            // 0x0008.
-            lpBytes = BitConverter.GetBytes((short)(anzWords * 2));
+            lpBytes = BitConverter.GetBytes(anzWords);
             buffer[10] = lpBytes[1];
             nCounter++;
             buffer[11] = lpBytes[0];
@@ -162,8 +160,8 @@ namespace VeltaRen
         }
 
         /// <summary>
-        /// Write frame: the same MBAP header, then the payload from byte 10; the caller must size
-        /// buf to at least 10 + nIOCnt * 2 bytes.
+        /// Write frame: the same MBAP header, then the payload; the caller must size buf to at
+        /// least 13 + nIOCnt * 2 bytes.
         /// </summary>
         short BuildTcpIpWriteCommandStr(byte nNode, ushort usNewTransId, byte nFunc, ushort nMemAddr, short nIOCnt, ref byte[] buf, byte[] lpData)
 	    {
@@ -194,19 +192,28 @@ namespace VeltaRen
 		    // words gives (byte)260 = 4.
 		    nCnt = (byte)(nIOCnt * 2);
 
-		    // The payload is copied verbatim with no count field in front of it, and lpData must
-		    // hold at least nCnt bytes.
+		    // As in the RTU frame, more than one word carries the word count and the byte count
+		    // before the payload; one word follows the address directly (single-register form).
+		    int nStart = 10;
+		    if (nIOCnt > 1)
+		    {
+			    buf[10] = (byte)(nIOCnt >> 8);
+			    buf[11] = (byte)nIOCnt;
+			    buf[12] = nCnt;
+			    nStart = 13;
+			    nTmp += 3;
+		    }
 		    for (i = 0; i < nCnt; i++)
 		    {																
-			    buf[i + 10] = lpData[i];
+			    buf[i + nStart] = lpData[i];
 			    nTmp++;
 		    }
 		    lpBytes = BitConverter.GetBytes(nTmp);
 		    buf[4] = lpBytes[1];
 		    buf[5] = lpBytes[0];
 
-		    // Returns the number of bytes filled; for example, 2 words gives 14.
-		    return (short)(i + 10);
+		    // Returns the number of bytes filled; for example, 1 word gives 12.
+		    return (short)(i + nStart);
 	    }
     }
 }

@@ -192,8 +192,7 @@ namespace VeltaRen
             nCounter++;
             buffer[3] = lpBytes[0];
             nCounter++;
-            // As in the TCP path, the count field carries anzWords * 2.
-            lpBytes = BitConverter.GetBytes((short)(anzWords * 2));
+            lpBytes = BitConverter.GetBytes(anzWords);
             buffer[4] = lpBytes[1];
             nCounter++;
             buffer[5] = lpBytes[0];
@@ -216,10 +215,9 @@ namespace VeltaRen
                         usCRC >>= 1;
             }
             lpBytes = BitConverter.GetBytes(usCRC);
-            // The CRC is placed high byte first, whereas standard Modbus RTU sends the low byte
-            // first; the device must expect this order.
-            buffer[6] = lpBytes[1];
-            buffer[7] = lpBytes[0];
+            // The CRC is sent low byte first.
+            buffer[6] = lpBytes[0];
+            buffer[7] = lpBytes[1];
 
             return 0x08;
         }
@@ -252,7 +250,7 @@ namespace VeltaRen
             // word, data follows the address directly (single-register form).
             if (anzWords > 1)
             {
-                lpBytes = BitConverter.GetBytes((short)(anzWords * 2));
+                lpBytes = BitConverter.GetBytes(anzWords);
                 buffer[4] = lpBytes[1];
                 nCounter++;
                 buffer[5] = lpBytes[0];
@@ -287,8 +285,8 @@ namespace VeltaRen
                         usCRC >>= 1;
             }
             lpBytes = BitConverter.GetBytes(usCRC);
-            buffer[nCounter++] = lpBytes[1];
             buffer[nCounter++] = lpBytes[0];
+            buffer[nCounter++] = lpBytes[1];
 
             return nCounter;
         }
@@ -348,10 +346,9 @@ namespace VeltaRen
                     }
                     else if (j == 0x03)
                     {
-                        // nState 3 means three data bytes are expected before the CRC, so CRC
-                        // bytes are data bytes 4 and 5; for an exception, nState 1 puts them at 2
-                        // and 3.
-                        nState = 0x03;
+                        // The byte-count byte gives the number of data bytes before the CRC; for
+                        // an exception, nState 1 puts the CRC at data bytes 2 and 3.
+                        nState = cData;
                         nTotalBytes = 0;
                     }
                     else if (j > 0x03) // Reading data.
@@ -365,8 +362,7 @@ namespace VeltaRen
 
                         else if (nTotalBytes == nState + 0x02) // reading last byte of CRC
                         {
-                            // The received CRC is assembled low byte first, which is opposite to
-                            // the order used when sending.
+                            // The received CRC is assembled low byte first, as it is sent.
                             usRecCRC += ((ushort)(cData << 8));
                             // The CRC covers everything before the last two bytes; nResult equals
                             // the total received, since parsing always starts at index 0.

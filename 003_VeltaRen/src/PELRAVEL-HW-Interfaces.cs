@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Reflection;
-using VeltaRen.Utils;
 using System.IO;
 using System.Runtime.InteropServices;
 
@@ -104,7 +103,7 @@ namespace VeltaRen
         public long OpenComport(short sPortType)
             {
             long ret = 0;
-            short hline = -1;
+            short hline = sPortType;
 
             if (sPortType == 0)
                 {
@@ -112,7 +111,7 @@ namespace VeltaRen
                 }
             else if (sPortType == 1)
                 {
-                m_ETH.Open(m_szIpAddress, m_usTcpPort, m_CommPara.TimeOut);
+                ret = m_ETH.Open(m_szIpAddress, m_usTcpPort, m_CommPara.TimeOut);
                 }
             else
                 {
@@ -152,8 +151,7 @@ namespace VeltaRen
                 return 65538;
                 }
 
-            ret = m_RTU.Close();
-            ret = m_ETH.Close();
+            ret = (m_Hline == 0) ? m_RTU.Close() : m_ETH.Close();
             m_Hline = -1;
 
             return ret;
@@ -177,13 +175,15 @@ namespace VeltaRen
             noBytes = ((short)(r.noWords * 2 + 100));
             buffer = new byte[noBytes];
 
-            ret = m_RTU.Read(r.addr, r.rFunc, r.memAddr, r.noWords, ref buffer);
-            ret = m_ETH.Read(r.addr, r.rFunc, r.memAddr, r.noWords, ref buffer);
+            ret = (m_Hline == 0) ? m_RTU.Read(r.addr, r.rFunc, r.memAddr, r.noWords, ref buffer) : m_ETH.Read(r.addr, r.rFunc, r.memAddr, r.noWords, ref buffer);
 
             if (ret == 0)
                 {
-                // Byte 2 of the reply is taken as the payload byte count, and the values start at
+                // A TCP reply carries a 6-byte header before the unit address; without it the
+                // layout is the RTU one: byte 2 is the payload byte count, and the values start at
                 // offset 3, where CopyToValues begins reading.
+                if (m_Hline == 1)
+                    Array.Copy(buffer, 6, buffer, 0, buffer.Length - 6);
                 retAnz = (short)(buffer)[2];
 
                 CopyToValues(r.iFormat, r.NoDec, buffer, ref retValues, retAnz, noValues);
@@ -250,8 +250,7 @@ namespace VeltaRen
 
             fValues[0] = fValue;
             CopyValuesToBytes(w.iFormat, w.NoDec, ref buffer, l, fValues, 1);
-            ret = m_RTU.Write(w.addr, w.wFunc, w.memAddr, w.noWords, buffer);
-            ret = m_ETH.Write(w.addr, w.wFunc, w.memAddr, w.noWords, buffer);
+            ret = (m_Hline == 0) ? m_RTU.Write(w.addr, w.wFunc, w.memAddr, w.noWords, buffer) : m_ETH.Write(w.addr, w.wFunc, w.memAddr, w.noWords, buffer);
 
             return ret;
             }
@@ -288,6 +287,7 @@ namespace VeltaRen
                     case 0:
 
                         buff[0] = (byte)retBuffer[l++];
+                        fValues[k] = buff[0];
                         break;
 
                     default:
@@ -354,7 +354,7 @@ namespace VeltaRen
                 {
                 noByt = noValues;
                 if (noByt > maxBytes)
-                    retAnz = noByt;
+                    retAnz = maxBytes;
                 }
             else if (iFormat == 1)
                 {

@@ -75,10 +75,12 @@ namespace OPC_NET_RegSvr
       string sCommandLine = Environment.CommandLine;
       string s = sCommandLine;
       // Cuts off the executable path; the +5 skips either five-character marker (closing quote or
-      // space), so the rest begins with the separator and the first token is empty.
+      // space), so the rest begins with the separator and the first token is empty. An unquoted
+      // path with no argument after it leaves nothing.
       int ix = sCommandLine.IndexOf(".exe\"");
       if (ix == -1) ix = sCommandLine.IndexOf(".exe ");
       if (ix != -1) sCommandLine = sCommandLine.Substring(ix+5);
+      else if (sCommandLine.EndsWith(".exe")) sCommandLine = "";
 
       // Split(null) splits on whitespace. For example, "…RegSvr.exe" /s C:\a b.dll gives "", "/s",
       // "C:\a", "b.dll", and the file name becomes "C:\a b.dll".
