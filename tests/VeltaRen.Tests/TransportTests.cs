@@ -209,3 +209,26 @@ namespace VeltaRen.Tests
         }
     }
 }
+
+namespace VeltaRen.Tests
+{
+    public class ProfibusTests
+    {
+        [Fact]
+        public void WriteAndReadThroughTheCardMemory()
+        {
+            Profibus pb = new Profibus();
+            pb.SetComParameter(41, 2, 50);
+            Assert.Equal(0, pb.OpenComport());
+            PROFIBUSREADWRITE[] w = { new PROFIBUSREADWRITE { usMemAddr = 16, iFormat = 1, NoDec = 1, ReadWrite = 1 } };
+            Assert.Equal(0, pb.WriteData(w, new float[] { 25.5f }, 1));
+            float[] vals = new float[1];
+            Assert.Equal(0, pb.ReadData(w, ref vals, 1, false));
+            Assert.Equal(25.5f, vals[0], 3);
+            w[0].ReadWrite = 0;
+            Assert.Equal(1112, pb.WriteData(w, new float[] { 1f }, 1));
+            Assert.Equal(0, pb.CloseComport());
+            Assert.Equal(65538, pb.CloseComport());
+        }
+    }
+}
