@@ -30,6 +30,7 @@ namespace VeltaRen
     [System.Runtime.InteropServices.ComVisible(false)]
     public struct KANALCOMMON
     {
+        public byte BitNr;
         public string Itemname;
         public string Kanalname;
         public uint PID;
@@ -96,6 +97,9 @@ namespace VeltaRen
         public byte Canonialtype;
         public byte Format;
         public byte NoDec;
+        public UInt16 Datentyp;
+        public UInt16 ModbusIndex;
+        public UInt32 Ident;
     }
     [System.Runtime.InteropServices.ComVisible(false)]
     public struct KANALISO1745
@@ -133,6 +137,9 @@ namespace VeltaRen
         public Int16 iFormat;
         public byte Bit;
         public byte NoDec;
+        public UInt16 Datentyp;
+        public UInt32 IdentNo;
+        public UInt16 Index;
     }
     [System.Runtime.InteropServices.ComVisible(false)]
     public struct ISO1745READWRITE

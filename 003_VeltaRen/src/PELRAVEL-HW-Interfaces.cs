@@ -14,8 +14,9 @@ namespace VeltaRen
     public class Modbus
         {
         public short m_Hline = -1;
+        public short m_LineId = -1;
 
-        string m_szIpAddress = "000.000.000.000";
+        public string m_szIpAddress = "000.000.000.000";
         UInt16 m_usTcpPort = 502;
 
         short m_Mode = 0;
@@ -47,6 +48,7 @@ namespace VeltaRen
         public void SetComParameter(short LineId, int Baud, short NoBits, short Parity, short Stopbits, short Retries, short TimeOut, short Mode)
             {
             m_Hline = -1;
+            m_LineId = LineId;
             // LineId is zero-based: 0 gives "COM1", 3 gives "COM4".
             m_CommPara.portName = ("COM" + (LineId + 1).ToString());
             m_CommPara.baudRate = Baud;
