@@ -29,8 +29,8 @@ namespace GALMEVIA
         internal C1.Win.C1Chart.C1Chart C1BarChart;
 
         private string m_CultureString = "de";
-        private TordeVel.PELRAVELResources m_Res = null;
-        private TordeVel.MSICONFIGSTRUCT m_ConfigData = null;
+        private TordeVel.MSIResources m_Res = null;
+        private TordeVel.MSICONFIGSTRUCT m_ConfigData;
         internal C1.Win.C1Chart.C1Chart[] bars = null;
         private TordeVel.BarDiagramClass m_BarProperty = null;
 
@@ -48,7 +48,7 @@ namespace GALMEVIA
         private bool m_bDoRead = false;
         private bool m_bServerAvailable = true;
 
-        internal BarDiagramForm(string CultureString, TordeVel.MSICONFIGSTRUCT ConfigData, TordeVel.PELRAVELResources Res)
+        internal BarDiagramForm(string CultureString, TordeVel.MSICONFIGSTRUCT ConfigData, TordeVel.MSIResources Res)
         {
             InitializeComponent();
             // A splitter distance of 4 (Panel1MinSize) keeps the property grid hidden until it is

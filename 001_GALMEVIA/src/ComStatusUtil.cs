@@ -37,7 +37,7 @@ namespace GALMEVIA
                 
                 ItemValue[] Element = new ItemValue[1]; 
                 Element[0] = new ItemValue();
-                Element[0].ItemName = "MSI_Internals/EnableSpecialBrowse";
+                Element[0].ItemName = "PELRAVEL_Internals/EnableSpecialBrowse";
                 Element[0].ItemPath = null;
                 Element[0].Quality = Opc.Da.Quality.Good;
                 // The item name's hash is used as the client handle, so equal names share a
@@ -99,7 +99,7 @@ namespace GALMEVIA
                     Parent = new ItemIdentifier(Element.ItemPath, Element.ItemName);
                 }
                 else
-                    Parent = new ItemIdentifier(null, "MSI_Internals/CommStatus");
+                    Parent = new ItemIdentifier(null, "PELRAVEL_Internals/CommStatus");
 
                 Opc.Da.BrowsePosition position = null;
                 // The continuation position is not used, so only the first batch of elements from

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Opc.Da;
 using System.Data;
 using Opc;
+using Convert = System.Convert;
 using TordeVel;
 
 namespace GALMEVIA

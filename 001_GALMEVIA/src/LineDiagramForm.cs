@@ -96,7 +96,7 @@ namespace GALMEVIA
         private int m_maxChar=0;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.PropertyGrid propertyGrid1;
-        private TordeVel.PELRAVELResources m_Res;
+        private TordeVel.MSIResources m_Res;
         private TordeVel.MSICONFIGSTRUCT m_ConfigData;
         private System.Windows.Forms.ContextMenuStrip contextMenuTable;
         private System.Windows.Forms.ToolStripMenuItem ShowItemPropertiesMI;
@@ -130,7 +130,7 @@ namespace GALMEVIA
         #endregion
 
         #region Constructor
-        internal LineDiagramForm(string CultureString, TordeVel.MSICONFIGSTRUCT ConfigData, TordeVel.PELRAVELResources Res)
+        internal LineDiagramForm(string CultureString, TordeVel.MSICONFIGSTRUCT ConfigData, TordeVel.MSIResources Res)
         {
             InitializeComponent();
 

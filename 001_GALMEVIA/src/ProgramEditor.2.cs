@@ -4,9 +4,7 @@ using System.Data;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1Chart;
-using C1.Win.C1Chart.Design;
 
 using TordeVel;
 
@@ -73,8 +71,8 @@ namespace GALMEVIA
                         m_nAnalogeSpuren = DBUTILS.GetDbValue(m_nAnalogeSpuren, "ATracks", pDataRow);
                         m_nDigitaleSpuren = DBUTILS.GetDbValue(m_nDigitaleSpuren, "DTracks", pDataRow);
 
-                        m_ProgramPath = DBUTILS.GetDbValue(m_ProgramFile, "Directory", pDataRow);
-                        m_ProgramFile = DBUTILS.GetDbValue(m_ProgramPath, "DBFile", pDataRow);
+                        m_ProgramPath = DBUTILS.GetDbValue(m_ProgramPath, "Directory", pDataRow);
+                        m_ProgramFile = DBUTILS.GetDbValue(m_ProgramFile, "DBFile", pDataRow);
                         m_ProgID = (short)DBUTILS.GetDbValue(m_ProgID, "Prog_ID", pDataRow);
 
                         m_DeviceType = 41;
@@ -355,7 +353,7 @@ namespace GALMEVIA
                                             pDataRow = pDataTableProgrammeKS108.Rows[0];
                                             szProgName = DBUTILS.GetDbValue(szProgName, "ProgName", pDataRow);
                                             szProgName = szProgName.Trim();
-                                            short RNr = DBUTILS.GetDbValue((short)1, "RezeptNr", pDataRow);
+                                            RNr = DBUTILS.GetDbValue((short)1, "RezeptNr", pDataRow);
                                             szDbCommand = "ProgName = '" + szProgName.Replace("'", "''") + "' AND RezeptNr = " + RNr.ToString();
 
                                             DataRow[] rowsD = pDataTableProgrammeKS108.Select(szDbCommand, "SegmentNr");

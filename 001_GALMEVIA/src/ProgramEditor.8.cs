@@ -1,6 +1,7 @@
 using C1.Win.C1Chart;
 using C1.Win.C1FlexGrid;
 using Opc;
+using Convert = System.Convert;
 using Opc.Cpx;
 using Opc.Da;
 using TordeVel;
@@ -505,7 +506,7 @@ namespace GALMEVIA
                     if (m_DeviceType == 7)
                         nStartWertFbNr = -1;
                     else
-                        nStartWertFbNr = ASpuren[spur].FbNr;
+                        nStartWertFbNr = DSpuren[spur].FbNr;
 
                     if (KSx.ReadProgramValues(bAddr, nProgFbNr, ref fValues, ref fTimes, m_TimeBase, true, nStartWertFbNr) != 0)
                     {

@@ -11,7 +11,6 @@ namespace GALMEVIA
     using C1.Win.C1Chart;
     using C1.Win.C1FlexGrid;
     using TordeVel;
-    using MSIOpcNetApi;
     using Opc.Da;
 
 	internal partial class ProgramEditor : Form
@@ -66,7 +65,7 @@ namespace GALMEVIA
                     string szCmd = "DeleteFile: " + SpurenKS108.RecDir.Trim() + "/" + szFileName;
                     ItemValue[] items = new ItemValue[1];
                     items[0] = new ItemValue();
-                    items[0].ItemName = "MSI_Internals/KS108EngTool_1";
+                    items[0].ItemName = "PELRAVEL_Internals/KS108EngTool_" + m_nIfc.ToString();
                     items[0].ItemPath = null;
                     items[0].ClientHandle = items[0].ItemName.GetHashCode();
                     items[0].Value = Encoding.Default.GetBytes(szCmd);
@@ -134,7 +133,7 @@ namespace GALMEVIA
 						string szCmd = "StartUploadFile: " + SpurenKS108.RecDir.Trim() + "/" + szFileName;
 						ItemValue[] items = new ItemValue[1];
 						items[0] = new ItemValue();
-						items[0].ItemName = "MSI_Internals/KS108EngTool_" + m_nIfc.ToString();
+						items[0].ItemName = "PELRAVEL_Internals/KS108EngTool_" + m_nIfc.ToString();
 						items[0].ItemPath = null;
 						items[0].ClientHandle = items[0].ItemName.GetHashCode();
 						items[0].Value = Encoding.Default.GetBytes(szCmd);

@@ -10,8 +10,8 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Net;
 using TordeVel;
-using MSIOpcNetApi;
 using Opc;
+using Convert = System.Convert;
 
 namespace GALMEVIA
 {

@@ -8,12 +8,10 @@ using System.Security;
 using System.Security.Cryptography;
 using System.IO;
 using Opc;
+using Convert = System.Convert;
 using Opc.Da;
 using Opc.Cpx;
 using TordeVel;
-using GALMEVIA_OPCGroup;
-using BepuPersitence;
-using C1.Util;
 using C1.Win.C1Chart;
 using C1.Win.C1FlexGrid;
 
@@ -429,7 +427,7 @@ namespace GALMEVIA
                 {
                     Opc.Da.Item[] item = new Opc.Da.Item[1];
                     item[0] = new Opc.Da.Item();
-                    item[0].ItemName = "MSI_Internals/ProjectName";
+                    item[0].ItemName = "PELRAVEL_Internals/ProjectName";
                     item[0].ItemPath = null;
                     // The client handle is derived from the hash code of the item name.
                     item[0].ClientHandle = (Int32)item[0].ItemName.GetHashCode();
@@ -623,7 +621,7 @@ namespace GALMEVIA
                             itemCmd[0] = new Opc.Da.Item();
                             Opc.Da.ItemValue[] cmdItems = new Opc.Da.ItemValue[1];
                             cmdItems[0] = new Opc.Da.ItemValue();
-                            itemCmd[0].ItemName = cmdItems[0].ItemName = "MSI_Internals/KS108EngTool_1";
+                            itemCmd[0].ItemName = cmdItems[0].ItemName = "PELRAVEL_Internals/KS108EngTool_" + m_nIfc.ToString();
                             itemCmd[0].ItemPath = cmdItems[0].ItemPath = null;
                             itemCmd[0].ClientHandle = cmdItems[0].ClientHandle = cmdItems[0].ItemName.GetHashCode();
                             // DownloadCommand starten

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using MSI_Win32_NICE.MSI_Editor_Settings;
-using MSI_Win32_NICE.SV2000_Functions;
 using C1.Win.C1FlexGrid;
-using MSICommunication;
 using System.IO;
 
 namespace GALMEVIA
@@ -72,9 +69,9 @@ namespace GALMEVIA
                             // One slot more than Anz_Segm: index 0 holds the start values, and
                             // segments run from 1 to Anz_Segm.
                             m_AnzSegmente = (short) (TordeVel.DBUTILS.GetDbValue(m_AnzSegmente, "Anz_Segm", Row) + 1);
-                            m_AnzProgs = TordeVel.DBUTILS.GetDbValue(m_AnzSegmente, "Nr_Progs", Row);
-                            m_ProgramPath = TordeVel.DBUTILS.GetDbValue(m_ProgramFile, "Directory", Row); // used as directory in mscs108fb!!!!!!!!
-                            m_ProgramFile = TordeVel.DBUTILS.GetDbValue(m_ProgramPath, "DBFile", Row);
+                            m_AnzProgs = TordeVel.DBUTILS.GetDbValue(m_AnzProgs, "Nr_Progs", Row);
+                            m_ProgramPath = TordeVel.DBUTILS.GetDbValue(m_ProgramPath, "Directory", Row); // used as directory in mscs108fb!!!!!!!!
+                            m_ProgramFile = TordeVel.DBUTILS.GetDbValue(m_ProgramFile, "DBFile", Row);
                             m_ProgID = TordeVel.DBUTILS.GetDbValue(m_ProgID, "Prog_ID", Row);
                             m_DeviceType = TordeVel.DBUTILS.GetDbValue(m_DeviceType, "DeviceType", Row);
 

@@ -17,6 +17,7 @@ namespace GardeRen
     using TordeVel;
     using Opc;
     using Opc.Da;
+    using Convert = System.Convert;
 
 
     public class AddNewOPCItemsFrm : Form

@@ -33,12 +33,12 @@ namespace GardeRen
 
         private string m_CultureString = "de";
         private BarDiagramClass m_BarProperty;
-        private PELRAVELResources m_Res;
+        private MSIResources m_Res;
         private MSICONFIGSTRUCT m_ConfigData;
 
         double[] dValues = new double[16];
 
-        public BardiaForm(string CultureString, MSICONFIGSTRUCT ConfigData, PELRAVELResources Res)
+        public BardiaForm(string CultureString, MSICONFIGSTRUCT ConfigData, MSIResources Res)
         {
             // Initialize the hosted component
 

@@ -4,12 +4,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Threading;
 using System.Management;
-using PELRAVELNetDB;
-using PELRAVELNetDB.RunTime;
-using PELRAVELOpcXML;
 using Microsoft.Win32;
 using C1.Win.C1FlexGrid;
-using text;
 
 namespace GardeRen
 {

@@ -14,7 +14,7 @@ namespace GardeRen
 			if(InitDesigner())
 			{
 				m_szProjectName = m_cnfData.szName;
-				bv.Invoke( m_szProjectName);
+				ProjectNameEvent?.Invoke( m_szProjectName);
 				// ReadConfigDatabase also reads the PID table. ReadLastPID only builds its adapter
 				// while m_daPid is null.
 				ReadConfigDatabase();
@@ -209,7 +209,7 @@ namespace GardeRen
 							{
 								drIfc = drArrIfc[0];
 								ucIfcType = Convert.ToByte( drIfc["Schnittstelle"]);
-								szLastIp = TordeVel.DBUTILS.GetDbValue( "000:000:000:000", "IpAdresse", drIfc);
+								szLastIp = TordeVel.DBUTILS.GetDbValue( "000.000.000.000", "IpAdresse", drIfc);
 							}
 							if( sDevFamily == 15)
 							{
@@ -244,7 +244,7 @@ namespace GardeRen
 									if( drArrIfc.Length >0)
 									{
 										drIfc = drArrIfc[0];
-										szLastIp = TordeVel.DBUTILS.GetDbValue( "000:000:000:000", "IpAdresse", drIfc);
+										szLastIp = TordeVel.DBUTILS.GetDbValue( "000.000.000.000", "IpAdresse", drIfc);
 									}
 								}
 								AddDeviceControlToPictureBox( sDevType, (ushort)sDevAddr, lastIfc, szLastIp, ucIfcNr, szDevDescr);
@@ -577,7 +577,7 @@ namespace GardeRen
 						{
 							// typechanged
 							dr["Protokoll"] = ifc.m_ifcType;
-							dr["IPAdresse"] = "000:000:000:000";
+							dr["IPAdresse"] = "000.000.000.000";
 							dr["Port"] = 0;
 							dr["BlockAdresse"] = 0;
 							dr["OPCServer"] = "";
@@ -588,7 +588,7 @@ namespace GardeRen
 								case 3:
 								case 6:
 								case 8:
-									IFCPARAMETER ifcPara = ifc.m_ifcPara;
+									TordeVel.IFCPARAMETER ifcPara = ifc.m_ifcPara;
 									dr["IPAdresse"] = ifcPara.IpAdresse;
 									dr["Port"] = ifcPara.Port;
 									break;
@@ -603,7 +603,7 @@ namespace GardeRen
 						// neuer Interface
 
 						DataRow dr = m_dtIfc.NewRow();
-						IFCPARAMETER ifcPara = ifc.m_ifcPara;
+						TordeVel.IFCPARAMETER ifcPara = ifc.m_ifcPara;
 						dr["Nr"] = ucNr;
 						dr["Protokoll"] = ifc.m_ifcType;
 						dr["IPAdresse"] = (!string.IsNullOrEmpty( ifcPara.IpAdresse) ? ifcPara.IpAdresse : "000.000.000.000");
@@ -751,7 +751,7 @@ namespace GardeRen
 					return false;
 				if( ctrl.GetType() != typeof( IfcControl))
 					return false;
-				if( type== IFCTYPE.GetFamilyType(((IfcControl)ctrl).m_ifcType))
+				if( type== TordeVel.IFCTYPE.GetFamilyType(((IfcControl)ctrl).m_ifcType))
 					return true;
 			}
 			else if( mode == 1)

@@ -9,8 +9,6 @@ using GardeRen;
 using TordeVel;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Chart;
-using C1.C1Excel;
-using PELRAVELOpcNetApi;
 
 
 namespace GardeRen
@@ -413,8 +411,8 @@ namespace GardeRen
 			// The bw delegate is invoked only after Close returns. FormClosing, and with it the
 			// save prompt, has already run by then.
 			this.Close();
-			if (bw != null)
-				bw.Invoke(System.Windows.Forms.CloseReason.ApplicationExitCall);
+			if (DesignerCloseEvent != null)
+				DesignerCloseEvent.Invoke(System.Windows.Forms.CloseReason.ApplicationExitCall);
 		}
 		private void AboutMI_Click(System.Object sender, System.EventArgs e)
 		{
@@ -667,7 +665,7 @@ namespace GardeRen
         }
         private void copyItemMI_Click(System.Object sender, System.EventArgs e)
         {
-			PELRAVELItemDB itemDb = new PELRAVELItemDB(m_CultureString);
+			MSIItemDB itemDb = new MSIItemDB(m_CultureString);
 			try
 			{
 			   if (m_dtItem != null && m_dtItem.Rows.Count > 0)

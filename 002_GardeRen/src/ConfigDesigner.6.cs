@@ -455,7 +455,7 @@ namespace GardeRen
             SetToDesignView();
 
             m_bInitDone = true;
-            this.bv(name);
+            this.ProjectNameEvent?.Invoke(name);
             ActivateConfigTLB.Enabled = true;
             ToolboxMI.Enabled = true;
           }//if (cnf.Open(MSIFILES.CONFIG(CONSTANTS.GetSwType())) == true);
@@ -488,7 +488,7 @@ namespace GardeRen
           SetToDesignView();
 
           m_bInitDone = true;
-          this.bv(ProjectName);
+          this.ProjectNameEvent?.Invoke(ProjectName);
           ActivateConfigTLB.Enabled = true;
           ToolboxMI.Enabled = true;
         }//if (cnf.Open(MSIFILES.CONFIG(CONSTANTS.GetSwType())) == true);
@@ -662,7 +662,7 @@ namespace GardeRen
                     }//if(InitDesigner() == true);
 
                     m_bInitDone = true;
-                    this.bv(szProject);
+                    this.ProjectNameEvent?.Invoke(szProject);
                   }//if (cnf.SetProjectAsActive(szProject) == true);
                   else
                     cnf.Update();

@@ -8,11 +8,8 @@ using System.Management;
 using C1.Win.C1FlexGrid;
 
 
-using GardeRen.Block;
 
 using TordeVel;
-using MSIOpcNetApi;
-using AssemblyInfoAttributes;
 
 
 namespace GardeRen
@@ -225,7 +222,7 @@ namespace GardeRen
                             // them does not stop the programmer from being counted.
                             if (fmrT.ShowDialog(m_TracksDT, nPr) == DialogResult.OK)
                             {
-                                AddNewProgramsFrm frmPr = new AddNewProgramsFrm(m_CultureString, m_cnfData, nAnl, nDig, nProgs, nSeg, false);
+                                AddNewProgramsFrm frmPr = new AddNewProgramsFrm(m_CultureString, m_cnfData, nAnl, nDig, nSeg, nProgs, false);
                                 frmPr.ShowDialog(m_PRsDT, nPr);
                             }
 
@@ -662,7 +659,7 @@ namespace GardeRen
                     if (m_daProg == null || m_ProgDT == null)
                     {
                         m_daProg = m_ProgDB.GetDataAdapter(CONNTYPE_ODBC, szSelCmd, m_connProg);     // Create OdbcDataAdapter object
-                        IDbCommand selCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daProg, CBCOMMANDS.CBSELECTCOMMAND);     // Odbc CommandBuilder
+                        IDbCommand selCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daProg, CBCOMMANDS.SELECT);     // Odbc CommandBuilder
                         m_daProg.SelectCommand = selCmd;
                         DataSet dataSet = new DataSet();                        // Create DataSet object
                         // This table name is the key for dataSet.Tables and for UpdateDataAdapter
@@ -673,13 +670,13 @@ namespace GardeRen
                         {
                             m_ProgDT = dataSet.Tables["Programmgeber"];
 
-                            IDbCommand insCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daProg, CBCOMMANDS.CBINSERTCOMMAND);
+                            IDbCommand insCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daProg, CBCOMMANDS.INSERT);
                             m_daProg.InsertCommand = insCmd;
 
-                            IDbCommand delCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daProg, CBCOMMANDS.CBDELETECOMMAND);
+                            IDbCommand delCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daProg, CBCOMMANDS.DELETE);
                             m_daProg.DeleteCommand = delCmd;
 
-                            IDbCommand updCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daProg, CBCOMMANDS.CBUPDATECOMMAND);
+                            IDbCommand updCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daProg, CBCOMMANDS.UPDATE);
                             m_daProg.UpdateCommand = updCmd;
                         }
                     }
@@ -692,7 +689,7 @@ namespace GardeRen
                     {
                         szSelCmd = "SELECT * FROM ProgrammgeberKS108 ORDER BY Prog_ID";
                         m_daProgKS108 = m_ProgDB.GetDataAdapter(CONNTYPE_ODBC, szSelCmd, m_connProg);     // Create OdbcDataAdapter object
-                        IDbCommand selCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daProgKS108, CBCOMMANDS.CBSELECTCOMMAND);     // Odbc CommandBuilder
+                        IDbCommand selCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daProgKS108, CBCOMMANDS.SELECT);     // Odbc CommandBuilder
                         m_daProgKS108.SelectCommand = selCmd;
                         DataSet dataSet = new DataSet();                        // Create DataSet object
                         m_ProgDB.FillDataAdapter(CONNTYPE_ODBC, m_daProgKS108, dataSet, "ProgrammgeberKS108");        // Fill DataSet and DataTable with data
@@ -701,13 +698,13 @@ namespace GardeRen
                         {
                             m_ProgDTKS108 = dataSet.Tables["ProgrammgeberKS108"];
 
-                            IDbCommand insCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daProgKS108, CBCOMMANDS.CBINSERTCOMMAND);
+                            IDbCommand insCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daProgKS108, CBCOMMANDS.INSERT);
                             m_daProgKS108.InsertCommand = insCmd;
 
-                            IDbCommand delCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daProgKS108, CBCOMMANDS.CBDELETECOMMAND);
+                            IDbCommand delCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daProgKS108, CBCOMMANDS.DELETE);
                             m_daProgKS108.DeleteCommand = delCmd;
 
-                            IDbCommand updCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daProgKS108, CBCOMMANDS.CBUPDATECOMMAND);
+                            IDbCommand updCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daProgKS108, CBCOMMANDS.UPDATE);
                             m_daProgKS108.UpdateCommand = updCmd;
                         }
                     }
@@ -727,7 +724,7 @@ namespace GardeRen
         private void ReadProgSpuren()
         {
             String szSelCmd;
-            szSelCmd = "SELECT * FROM ProgSpuren ORDER BY Programmgeber_nr AND Spur_Nr";
+            szSelCmd = "SELECT * FROM ProgSpuren ORDER BY Programmgeber_nr, Spur_Nr";
 
             try
             {
@@ -741,7 +738,7 @@ namespace GardeRen
                     if (m_daTrack == null || m_TracksDT == null)
                     { 
                         m_daTrack = m_ProgDB.GetDataAdapter(CONNTYPE_ODBC, szSelCmd, m_connProg);     // Create OdbcDataAdapter object
-                        IDbCommand selCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daTrack, CBCOMMANDS.CBSELECTCOMMAND);     // Odbc CommandBuilder
+                        IDbCommand selCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daTrack, CBCOMMANDS.SELECT);     // Odbc CommandBuilder
                         m_daTrack.SelectCommand = selCmd;
                         DataSet dataSet = new DataSet();                        // Create DataSet object
                         m_ProgDB.FillDataAdapter(CONNTYPE_ODBC, m_daTrack, dataSet, "ProgSpuren");        // Fill DataSet and DataTable with data
@@ -750,13 +747,13 @@ namespace GardeRen
                         {
                             m_TracksDT = dataSet.Tables["ProgSpuren"];
 
-                            IDbCommand insCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daTrack, CBCOMMANDS.CBINSERTCOMMAND);
+                            IDbCommand insCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daTrack, CBCOMMANDS.INSERT);
                             m_daTrack.InsertCommand = insCmd;
 
-                            IDbCommand delCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daTrack, CBCOMMANDS.CBDELETECOMMAND);
+                            IDbCommand delCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daTrack, CBCOMMANDS.DELETE);
                             m_daTrack.DeleteCommand = delCmd;
 
-                            IDbCommand updCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daTrack, CBCOMMANDS.CBUPDATECOMMAND);
+                            IDbCommand updCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daTrack, CBCOMMANDS.UPDATE);
                             m_daTrack.UpdateCommand = updCmd;
 
                         }
@@ -779,7 +776,7 @@ namespace GardeRen
         {
             String szSelCmd;
 
-            szSelCmd = "SELECT * FROM Programme ORDER BY Programmgeber_nr AND Spur_Typ AND Spur_Nr";
+            szSelCmd = "SELECT * FROM Programme ORDER BY Programmgeber_nr, Spur_Typ, Spur_Nr";
 
             try
             {
@@ -793,7 +790,7 @@ namespace GardeRen
                     {
 
                         m_daPRs = m_ProgDB.GetDataAdapter(CONNTYPE_ODBC, szSelCmd, m_connProg);     // Create OdbcDataAdapter object
-                        IDbCommand selCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daPRs, CBCOMMANDS.CBSELECTCOMMAND);     // Odbc CommandBuilder
+                        IDbCommand selCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daPRs, CBCOMMANDS.SELECT);     // Odbc CommandBuilder
                         m_daPRs.SelectCommand = selCmd;
                         DataSet dataSet = new DataSet();                        // Create DataSet object
                         m_ProgDB.FillDataAdapter(CONNTYPE_ODBC, m_daPRs, dataSet, "Programme");        // Fill DataSet and DataTable with data
@@ -802,13 +799,13 @@ namespace GardeRen
                         {
                             m_PRsDT = dataSet.Tables["Programme"];
 
-                            IDbCommand insCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daPRs, CBCOMMANDS.CBINSERTCOMMAND);
+                            IDbCommand insCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daPRs, CBCOMMANDS.INSERT);
                             m_daPRs.InsertCommand = insCmd;
 
-                            IDbCommand delCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daPRs, CBCOMMANDS.CBDELETECOMMAND);
+                            IDbCommand delCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daPRs, CBCOMMANDS.DELETE);
                             m_daPRs.DeleteCommand = delCmd;
 
-                            IDbCommand updCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, (IDataAdapter)m_daPRs, CBCOMMANDS.CBUPDATECOMMAND);
+                            IDbCommand updCmd = m_ProgDB.GetCommandBuilder(CONNTYPE_ODBC, m_daPRs, CBCOMMANDS.UPDATE);
                             m_daPRs.UpdateCommand = updCmd;
                         }
                     }

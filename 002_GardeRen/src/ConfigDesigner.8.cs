@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using TordeVel;
-using PELRAVELOpcNetApi;
-using C1.C1Excel;
 
 
 namespace GardeRen
@@ -509,7 +507,7 @@ namespace GardeRen
                       
                         nCnt++;
                     }
-                    AddProgrammerDeviceToPictureBox(dev.m_deviceType, dev.m_usAddr, dev, nCnt);
+                    AddProgrammerDeviceToPictureBox(dev.m_deviceType, dev.m_usAddr, dev, (short)nCnt);
                    
                     m_bProgDtKS108Changed = true;
                     return true;
@@ -566,7 +564,7 @@ namespace GardeRen
 
                         nCnt++;
                     }
-                    AddProgrammerDeviceToPictureBox(dev.m_deviceType, dev.m_usAddr, dev, nCnt);
+                    AddProgrammerDeviceToPictureBox(dev.m_deviceType, dev.m_usAddr, dev, (short)nCnt);
                     
                     m_bProgDtChanged = true;
                     return true;
@@ -757,7 +755,7 @@ namespace GardeRen
                 // value by value below.
                 m_ProgDtClone = m_ProgDT.Clone();
                 System.Data.DataRow[] nRows = m_ProgDT.Select(
-                 "Interfacenummer=" + m_dev.m_DevIfcNr.ToString() + " AND DevAddr=" + m_dev.m_usAddr.ToString());
+                 "IfcNo=" + m_dev.m_DevIfcNr.ToString() + " AND DevAddr=" + m_dev.m_usAddr.ToString());
                 // Returns true for any non-null device, even when no row matched.
                 foreach (System.Data.DataRow nRow in nRows)
                 {

@@ -24,8 +24,6 @@ namespace GardeRen
 		#region EventHandling
 
 		// Define the set of event handlers
-		public delegate void ProjectNameChanged();
-		public delegate void DesignerClose();
 		public event ProjectNameChanged ProjectNameEvent;
 		public event DesignerClose DesignerCloseEvent;
 
@@ -98,7 +96,7 @@ namespace GardeRen
 		private ConfigFG cfgFG4x;
 		
 		
-		private PELRAVELResources res;
+		private MSIResources res;
 		private bool m_bInitDone;
 
 		private DeviceControl m_dev;
@@ -275,7 +273,6 @@ namespace GardeRen
 				// second time would run each handler twice per click.
 				CopyProgrammerMI.Click += new EventHandler(CopyProgrammerMI_Click);
 				addProgrammerMI.Click += new EventHandler(addProgrammerMI_Click);
-				deleteItemMI.Click += new EventHandler(DelProgrammerMI_Click);
 
 
 				//Helpfile
@@ -283,7 +280,7 @@ namespace GardeRen
 
 				// Texts are replaced after InitializeComponent so the chosen language overrides
 				// the designer texts. The context menus get their own call.
-				res = new PELRAVELResources(m_CultureString);
+				res = new MSIResources(m_CultureString);
 				res.ChangeTextInForm(this);
 				ChangeTextInContextMenus(res);
 

@@ -11,7 +11,7 @@ namespace GardeRen
     public partial class GeneralConfiguration : Form
     {
         private CONFIG m_cnfData;
-        private PELRAVELResources res;
+        private MSIResources res;
         private ConfigFG cfgFG3;
         string m_CultureString = "de";
 
@@ -42,7 +42,7 @@ namespace GardeRen
                 helpProvider1.HelpNamespace = Application.StartupPath + MSIFILES.HELP(CONSTANTS.GetSwType(), m_CultureString);
 
                 // Resource File
-                res = new PELRAVELResources(m_CultureString);
+                res = new MSIResources(m_CultureString);
                 // change the labeltexts of my form
                 res.ChangeTextInForm(this);
 
@@ -267,7 +267,7 @@ namespace GardeRen
                         LanguageChanged = true;
 
                         // Resource File
-                        res = new PELRAVELResources(m_CultureString);
+                        res = new MSIResources(m_CultureString);
                         // change the labeltexts of my form
                         res.ChangeTextInForm(this);
 

@@ -28,7 +28,7 @@ namespace GardeRen
 		private System.ComponentModel.Container components = null;
 		private string m_CultureString = "de";
 		private byte m_ComPort = 1;
-		private PELRAVELResources	m_res;
+		private MSIResources	m_res;
 		public short m_ifcType = 0;
 		public byte m_IfcNr = 1;
 		public IFCPARAMETER m_ifcPara = new IFCPARAMETER();
@@ -64,7 +64,7 @@ namespace GardeRen
 			try
 			{
 				this.Cursor = Cursors.WaitCursor;
-				m_res = new PELRAVELResources(this.m_CultureString);
+				m_res = new MSIResources(this.m_CultureString);
 				ChangeTextInContextMenus(m_res);
 
 				switch(ifcType)
@@ -308,7 +308,7 @@ namespace GardeRen
 		/// Only the delete menu item is localized; the protocol and interface labels keep fixed
 		/// texts.
 		/// </summary>
-		public void ChangeTextInContextMenus(PELRAVELResources r)
+		public void ChangeTextInContextMenus(MSIResources r)
 		{
 			
 			DelIfcMI.Text = r.GetString("DelIfcMI");

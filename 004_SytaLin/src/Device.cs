@@ -5,13 +5,7 @@ using System.Threading;
 using System.Globalization;
 using VeltaRen;
 
-using Opc;
 using Opc.Da;
-using ISO1745Lib;
-using PELRAVELModbusLib;
-using ModbusCompactLib;
-using CanbusLib;
-using MSIOPCClientLib;
 using TordeVel;
 
 namespace SytaLin
@@ -89,9 +83,10 @@ namespace SytaLin
                         m_Separator = "/";
                     }
 
+					ItemsInDatabase reader = new ItemsInDatabase(cache);
 					for (short ifcNo = 1; ifcNo < 32; ifcNo++)
 					{
-						Initialize(cache, ifcNo, null);
+						if (m_IfcNr == 0 || m_IfcNr == ifcNo) Initialize(cache, ifcNo, reader);
 					}
                     return true;
                 }
@@ -1417,7 +1412,7 @@ namespace SytaLin
             object ressiv = null;
             try
             {
-                short type = IFCTYPE.GetFamilyType(bProtocolType);
+                short type = (bProtocolType == 15) ? (short)IFCTYPE.enumIfcFamily.MODBUS : IFCTYPE.GetFamilyType(bProtocolType);
 
                 switch (type)
                 {
@@ -1610,7 +1605,7 @@ namespace SytaLin
                 // Creates one read/write byte-array item per interface for the engineering tool.
                 // Protocol 15 within the Modbus family is named KS108 and fixed to device address
                 // 1. Families other than ISO 1745 and Modbus get no item.
-                short   FamilyType  = IFCTYPE.GetFamilyType(bProtocolType);
+                short   FamilyType  = (bProtocolType == 15) ? (short)IFCTYPE.enumIfcFamily.MODBUS : IFCTYPE.GetFamilyType(bProtocolType);
                 String  Id          = "PELRAVEL_Internals/";
                 Type    DataType    = typeof(Byte[]);
 				if (FamilyType == (short)IFCTYPE.enumIfcFamily.ISO1745)

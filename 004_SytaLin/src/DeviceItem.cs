@@ -3,6 +3,7 @@ using System.Collections;
 using Opc;
 using Opc.Da;
 using VeltaRen;
+using TordeVel;
 
 
 namespace SytaLin
@@ -2600,6 +2601,26 @@ namespace SytaLin
                             else
                             {
                                 retQuality.QualityBits = Opc.Da.qualityBits.badConfigurationError;
+                            }
+                            break;
+                        }
+                    case (int)COMMUNCI.OPCIF:
+                        {
+                            // The client interface, like Profibus, is opened only under license 5.
+                            if (m_cache.m_License != 5)
+                            {
+                                break;
+                            }
+                            MSIOPCClientDLL pelravelOpc = (MSIOPCClientDLL)parameters.ifcParam.ComClass;
+                            long retVal = pelravelOpc.m_Connected ? 0 : pelravelOpc.OpenConnection(parameters.ifcParam.OPCserver, parameters.ifcParam.OPCNode);
+                            if (retVal == 0)
+                            {
+                                retQuality = Quality.Good;
+                            }
+                            else
+                            {
+                                retQuality.QualityBits = Opc.Da.qualityBits.badCommFailure;
+                                retQuality.VendorBits = COMMERRORS.VendorBits(retVal);
                             }
                             break;
                         }

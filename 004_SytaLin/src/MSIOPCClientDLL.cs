@@ -7,7 +7,6 @@ using OpcCom;
 using OpcXml;
 using Opc;
 using Opc.Da;
-using TordeVel.COM;
 
 namespace SytaLin
 {
@@ -129,6 +128,8 @@ namespace SytaLin
                 m_server.Dispose();
                 Opc.Cpx.ComplexTypeCache.Server = m_server = null;
             }
+            groups.Clear();
+            m_Connected = false;
         }
         //**************Methods for reading/writing server data*******************
 
@@ -142,9 +143,8 @@ namespace SytaLin
             quality.QualityBits = Opc.Da.qualityBits.badWaitingForInitialData;
             Opc.Da.Subscription sub = null;
 
-            // The helper always returns a fresh result and leaves sub null, so the read path below
-            // only runs once a subscription is supplied; otherwise the quality becomes
-            // badDeviceFailure.
+            // Without a connection, or when the server refuses the item, the helper leaves sub null
+            // and the quality becomes badDeviceFailure.
             val = GetSubscriptionAndItem(nIntv,szItemName, ref sub);
             try
             {
@@ -534,6 +534,37 @@ namespace SytaLin
         private Opc.Da.ItemValueResult GetSubscriptionAndItem(int nIntv, string szItemName, ref Opc.Da.Subscription sub)
         {
             Opc.Da.ItemValueResult val = new Opc.Da.ItemValueResult();
+            if (m_server == null)
+            {
+                return val;
+            }
+            // one subscription per update rate, one ItemValueResult per item in it
+            OPCGROUP group = (OPCGROUP)groups[nIntv];
+            if (group == null)
+            {
+                group = new OPCGROUP();
+                group.Group = CreateSubscription(nIntv);
+                group.Group.DataChanged += new Opc.Da.DataChangedEventHandler(Group_DataChanged);
+                groups[nIntv] = group;
+            }
+            foreach (Opc.Da.ItemValueResult item in group.Items)
+            {
+                if (item.ItemName == szItemName)
+                {
+                    sub = group.Group;
+                    return item;
+                }
+            }
+            ArrayList addItems = new ArrayList();
+            addItems.Add(szItemName);
+            Opc.Da.ItemResult[] results = AddItemsToSubscription(group.Group, addItems);
+            if (results.Length > 0 && results[0].ResultID.Succeeded())
+            {
+                Opc.Da.ItemValue itemValue = val;
+                CopyResultToItem(results[0], ref itemValue);
+                group.Items.Add(val);
+                sub = group.Group;
+            }
             return val;
         }
 

@@ -152,7 +152,8 @@ namespace SytaLin
             {
                 return null;
             }
-            writeValue.szItemName=szExpr.Substring(0, n2);
+            writeValue.szConditionFormular=szExpr.Substring(0, n2);
+            szExpr = szExpr.Substring(n2 + 1);
 
             // Find next item identified by character #
             n2 = szExpr.IndexOf(szSeperator);
@@ -166,15 +167,14 @@ namespace SytaLin
                 {
                     return null;
                 }
-                writeValue.szConditionFormular=szExpr.Substring(0,n2);
+                writeValue.szItemName=szExpr.Substring(0,n2);
                 return (writeValue);
             }
-            // The condition text is the same span that was stored as the item name.
-            writeValue.szConditionFormular = szExpr.Substring(0, n2);
+            writeValue.szItemName = szExpr.Substring(0, n2);
             szExpr = szExpr.Substring(n2 + 1);
             writeValue.bWithTimestamp = CheckForBooleanOperand(ref szExpr);
-            // Unlike the plain write parse, the separator between the flags is not skipped first,
-            // so a ";" there is read as the value false.
+            if (szExpr.Substring(0, 1) == szSeperator)
+                szExpr = szExpr.Substring(1);
             writeValue.bWithQuality = CheckForBooleanOperand(ref szExpr);
 
             if (GetFunctionOrOperand(ref szExpr, szCloseArray) == null)

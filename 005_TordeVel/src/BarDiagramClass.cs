@@ -7,7 +7,6 @@ namespace TordeVel
     /// Handlers receive the BARPROPERTIES object as sender, not this wrapper, and an integer id
     /// equal to the PropertyOrder value of the setting that changed, for example 6 for LoLoColor.
     /// </summary>
-    public delegate void BardiagramPropertyChangedHandler(object sender, int propertyId);
     //########################################################################################################################
     [TypeConverter(typeof(PropertiesDeluxeTypeConverter))]
     public class BarDiagramClass

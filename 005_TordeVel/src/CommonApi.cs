@@ -4,6 +4,7 @@ using System.Collections;
 
 using Opc;
 using Opc.Da;
+using Convert = System.Convert;
 
 namespace TordeVel
 {

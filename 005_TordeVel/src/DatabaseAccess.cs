@@ -7,7 +7,6 @@ using System.Data.Odbc;
 using System.Reflection;
 using System.Xml;
 using System.IO;
-using PELRAVELOpcNetApi;
 using TordeVel.Schemas;
 using PELRAVELBtisamDataProvider;
 
@@ -20,7 +19,7 @@ namespace TordeVel
 	/// </summary>
 	public class DatabaseAccess
 	{
-        private PELRAVELResources m_res;
+        private MSIResources m_res;
 		private DBFILE m_DbFile = new DBFILE();
 		private string m_szAccessFile = null;
 		private IDbConnection m_conn = null;
@@ -53,7 +52,7 @@ namespace TordeVel
 			short nExport, string szCulture)
 		{
 			m_CultureString = szCulture;
-            m_res = new PELRAVELResources(szCulture);
+            m_res = new MSIResources(szCulture);
 			m_DbFile = DbFile;
 			// A blank Path is rebuilt from BaseDir or the executing assembly location, plus
 			// SubDir. Every file name below is built from the resolved m_DbFile, not from the
@@ -207,7 +206,7 @@ namespace TordeVel
 		public DatabaseAccess(DBFILE DbFile, DataSet XsdDS, bool bDelete, int connType, short mode, string szCulture)
 		{
 			m_CultureString = szCulture;
-            m_res = new PELRAVELResources(szCulture);
+            m_res = new MSIResources(szCulture);
 			m_DbFile = DbFile;
 			if(DbFile.Path == null || DbFile.Path.Trim() == "") 
 				m_DbFile = GetFilePath(DbFile);
@@ -307,7 +306,7 @@ namespace TordeVel
 		public DatabaseAccess(DBFILE DbFile, int connType, string szCulture)
 		{
 			m_CultureString = szCulture;
-            m_res = new PELRAVELResources(szCulture);
+            m_res = new MSIResources(szCulture);
 			m_DbFile = DbFile;
 			if(DbFile.Path == null || DbFile.Path.Trim() == "") 
 				m_DbFile = GetFilePath(DbFile);
@@ -349,7 +348,7 @@ namespace TordeVel
 		public DatabaseAccess(DBFILE DbFile, bool bDelete, int connType, bool bProgrammerDB, string szCulture, string szAccessExt)
 		{
 			m_CultureString = szCulture;
-            m_res = new PELRAVELResources(szCulture);
+            m_res = new MSIResources(szCulture);
             // A non-empty extension overrides ".mdb" for every later Access file name built by
             // this instance, including those in DeleteFile.
             if (!(String.IsNullOrEmpty(szAccessExt))) 
@@ -422,7 +421,7 @@ namespace TordeVel
 		public DatabaseAccess(DBFILE DbFile, string szCulture)
 		{
 			m_CultureString = szCulture;
-            m_res = new PELRAVELResources(szCulture);
+            m_res = new MSIResources(szCulture);
 			m_DbFile = DbFile;
 			if(DbFile.Path == null || DbFile.Path.Trim() == "") 
 				m_DbFile = GetFilePath(DbFile);

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.IO.Ports;
+using DebugMessageStatus = TordeVel.MSGTYPE;
 
 namespace TordeVel
 {
@@ -10,7 +11,7 @@ namespace TordeVel
 	/// setup and the last constructor call decides it. Only m_LastCheckTicks and lastMessages
 	/// belong to each instance.
 	/// </summary>
-	public class DebugInfo
+	public partial class DebugInfo
 	{
 		/// <summary>
 		/// OutputMode is a bit mask of DebugMessageStatus values. If none of the ALLMESSAGES bits
@@ -42,7 +43,7 @@ namespace TordeVel
                 }
                 // With no debug bits set, m_File stays null, so the later writers and readers fail
                 // inside their own catch blocks.
-                if ((OutputMode & (short)DebugMessageStatus.ALLMESSAGES) == 0)
+                if ((OutputMode & (short)DebugMessageStatus.ALL) == 0)
                 {
                     return;
                 }
@@ -138,8 +139,8 @@ namespace TordeVel
                     msgType = "[W] ";
                     break;
                 case (short)DebugMessageStatus.TIMING:
-                case (short)DebugMessageStatus.TIMINGNORMALTIME:
-                case (short)DebugMessageStatus.TIMINGLONGTIME:
+                case (short)DebugMessageStatus.TIMING2:
+                case (short)DebugMessageStatus.TIMING3:
                     msgType = "[T] ";
                     break;
                 default:
@@ -235,8 +236,8 @@ namespace TordeVel
                             msgType = "[W] ";
                             break;
                         case (short)DebugMessageStatus.TIMING:
-                        case (short)DebugMessageStatus.TIMINGNORMALTIME:
-                        case (short)DebugMessageStatus.TIMINGLONGTIME:
+                        case (short)DebugMessageStatus.TIMING2:
+                        case (short)DebugMessageStatus.TIMING3:
                             msgType = "[T] ";
                             break;
                         default:
@@ -362,7 +363,7 @@ namespace TordeVel
                 }
                 StreamReader myFile = File.OpenText(m_File);
                 myFile.BaseStream.Seek(m_lastReadPos, SeekOrigin.Begin);
-                string ret = ReadLog(myFile, dt, (short)DebugMessageStatus.ALLMESSAGES);
+                string ret = ReadLog(myFile, dt, (short)DebugMessageStatus.ALL);
                 m_lastReadPos = myFile.BaseStream.Position;
                 myFile.Close();
                 return ret;
@@ -447,7 +448,7 @@ namespace TordeVel
                         {
                             switch (MessageType)
                             {
-                                case (short)DebugMessageStatus.ALLMESSAGES:
+                                case (short)DebugMessageStatus.ALL:
                                     ret = lastLine;
                                     return ret;
                                 case (short)DebugMessageStatus.DEBUG:

@@ -198,7 +198,7 @@ namespace TordeVel
 	/// <summary>
 	/// Definiert alle verwendeten Interfacearten und konvertiert von Device in Interface
 	/// </summary>
-	public class IFCTYPE
+	public partial class IFCTYPE
 	{
 		public const byte ISO1745 = 0;
 		public const byte ISO1745_IQT605 = 1;
@@ -367,7 +367,7 @@ namespace TordeVel
 	/// <summary>
 	/// Device-Definitionen siehe globdef.pas
 	/// </summary>
-	public class DEVICETYPE
+	public partial class DEVICETYPE
 	{
 		/// <summary>
 		/// The array index is the device code, so Names[i] must line up with the constant of value

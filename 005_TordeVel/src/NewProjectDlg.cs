@@ -36,7 +36,7 @@ namespace TordeVel
 		private Label LBpicdir;
 		private Label LBauthor;
 		private string m_SoftwareType;
-		private PELRAVELResources m_res;
+		private MSIResources m_res;
 		private Button btnFileSource;
 		private FolderBrowserDialog folderBrowserDialog1;
         private Button btnImport;
@@ -50,7 +50,7 @@ namespace TordeVel
 		{
 			InitializeComponent();
 			// Resourcen-Objekte mit String in der Culture-Info anfordern, das es für die Sprache gibt
-			m_res = new PELRAVELResources((szCultureString));
+			m_res = new MSIResources((szCultureString));
 			// Texte in der Form ersetzen
 			m_res.ChangeTextInForm(this);
 			m_SoftwareType = szSoftwareType;

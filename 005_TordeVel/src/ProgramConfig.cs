@@ -92,9 +92,9 @@ namespace TordeVel
         if (!AddStandardParameter(m_cnfConfig)) return false;
         if (!AddProject(m_cnfData)) return false;
 
-        if (szSoftwareType == "MSI-NICE" ||
+        if (szSoftwareType == "PELRAVEL-NICE" ||
             szSoftwareType == "MSIMELRETRO" ||
-            szSoftwareType == "MSI-NICE-SERVER" ||
+            szSoftwareType == "PELRAVEL-NICE-SERVER" ||
             szSoftwareType == "BLUEEDIT") {
           if (!AddGeneralDataToProject(m_Generaldata)) return false;
           if (!AddOrChangeLineChartData(m_LineChart, m_SingleLine)) return false;
@@ -152,9 +152,9 @@ namespace TordeVel
         return false;
       }
 
-      if (szSoftwareType == "MSI-NICE" ||
+      if (szSoftwareType == "PELRAVEL-NICE" ||
           szSoftwareType == "MSIMELRETRO" ||
-          szSoftwareType == "MSI-NICE-SERVER" ||
+          szSoftwareType == "PELRAVEL-NICE-SERVER" ||
           szSoftwareType == "BLUEEDIT") {
         ReadGeneralConfiguration(ref m_Generaldata);
         ConfigData.GeneralData = m_Generaldata;
@@ -359,9 +359,9 @@ namespace TordeVel
     {
       if (!AddProject(cnfData)) return false;
 
-      if (szSoftwareType == "MSI-NICE" ||
+      if (szSoftwareType == "PELRAVEL-NICE" ||
           szSoftwareType == "MSIMELRETRO" ||
-          szSoftwareType == "MSI-NICE-SERVER" ||
+          szSoftwareType == "PELRAVEL-NICE-SERVER" ||
           szSoftwareType == "BLUEEDIT") {
         // These defaults replace any line chart, single line and client data loaded earlier. Their
         // szName is then overwritten with the new project's name, so the name must be set after
@@ -524,7 +524,7 @@ namespace TordeVel
       try {
         if (m_Config != null) {
           // Projektinfos einfügen
-          DataTable dtMSIClient    = m_Config.Tables["MSIClient"];
+          DataTable dtMSIClient    = m_Config.Tables["PELRAVELClient"];
           bool RowChangedFlag = false;
           DataRow MSIClientRow = null;
           DataRow[] dr; 
@@ -1277,7 +1277,7 @@ namespace TordeVel
         m_Config = new XMLSchemaConfig();
         m_Config.ReadXml(m_FileName, XmlReadMode.Auto);
         DataTable dtStandard = m_Config.Tables["Standard"];
-        DataTable dtClient   = m_Config.Tables["MSIClient"];
+        DataTable dtClient   = m_Config.Tables["PELRAVELClient"];
         DataRow row          = null;
 
         if (dtStandard.Rows.Count < 1)  return false;
@@ -1331,7 +1331,7 @@ namespace TordeVel
         m_Config = new XMLSchemaConfig();
         m_Config.ReadXml(m_FileName, XmlReadMode.Auto);
 
-        DataTable dt = m_Config.Tables["MSIClient"];
+        DataTable dt = m_Config.Tables["PELRAVELClient"];
         if (dt.Rows.Count < 1)
           return null;
 
@@ -1408,7 +1408,7 @@ namespace TordeVel
     {
       try {
         if (m_Config != null) {
-          DataTable dt = m_Config.Tables["MSIClient"];
+          DataTable dt = m_Config.Tables["PELRAVELClient"];
           DataRow row;
           if (dt.Rows.Count > 0)
             row = dt.Rows[0];
@@ -1471,9 +1471,9 @@ namespace TordeVel
       m_cnfData.szPicDir = "PIC";
       m_cnfData.dtUpdate = DateTime.Now;
 
-      if (szSoftwareType == "MSI-NICE" ||
+      if (szSoftwareType == "PELRAVEL-NICE" ||
           szSoftwareType == "MSIMELRETRO" ||
-          szSoftwareType == "MSI-NICE-SERVER" ||
+          szSoftwareType == "PELRAVEL-NICE-SERVER" ||
           szSoftwareType == "BLUEEDIT") {
         InitGeneralDataStrukturen(szSoftwareType);
         InitLineChartStrukturen();

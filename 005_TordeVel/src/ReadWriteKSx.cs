@@ -2,6 +2,8 @@ using System;
 using System.Text;
 using Opc;
 using Opc.Da;
+using Server = Opc.Da.Server;
+using Convert = System.Convert;
 
 namespace TordeVel
 {

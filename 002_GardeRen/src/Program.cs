@@ -1,0 +1,25 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace GardeRen
+{
+	/// <summary>
+	/// Start of the ConfigDesigner program.
+	/// </summary>
+	static class Program
+	{
+		/// <summary>
+		/// The culture is the two-letter name of the current UI culture ("de", "en", ...).
+		/// ProgramConfig reads the configured locale later on.
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			string szCulture = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
+			Application.Run(new ConfigDesigner(szCulture));
+		}
+	}
+}
