@@ -41,8 +41,6 @@ namespace GardeRen
 			Set(dr, "GeraeteCodierung", dp.DevType);
 			Set(dr, "Interfacenummer", (short)dp.IfcNr);
 			Set(dr, "Adresse", dp.Addr);
-			Set(dr, "Deaktiviert", false);
-			Set(dr, "OpcItem", true);
 			return dr;
 		}
 
@@ -54,13 +52,12 @@ namespace GardeRen
 		{
 			string szHierachie = bAutoPrefix ? AutoPrefix(dp) : szPrefix;
 			DataRow dr = NewItemRow(dt, dp, szHierachie, "CH" + dp.iPid.ToString("0000"));
-			Set(dr, "Kanalname", "CH" + dp.iPid.ToString("0000"));
 			dt.Rows.Add(dr);
 		}
 
 		/// <summary>
 		/// One item for an OPC server item. The part of szItem after its last '/' is the item
-		/// name, the part before it is added to the hierarchy; Kanalname keeps the server's item.
+		/// name, the part before it is added to the hierarchy.
 		/// </summary>
 		public void AddItemsWithOPCItemParameters(OPCITEMPARAMETER para, DataTable dt, DEVPARA dp, string szItem, bool bAutoPrefix)
 		{
@@ -73,16 +70,15 @@ namespace GardeRen
 				szName = szItem.Substring(n + 1);
 			}
 			DataRow dr = NewItemRow(dt, dp, szHierachie, szName);
-			Set(dr, "Kanalname", szItem);
 			Set(dr, "Canonialtype", para.Canonialtype);
 			Set(dr, "Accessrights", para.Accessrights);
-			Set(dr, "Intervall", para.Scanrate);
+			Set(dr, "SamplingRate", para.Scanrate);
 			Set(dr, "Beschreibung", para.Description);
-			Set(dr, "Einheit", para.EU);
-			Set(dr, "LowScale", para.LowEU);
-			Set(dr, "HighScale", para.HighEU);
-			Set(dr, "LowInstrRange", para.MinVal);
-			Set(dr, "HighInstrRange", para.MaxVal);
+			Set(dr, "EU", para.EU);
+			Set(dr, "LowEU", para.LowEU);
+			Set(dr, "HighEU", para.HighEU);
+			Set(dr, "MinValue", para.MinVal);
+			Set(dr, "MaxValue", para.MaxVal);
 			dt.Rows.Add(dr);
 		}
 

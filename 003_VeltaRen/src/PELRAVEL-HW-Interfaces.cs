@@ -258,6 +258,41 @@ namespace VeltaRen
             }
 
         /// <summary>
+        /// Reads each entry on its own with ReadData. Every value is read even after one fails;
+        /// the last error is returned and failed slots keep what they held.
+        /// </summary>
+        public long ReadMultiData(READWRITE[] r, ref float[] retValues, short noValues, bool bNoBitMask)
+            {
+            long ret = 0;
+            float[] val = new float[1];
+
+            for (short i = 0; (i < noValues) && (i < r.Length) && (i < retValues.Length); i++)
+                {
+                long res = ReadData(r[i], ref val, 1, bNoBitMask);
+                if (res == 0)
+                    retValues[i] = val[0];
+                else
+                    ret = res;
+                }
+            return ret;
+            }
+
+        /// <summary>
+        /// Function 23 entries (addressed by ident number and index) need the read/write
+        /// transaction of the KS108 object access, which this transport does not build: they
+        /// answer 65540.
+        /// </summary>
+        public long BlockRead(READWRITE[] r, ref float[] retValues, short noValues, bool bNoBitMask)
+            {
+            return (m_Hline < 0) ? 65538 : 65540;
+            }
+
+        public long BlockWrite(READWRITE w, float fValue)
+            {
+            return (m_Hline < 0) ? 65538 : 65540;
+            }
+
+        /// <summary>
         /// Decodes reply bytes into values. Format 0 is one byte per value, 2 and 3 are four-byte
         /// floats, and every other format is a signed 16-bit word. noBytes is turned into a value
         /// count, which is capped at maxAnzWerte.

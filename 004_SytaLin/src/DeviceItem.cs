@@ -2386,7 +2386,7 @@ namespace SytaLin
                                                 // repeating it.
                                                 if (!ISOIfc.m_bRegistryDone)
                                                 {
-                                                    ISOIfc.m_bRegistryDone = IFCUTILS.SetParameterInRegistry((int)parameters.ifcParam.Speicherformat, (int)parameters.ifcParam.Busformat, (int)parameters.ifcParam.Offset, parameters.ifcParam.ComPort + 1, m_cache);
+                                                    ISOIfc.m_bRegistryDone = IFCUTILS.SetParameterInRegistry((int)parameters.ifcParam.Speicherformat, (int)parameters.ifcParam.Busformat, (int)parameters.ifcParam.Offset, parameters.ifcParam.ComPort + 1);
                                                 }
                                                 // For this protocol the driver is opened on the
                                                 // configured COM port plus 40.
