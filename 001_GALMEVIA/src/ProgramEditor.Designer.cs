@@ -513,6 +513,7 @@ namespace GALMEVIA
             this.toolStripButtonNewRezept,
             this.toolStripSeparator8,
             this.AboutTLB});
+            this.toolStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip1.Location = new System.Drawing.Point(0, 24);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(1008, 25);

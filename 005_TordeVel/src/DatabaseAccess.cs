@@ -1569,9 +1569,9 @@ namespace TordeVel
 				{
 					szDb = m_DbFile.Path + "\\" + m_DbFile.FileName;
 					szConn = "Provider=MSIBTISAMNT; Data Source="+m_DbFile.Path+"\\"+m_DbFile.FileName;
-					// The ISAM check is made on the base name without an extension. bCreating is
-					// passed to the provider to request indexing during creation.
-					if(File.Exists(szDb))
+					// The ISAM data lies in <name>.IDT; a missing file is opened only while creating.
+					// bCreating is passed to the provider to request indexing during creation.
+					if(bCreating || File.Exists(szDb + ".IDT"))
 						m_conn = new BtisamConnection(szConn, MyXsdDS, bCreating);
 					break;
 				}
@@ -1926,6 +1926,9 @@ namespace TordeVel
 					oleDa.FillSchema(ds, SchemaType.Mapped, tableName);
 					break;
 				}
+				case (int)ConnTypes.BTI:
+					((BtisamDataAdapter)idbAdapter).FillSchema(ds, SchemaType.Mapped, tableName);
+					break;
 			}
 		}
 
@@ -1955,6 +1958,9 @@ namespace TordeVel
 					sqlDa.Fill(ds, tableName);
 					break;
 				}
+				case (int)ConnTypes.BTI:
+					((BtisamDataAdapter)idbAdapter).Fill(ds, tableName);
+					break;
 			}
 		}
 
@@ -1987,6 +1993,11 @@ namespace TordeVel
 				{
 					SqlDataAdapter sqlDa = (SqlDataAdapter)idbAdapter;
 					sqlDa.Update(ds, tableName);
+					break;
+				}
+				case (int)ConnTypes.BTI:
+				{
+					((BtisamDataAdapter)idbAdapter).Update(ds, tableName);
 					break;
 				}
 				case (int)ConnTypes.XLS:
