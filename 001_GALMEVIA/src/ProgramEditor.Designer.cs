@@ -956,6 +956,7 @@ namespace GALMEVIA
             // 
             // StatePN
             // 
+            this.StatePN.AutoSize = false;
             this.StatePN.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Right;
             this.StatePN.DoubleClickEnabled = true;
             this.StatePN.Name = "StatePN";
@@ -966,6 +967,7 @@ namespace GALMEVIA
             // 
             // ComOkPN
             // 
+            this.ComOkPN.AutoSize = false;
             this.ComOkPN.DoubleClickEnabled = true;
             this.ComOkPN.Name = "ComOkPN";
             this.ComOkPN.Size = new System.Drawing.Size(60, 17);
@@ -975,6 +977,7 @@ namespace GALMEVIA
             // 
             // ComErrorPN
             // 
+            this.ComErrorPN.AutoSize = false;
             this.ComErrorPN.DoubleClickEnabled = true;
             this.ComErrorPN.Name = "ComErrorPN";
             this.ComErrorPN.Size = new System.Drawing.Size(60, 17);
@@ -985,6 +988,7 @@ namespace GALMEVIA
             // 
             // ComWaitPN
             // 
+            this.ComWaitPN.AutoSize = false;
             this.ComWaitPN.DoubleClickEnabled = true;
             this.ComWaitPN.Name = "ComWaitPN";
             this.ComWaitPN.Size = new System.Drawing.Size(60, 17);

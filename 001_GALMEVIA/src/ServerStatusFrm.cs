@@ -106,12 +106,12 @@ namespace GALMEVIA
 			// 
 			// columnHeader1
 			// 
-			this.columnHeader1.Text = "";
+			this.columnHeader1.Text = "Name";
 			this.columnHeader1.Width = 100;
 			// 
 			// columnHeader2
 			// 
-			this.columnHeader2.Text = "";
+			this.columnHeader2.Text = "Wert";
 			this.columnHeader2.Width = 350;
 			// 
 			// button1

@@ -359,7 +359,7 @@ namespace GardeRen
 				}
 				//	Auflösung der PIDs in die Itemnames ist erfolgt
 				nErrorAdress = 0;
-				MSIFunction	pParser = new MSIFunction();
+				SytaLin.PELRAVELFunction pParser = new SytaLin.PELRAVELFunction(null);
 				object RetVal=null;
 				pParser.ParseExpression(szExpr, ref RetVal);
 				// The parser reports failure only through a null result, so the error is 16 with

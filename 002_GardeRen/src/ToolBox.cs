@@ -207,8 +207,10 @@ namespace GardeRen
 				if (e.Button == MouseButtons.Left)
 				{
 					DoDragDrop(new DataObject(typeof(ToolBoxItem).FullName, m_SelectedItem), DragDropEffects.Copy);
-					// The mouse up of a drag ends on the drop target, so it is raised here.
-					OnMouseUp(e);
+					// The mouse up of a drag ends on the drop target, so it is raised here (the drop
+					// may have closed the toolbox).
+					if (!IsDisposed)
+						OnMouseUp(e);
 				}
 			}
 		}

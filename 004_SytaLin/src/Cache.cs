@@ -32,6 +32,7 @@ namespace SytaLin
         /// Error and warning messages of the server for the generic plugin items.
         /// </summary>
         private static Queue m_MsgBuffer = new Queue();
+        private static object m_LogLock = new object();
         private const int MAXMESSAGES = 100;
 
         public const string INTERNALS = "PELRAVEL_Internals";
@@ -173,7 +174,11 @@ namespace SytaLin
         #region Messages
         public void AddMessageToLogFile(int nMessageType, string szMessage)
         {
-            DebugInfo.AddMessageToLogFile((short)nMessageType, szMessage, HighResClock.Now);
+            // DebugInfo appends to its file unsynchronised; the polling threads log at the same time
+            lock (m_LogLock)
+            {
+                DebugInfo.AddMessageToLogFile((short)nMessageType, szMessage, HighResClock.Now);
+            }
             // errors and warnings are also kept for the plugin items
             if ((nMessageType & 0x09) != 0)
             {

@@ -225,7 +225,7 @@ namespace SytaLin
                 case (short)COMMUNCI.OPCIF:
                     {
                         KANALOPC opc = new KANALOPC();
-                        opc.OPCItem = DBUTILS.GetDbValue<string>("", "OPCItem", dr);
+                        opc.OPCItem = DBUTILS.GetDbValue<string>("", "OPCItemName", dr);
                         return opc;
                     }
                 default:
