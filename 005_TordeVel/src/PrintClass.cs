@@ -475,7 +475,7 @@ namespace TordeVel
             setPage.AllowPrinter = false;
             setPage.PageSettings = m_PdfPageSettings;
             setPage.ShowNetwork = false;
-            if (setPage.ShowDialog() == DialogResult.OK)
+            if (m_PrinterSettings.IsValid && setPage.ShowDialog() == DialogResult.OK)
             {
                 m_PdfPageSettings = setPage.PageSettings;
 

@@ -148,7 +148,7 @@ namespace C1.Win.C1Chart
     {
         public Color BackColor { get; set; } = Color.Transparent;
         public Color ForeColor { get; set; } = Color.Black;
-        public Font Font { get; set; }
+        public Font Font { get; set; } = Control.DefaultFont;
         public Border Border { get; } = new Border();
         public AlignHorzEnum HorizontalAlignment { get; set; }
     }
@@ -201,8 +201,11 @@ namespace C1.Win.C1Chart
     public class Grid
     {
         public bool Visible { get; set; }
+        internal Axis Owner;
+        private double _spacing;
         public bool AutoSpace { get; set; } = true;
-        public double Spacing { get; set; }
+        /// <summary>Under AutoSpace the step the axis last computed for its length.</summary>
+        public double Spacing { get { return AutoSpace && Owner != null ? Owner.Step(Owner.Pixels) : _spacing; } set { _spacing = value; } }
         public Color Color { get; set; } = Color.LightGray;
     }
 
@@ -242,13 +245,15 @@ namespace C1.Win.C1Chart
         public double Max { get { return AutoMax && !double.IsNaN(DataMax) ? DataMax : _max; } set { _max = value; AutoMax = false; } }
         public string Text { get; set; } = "";
         public bool Visible { get; set; } = true;
-        public Font Font { get; set; }
+        public Font Font { get; set; } = Control.DefaultFont;
         public Color ForeColor { get; set; } = Color.Black;
         public CompassEnum Compass { get; set; }
         public RotationEnum Rotation { get; set; }
         public FormatEnum AnnoFormat { get; set; }
         public string AnnoFormatString { get; set; }
         public AnnotationMethodEnum AnnoMethod { get; set; }
+        internal int Pixels = 300;
+        public Axis() { GridMajor.Owner = this; }
         public Grid GridMajor { get; } = new Grid();
         public Grid GridMinor { get; } = new Grid();
         public ValueLabelsCollection ValueLabels { get; } = new ValueLabelsCollection();
@@ -396,8 +401,11 @@ namespace C1.Win.C1Chart
         public Label this[int i] { get { return LabelsCollection[i]; } }
     }
 
-    public class C1Chart : Control
+    public class C1Chart : Control, ISupportInitialize
     {
+        // Designer code brackets its settings with BeginInit/EndInit; nothing is deferred here.
+        public void BeginInit() { }
+        public void EndInit() { }
         private BorderStyle _border;
         private Rectangle _plot;
         private Point _dragStart, _panLast;
@@ -685,7 +693,8 @@ namespace C1.Win.C1Chart
         private void DrawGrid(Graphics g, Axis a, bool horizontal)
         {
             if (!a.GridMajor.Visible) return;
-            double step = a.Step(horizontal ? _plot.Width : _plot.Height);
+            a.Pixels = horizontal ? _plot.Width : _plot.Height;
+            double step = a.Step(a.Pixels);
             using (Pen p = new Pen(a.GridMajor.Color) { DashStyle = DashStyle.Dot })
                 for (double v = Math.Ceiling(a.Min / step - 1e-9) * step; v <= a.Max + step * 1e-9 && step > 0; v += step)
                 {

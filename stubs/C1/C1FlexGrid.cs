@@ -2,6 +2,7 @@
 // an own-painted WinForms grid with fixed rows/columns, styles, check boxes, cell buttons, merged
 // header cells, sorting and in-place editing, holding only what the suite's grids use.
 using System;
+using System.ComponentModel;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
@@ -220,8 +221,11 @@ namespace C1.Win.C1FlexGrid
         }
     }
 
-    public class C1FlexGrid : Control
+    public class C1FlexGrid : Control, ISupportInitialize
     {
+        // Designer code brackets its settings with BeginInit/EndInit; nothing is deferred here.
+        public void BeginInit() { }
+        public void EndInit() { }
         private readonly VScrollBar _vs = new VScrollBar();
         private readonly HScrollBar _hs = new HScrollBar();
         private int _row = -1, _col = -1, _rowSel = -1, _colSel = -1;
