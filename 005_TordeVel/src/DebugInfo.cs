@@ -442,7 +442,7 @@ namespace TordeVel
                         // The parse uses the current culture against the written "dd.MM.yyyy"
                         // form. A stamp it cannot read throws out of ReadLog to the caller's
                         // catch.
-                        DateTime dtt = Convert.ToDateTime(dts.Trim());
+                        DateTime dtt = DateTime.ParseExact(dts.Trim(), "dd.MM.yyyy HH:mm:ss.fffffff", null);
 
                         if (dtt.Ticks >= dt.Ticks)
                         {

@@ -141,7 +141,7 @@ namespace TordeVel
 			string[] szFuncList = { "|", "" };
 
 			nRet = BinaeresXOR(ref szExpr, ref ulError, ref nPos);
-			while (ulError == FORMULA_PARSER_NO_ERROR && GetFunctionOrOperand(ref szExpr, szFuncList) != null)
+			while (ulError == FORMULA_PARSER_NO_ERROR && !szExpr.StartsWith("||") && GetFunctionOrOperand(ref szExpr, szFuncList) != null)
 			{
 				double nTempRet1 = BinaeresXOR(ref szExpr, ref ulError, ref nPos);
 
@@ -172,7 +172,7 @@ namespace TordeVel
 			string[] szFuncList = { "&", "" };
 
 			nRet = CMP(ref szExpr, ref ulError, ref nPos);
-			while (ulError == FORMULA_PARSER_NO_ERROR && GetFunctionOrOperand(ref szExpr, szFuncList) != null)
+			while (ulError == FORMULA_PARSER_NO_ERROR && !szExpr.StartsWith("&&") && GetFunctionOrOperand(ref szExpr, szFuncList) != null)
 			{
 				double nTempRet1 = CMP(ref szExpr, ref ulError, ref nPos);
 				if (ulError == FORMULA_PARSER_NO_ERROR)

@@ -13,6 +13,7 @@ namespace TordeVel
         private PrinterSettings m_PrinterSettings = new System.Drawing.Printing.PrinterSettings();
         private PageSettings m_PageSettings = null;
         private PageSettings m_PdfPageSettings = null;
+        private Margins m_PdfMargins = new Margins(50, 50, 50, 50);   // PDF margins; Mono's PageSettings.Margins needs a printer
         private PrintDocument m_DocToPrint = new System.Drawing.Printing.PrintDocument();
 
         private C1PdfDocument _pdf = new C1.C1Pdf.C1PdfDocument(System.Drawing.Printing.PaperKind.A4);
@@ -475,9 +476,10 @@ namespace TordeVel
             setPage.AllowPrinter = false;
             setPage.PageSettings = m_PdfPageSettings;
             setPage.ShowNetwork = false;
-            if (m_PrinterSettings.IsValid && setPage.ShowDialog() == DialogResult.OK)
+            if (setPage.ShowDialog() == DialogResult.OK)
             {
                 m_PdfPageSettings = setPage.PageSettings;
+                m_PdfMargins = m_PdfPageSettings.Margins;
 
                 // Clear drops pages from an earlier export. On Cancel none of this runs: the
                 // document keeps its earlier content and settings, and the caller still draws and
@@ -506,10 +508,10 @@ namespace TordeVel
 
             // Margins are in hundredths of an inch and PDF coordinates are in points (1/72 inch).
             // The default 50 becomes 36 points, which is half an inch.
-            float leftMargin = (float)m_PdfPageSettings.Margins.Left * 72 / 100;
-            float rightMargin = (float)m_PdfPageSettings.Margins.Right * 72 / 100;
-            float topMargin = (float)m_PdfPageSettings.Margins.Top * 72 / 100;
-            float bottomMargin = (float)m_PdfPageSettings.Margins.Bottom * 72 / 100;
+            float leftMargin = (float)m_PdfMargins.Left * 72 / 100;
+            float rightMargin = (float)m_PdfMargins.Right * 72 / 100;
+            float topMargin = (float)m_PdfMargins.Top * 72 / 100;
+            float bottomMargin = (float)m_PdfMargins.Bottom * 72 / 100;
 
             rc.X = leftMargin;
             rc.Y = topMargin;
@@ -561,10 +563,10 @@ namespace TordeVel
                 RectangleF rcImg = img.GetBounds(ref gu);
                 RectangleF rcPage = _pdf.PageRectangle;
 
-                float leftMargin = (float)m_PdfPageSettings.Margins.Left * 72 / 100;
-                float rightMargin = (float)m_PdfPageSettings.Margins.Right * 72 / 100;
-                float topMargin = (float)m_PdfPageSettings.Margins.Top * 72 / 100;
-                float bottomMargin = (float)m_PdfPageSettings.Margins.Bottom * 72 / 100;
+                float leftMargin = (float)m_PdfMargins.Left * 72 / 100;
+                float rightMargin = (float)m_PdfMargins.Right * 72 / 100;
+                float topMargin = (float)m_PdfMargins.Top * 72 / 100;
+                float bottomMargin = (float)m_PdfMargins.Bottom * 72 / 100;
 
                 rcPage.X = leftMargin;
                 rcPage.Y = topMargin;

@@ -12,7 +12,7 @@ namespace TordeVel.Tests
         // As the programs fill DBFILE: the project path and the running program beside Templates\.
         static DBFILE File(string sub, string name)
         {
-            string dir = Path.Combine(OpcTests.Dir, sub);
+            string dir = Path.Combine(Temp.Dir, sub);
             Directory.CreateDirectory(dir);
             return new DBFILE { Path = dir, FileName = name, ExecutingAssembly = typeof(DatabaseAccess).Assembly.Location };
         }

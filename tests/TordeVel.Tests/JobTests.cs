@@ -6,7 +6,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1Chart;
 using C1.Win.C1FlexGrid;
@@ -17,7 +16,7 @@ namespace TordeVel.Tests
 {
     public class JobTests
     {
-        const string Type = "PELRAVEL-NICE";
+        const string SoftwareType = "PELRAVEL-NICE";
         static readonly string Templates = Path.Combine(Path.GetDirectoryName(typeof(JobTests).Assembly.Location), "Templates");
 
         // Paths as the programs hand them on: ProgramConfig.Init turns the start path into backslash form.
@@ -26,13 +25,13 @@ namespace TordeVel.Tests
         // Writes a configuration file the way a first start does (Create, defaults, project, e-mail, Update).
         static string WriteConfig(string dir, int smtpPort)
         {
-            string file = Path.Combine(dir, MSIFILES.CONFIG(Type));
+            string file = Path.Combine(dir, MSIFILES.CONFIG(SoftwareType));
             ProgramConfig pc = new ProgramConfig();
             Assert.True(pc.Create(file));
-            Assert.True(pc.AddStandardParameter(new CONFIGSERVER { OPCServerType = Type, DefaultLocale = "en", Locale2 = "de", Locale3 = "", Locale4 = "",
-                Separator = "/", DebugOutputMode = 9, DebugFileName = Type + ".log", dtUpdate = DateTime.Now, DbFormat = 1 }));
+            Assert.True(pc.AddStandardParameter(new CONFIGSERVER { OPCServerType = SoftwareType, DefaultLocale = "en", Locale2 = "de", Locale3 = "", Locale4 = "",
+                Separator = "/", DebugOutputMode = 9, DebugFileName = SoftwareType + ".log", dtUpdate = DateTime.Now, DbFormat = 1 }));
             Assert.True(pc.AddProject(new CONFIG { szName = "Standard", szAuthor = "N/A", szBaseDir = Win(dir), szDataDir = "DATA", szHisDir = "HIS",
-                szAlrDir = "ALR", szBatchDir = "BATCH", szRepDir = "REP", szPicDir = "PIC", dtUpdate = DateTime.Now }, Type));
+                szAlrDir = "ALR", szBatchDir = "BATCH", szRepDir = "REP", szPicDir = "PIC", dtUpdate = DateTime.Now }, SoftwareType));
             Assert.True(pc.AddEmailDataToProject(new EMAILDATA { SMTPServer = "127.0.0.1", Port = smtpPort, Account = "a@test.example", Password = "",
                 DisplayName = "GalmeVia", ReplyAddress = "nice@test.example", EmailTo = "op@test.example", EmailToCC = "", EmailToBCC = "",
                 Subject = "Alarm", Attachment = "", Active = true, Maxtime = 5 }));
@@ -45,54 +44,63 @@ namespace TordeVel.Tests
         {
             // Init's first start shows the language dialog (no parameter skips it), so the file is written
             // through the same public steps; Init then takes its second-start path and reads it back.
-            string dir = Path.Combine(OpcTests.Dir, "app");
+            string dir = Path.Combine(Temp.Dir, "app");
             WriteConfig(Win(dir), 2525);
             Assert.True(new MSIConfDB().CreateNewProjectDatabase(Templates, Path.Combine(dir, "DATA", "Standard")));
 
             ProgramConfig pc = new ProgramConfig();
             MSICONFIGSTRUCT cd = new MSICONFIGSTRUCT();
-            Assert.True(pc.Init(ref cd, dir, Type, "de"));
+            Assert.True(pc.Init(ref cd, dir, SoftwareType, "de"));
             Assert.Equal("Standard", cd.CnfData.szName);
             Assert.Equal(Win(dir), cd.CnfData.szBaseDir);
             Assert.Equal("en", cd.CnfConfig.DefaultLocale);
-            Assert.Equal(Type + ".log", cd.CnfConfig.DebugFileName);
+            Assert.Equal(SoftwareType + ".log", cd.CnfConfig.DebugFileName);
             Assert.Equal("MSI.MSIOPCServerNICE/{de8d4b4b-5b83-495e-97af-2bdfe40112d7}", cd.GeneralData.ProgID_URL);
             Assert.Equal(32, cd.SingleLines.Length);
             Assert.Equal("127.0.0.1", pc.GetMailData().SMTPServer);
             Assert.Equal(2525, pc.GetMailData().Port);
         }
 
+        static double Eval(string formula, ulong expectedError = 0)
+        {
+            ulong err = 0; short pos = 0;
+            double v = new FormelParser().EvaluateFormel(formula, ref err, ref pos);
+            Assert.Equal(expectedError, err);
+            return v;
+        }
+
         [Fact]
         public void FormelParserEvaluatesAndChecks()
         {
-            FormelParser fp = new FormelParser();
-            ulong err = 0; short pos = 0;
-            Assert.Equal(7.0, fp.EvaluateFormel("1+2*3", ref err, ref pos));
-            Assert.Equal(3.0, fp.EvaluateFormel("8-3-2", ref err, ref pos));                       // left-associative
-            Assert.Equal(12.0, fp.EvaluateFormel("sqrt(16)+pow(2;3)", ref err, ref pos));
-            Assert.Equal(1.0, fp.EvaluateFormel("(2>=1)&&(3|4)=7", ref err, ref pos));
-            Assert.Equal(1.0, fp.EvaluateFormel("7 MOD 3", ref err, ref pos));
-            Assert.Equal(0UL, err);
-            fp.EvaluateFormel("1/0", ref err, ref pos);
-            Assert.Equal(1UL, err);
+            Assert.Equal(7.0, Eval("1+2*3"));
+            Assert.Equal(3.0, Eval("8-3-2"));                          // left-associative
+            Assert.Equal(12.0, Eval("sqrt(16)+pow(2;3)"));
+            Assert.Equal(1.0, Eval("7MOD3"));
+            Assert.Equal(3.0, Eval("3|4=7"));                          // comparison binds tighter than |
+            Assert.Equal(1.0, Eval("2&&4"));                          // logical, not bitwise (2&4 = 0)
+            Assert.Equal(1.0, Eval("0||6&3"));                       // & binds tighter: 0 || 2
+            Eval("1/0", 1);
+            Eval("sqrt(-1)", 1);
 
+            FormelParser fp = new FormelParser();
+            short pos = 0;
             DataTable pids = new DataTable();
             pids.Columns.Add("PID", typeof(int));
             pids.Rows.Add(12);
             Assert.Equal(0UL, fp.CheckFormularExpression("#PID12 * 2 + sin(0)", ref pos, pids));
-            Assert.Equal(12UL, fp.CheckFormularExpression("1+#PID99", ref pos, pids));               // unknown item
-            Assert.Equal(9UL, fp.CheckFormularExpression("#PID12+3)", ref pos, pids));               // text left over
+            Assert.Equal(12UL, fp.CheckFormularExpression("1+#PID99", ref pos, pids));   // unknown item
+            Assert.Equal(9UL, fp.CheckFormularExpression("#PID12+3)", ref pos, pids));   // text left over
             Assert.Equal(8, pos);
         }
 
         [Fact]
         public void DebugInfoWritesLogAndMessageFiles()
         {
-            string dir = Path.Combine(OpcTests.Dir, "log");
-            new DebugInfo(Type + ".log", Win(dir), Type, (int)MSGTYPE.ALL, false);
+            string dir = Path.Combine(Temp.Dir, "log");
+            new DebugInfo(SoftwareType + ".log", Win(dir), SoftwareType, (int)MSGTYPE.ALL, false);
             DebugInfo.AddMessageToLogFile((short)MSGTYPE.ERROR, "Pumpe 3 steht");
             DebugInfo.AddMessageToLogFile((short)MSGTYPE.DEBUG, "nur im Debug-Log");
-            string log = File.ReadAllText(Path.Combine(dir, Type + ".log"));
+            string log = File.ReadAllText(Path.Combine(dir, SoftwareType + ".log"));
             string msg = File.ReadAllText(Path.Combine(dir, "MSG", "Message.log"));
             Assert.Contains("[E] Pumpe 3 steht", log);
             Assert.Contains("[D] nur im Debug-Log", log);
@@ -109,7 +117,7 @@ namespace TordeVel.Tests
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            string dir = Path.Combine(OpcTests.Dir, "mail");
+            string dir = Path.Combine(Temp.Dir, "mail");
             ProgramConfig pc = new ProgramConfig();
             Assert.True(pc.Open(WriteConfig(Win(dir), port)));
             EMAILDATA mail = new EMAILDATA();
@@ -152,7 +160,7 @@ namespace TordeVel.Tests
         [Fact]
         public void PdfExportOfGridAndChart()
         {
-            string pdf = Path.Combine(OpcTests.Dir, "export.pdf");
+            string pdf = Path.Combine(Temp.Dir, "export.pdf");
             C1FlexGrid grid = new C1FlexGrid();
             grid.Cols.Count = 2; grid.Rows.Count = 3;
             grid[0, 0] = "Segment"; grid[0, 1] = "Sollwert";
@@ -163,7 +171,7 @@ namespace TordeVel.Tests
             s.X.Add(0); s.Y.Add(20); s.X.Add(10); s.Y.Add(120.5);
             Form form = new Form();
 
-            // CreatePdfFile asks for the page setup and the file name in dialogs; the timer answers them.
+            // CreatePdfFile asks for the page setup (here, with no printer, Mono only says so) and the file name; the timer answers.
             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
             answer.Tick += delegate { AnswerDialog(pdf); };
             answer.Start();
@@ -179,6 +187,7 @@ namespace TordeVel.Tests
             p.WaitForExit();
             Assert.Contains("Sollwert", text);
             Assert.Contains("120.5", text);
+            Assert.Equal(2, text.Split('\f').Length - 1);              // the grid's page, then the chart's
         }
 
         // Presses the default button of an open dialog; a file dialog first gets the file name.
@@ -186,8 +195,6 @@ namespace TordeVel.Tests
         {
             foreach (Form f in Application.OpenForms)
             {
-                Console.WriteLine("FORM " + f.GetType().FullName + " modal=" + f.Modal + " accept=" + (f.AcceptButton == null ? "null" : f.AcceptButton.ToString()) + " combo=" + FindEditable(f));
-                foreach (var fi in f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance)) if (fi.FieldType == typeof(string)) Console.WriteLine("  " + fi.Name + "=" + fi.GetValue(f));
                 if (!f.Modal || f.AcceptButton == null) continue;
                 ComboBox name = FindEditable(f);
                 if (name != null) name.Text = file;

@@ -78,15 +78,19 @@ namespace TordeVel.Tests
         }
     }
 
-    public class OpcTests
+    static class Temp
     {
         internal static readonly string Dir = Path.Combine(Path.GetTempPath(), "tordevel-tests-" + Guid.NewGuid().ToString("N"));
+    }
+
+    public class OpcTests
+    {
         static readonly DictBackend Backend = new DictBackend();
         const string ProgId = "TordeVelTest.Server";
 
         static OpcTests()
         {
-            Environment.SetEnvironmentVariable("OPC_STANDIN_DIR", Path.Combine(Dir, "opc"));
+            Environment.SetEnvironmentVariable("OPC_STANDIN_DIR", Path.Combine(Temp.Dir, "opc"));
             Backend.Items["Dev1/Temp"] = 20.5;
             Backend.Items["Dev1/Setpoint"] = 0;
             OpcCom.ServerHost.Publish(ProgId, Backend);
