@@ -80,9 +80,10 @@ namespace TordeVel
       // configuration with defaults and asks for a language first.
       if (!Open(strFile)) {
         LanguageSelection lng = new LanguageSelection();
-        // Cancelling the language dialog keeps szCulture.
+        // Cancelling the language dialog keeps szCulture. The choice is written as DefaultLocale.
         if (lng.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
           szCulture = lng.szCulture;
+          m_cnfConfig.DefaultLocale = szCulture;
           m_res = new MSIResources(szCulture);
         }
 
