@@ -429,6 +429,23 @@ namespace VeltaRen
                 throw new Exception(ex.Message, ex);
             }
         }
+        /// <summary>
+        /// Frames a message of the driver's direct mode: 'K', EOT, address, text (a select with
+        /// STX before it), ended by NUL or the array end. 'K' and NUL go; a poll gets ENQ, a select
+        /// ETX and the block check.
+        /// </summary>
+        public byte[] DirectFrame(byte[] msg)
+        {
+            int n = Array.IndexOf(msg, (byte)0, 1);
+            if (n < 0) n = msg.Length;
+            int stx = Array.IndexOf(msg, STX, 1, n - 1);
+            byte[] frame = new byte[(stx < 0) ? n : n + 1];
+            Array.Copy(msg, 1, frame, 0, n - 1);
+            frame[n - 1] = (stx < 0) ? ENQ : ETX;
+            if (stx >= 0)
+                frame[n] = GetBCC(frame, stx - 1, n - stx + 1, 0);
+            return frame;
+        }
         /// <param name="MsgOut">Message to be send to device</param>
         /// <param name="MsgIn">Response message from device</param>
         public int AliDir(byte[] MsgOut, ref byte[] MsgIn, int nMaxBytesIn, ref int nBytesIn)

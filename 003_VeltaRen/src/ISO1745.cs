@@ -171,6 +171,9 @@ namespace VeltaRen
             if (msg_in == null)
                 return -207;
 
+            // The driver's direct mode ('K' first, as ReadWriteKSx sends it) is framed first.
+            if (msg_out != null && msg_out.Length > 1 && msg_out[0] == (byte)'K')
+                msg_out = m_IFC.DirectFrame(msg_out);
             retVal = m_IFC.AliDir(msg_out, ref msg_in, msg_in.Length, ref nredchars);
             return retVal;
         }

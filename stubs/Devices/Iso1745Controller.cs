@@ -112,18 +112,20 @@ namespace DeviceStandIns
                 if (Memory.TryGetValue(addr + "|" + poll, out value))
                     return poll.StartsWith("B") ? poll + "=" + value : f[0] + "=" + value;
                 if (poll.StartsWith("B")) return null;
-                // Block 0 (status bytes and reals) and code blocks: codes base+1, base+2, ...
+                // Block 0 (status bytes and reals) and code blocks: a poll of a block base (low
+                // nibble 0) answers the codes base+1 .. base+9; a code the memory lacks reads 0.
                 int code = int.Parse(f[0], CultureInfo.InvariantCulture);
+                if (code % 16 != 0) return f[0] + "=0";
                 string rest = poll.Substring(f[0].Length);
                 StringBuilder block = new StringBuilder();
                 for (int k = 1; k <= 9; k++)
                 {
                     string key = addr + "|" + (code + k).ToString("00") + rest;
-                    if (!Memory.TryGetValue(key, out value)) break;
+                    if (!Memory.TryGetValue(key, out value)) value = "0";
                     if (block.Length > 0) block.Append(',');
                     block.Append((code + k).ToString("00")).Append('=').Append(value);
                 }
-                return block.Length > 0 ? block.ToString() : f[0] + "=0";
+                return block.ToString();
             }
         }
     }
