@@ -88,9 +88,9 @@ namespace GardeRen
 			fg.Rows.Count = 2;
 			fg.Cols.Count = 2;
 			fg.ShowButtons = ShowButtonsEnum.Always;
-			fg[0, 0] = m_res.GetString("BTN_PROGRAMS") ?? "Programme";
+			fg[0, 0] = "Programme";
 			fg[0, 1] = nLTP.ToString() + " x " + nLFS.ToString();
-			fg[1, 0] = m_res.GetString("BTN_TRACKS") ?? "Spuren";
+			fg[1, 0] = "Spuren";
 			fg[1, 1] = nLFD.ToString() + " / " + nLTD.ToString();
 			for (int r = 0; r < 2; r++)
 			{

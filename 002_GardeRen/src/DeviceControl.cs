@@ -321,6 +321,7 @@ namespace GardeRen
         /// </summary>
         private void DeviceControl_MouseEnter(object sender, EventArgs e)
         {
+            if (GetChildAtPoint(PointToClient(Cursor.Position)) != null) return;   // Mono also raises this when a child control is entered
             CopyDevMI.Visible = false;
             ChangeDevAddrMI.Visible = false;
         }

@@ -55,38 +55,38 @@ namespace GardeRen
 			this.SuspendLayout();
 
 			this.deviceLBL.Location = new Point(12, 12);
-			this.deviceLBL.Size = new Size(260, 20);
+			this.deviceLBL.Size = new Size(280, 20);
 			this.deviceLBL.Font = new Font(this.Font, FontStyle.Bold);
 
 			this.adrLBL.Location = new Point(12, 44);
-			this.adrLBL.Size = new Size(120, 20);
+			this.adrLBL.Size = new Size(140, 20);
 			this.adrLBL.Tag = "Res=LBL_DEVADDR";
 			this.adrLBL.Text = "Adresse";
-			this.adrComboB.Location = new Point(140, 40);
+			this.adrComboB.Location = new Point(160, 40);
 			this.adrComboB.Size = new Size(132, 21);
 
 			this.descrLBL.Location = new Point(12, 76);
-			this.descrLBL.Size = new Size(120, 20);
+			this.descrLBL.Size = new Size(140, 20);
 			this.descrLBL.Tag = "Res=LBL_DEVDESCR";
 			this.descrLBL.Text = "Geräte - Beschreibung";
-			this.descriptionTXT.Location = new Point(140, 72);
+			this.descriptionTXT.Location = new Point(160, 72);
 			this.descriptionTXT.Size = new Size(132, 20);
 
 			this.btnExecute.DialogResult = DialogResult.OK;
-			this.btnExecute.Location = new Point(116, 112);
+			this.btnExecute.Location = new Point(136, 112);
 			this.btnExecute.Size = new Size(75, 23);
 			this.btnExecute.Tag = "Res=BTN_EXECUTE";
 			this.btnExecute.Text = "Ausführen";
 			this.btnExecute.Click += new EventHandler(btnExecute_Click);
 			this.btnCancel.DialogResult = DialogResult.Cancel;
-			this.btnCancel.Location = new Point(197, 112);
+			this.btnCancel.Location = new Point(217, 112);
 			this.btnCancel.Size = new Size(75, 23);
 			this.btnCancel.Tag = "Res=BTN_CANCEL";
 			this.btnCancel.Text = "Abbrechen";
 
 			this.AcceptButton = this.btnExecute;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new Size(284, 147);
+			this.ClientSize = new Size(304, 147);
 			this.Controls.AddRange(new Control[] { deviceLBL, adrLBL, adrComboB, descrLBL, descriptionTXT, btnExecute, btnCancel });
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;

@@ -93,6 +93,8 @@ namespace GardeRen
 		{
 			m_CultureString = CultureString;
 			m_ConfigData = ConfigData;
+			if (m_ConfigData.SingleLines == null)
+				ReadLines();
 
 			linesLB = new ListBox();
 			linesLB.Dock = DockStyle.Left;
@@ -127,6 +129,29 @@ namespace GardeRen
 			this.Text = szTitle;
 			if (res != null)
 				res.ChangeTextInForm(this);
+		}
+
+		/// <summary>
+		/// The configuration of this software type is loaded without the line diagram; it is
+		/// read here (32 lines, stored under the project's name; the default font where none is set).
+		/// </summary>
+		private void ReadLines()
+		{
+			ProgramConfig cfg = new ProgramConfig();
+			m_ConfigData.SingleLines = new SINGLELINECONFIG[32];
+			if (cfg.Open(Application.StartupPath + "\\" + MSIFILES.CONFIG(CONSTANTS.GetSwType())))
+			{
+				cfg.ReadLineChartConfiguration(ref m_ConfigData.LineChartData, ref m_ConfigData.SingleLines);
+				cfg.Close();
+			}
+			m_ConfigData.LineChartData.szName = m_ConfigData.CnfData.szName;
+			if (m_ConfigData.LineChartData.FontName == null)
+			{
+				m_ConfigData.LineChartData.FontName = Control.DefaultFont.Name;
+				m_ConfigData.LineChartData.FontSize = Control.DefaultFont.Size;
+			}
+			for (int i = 0; i < m_ConfigData.SingleLines.Length; i++)
+				m_ConfigData.SingleLines[i].szName = m_ConfigData.CnfData.szName;
 		}
 
 		protected virtual void TakeChanges()
@@ -166,11 +191,11 @@ namespace GardeRen
 			: base(CultureString, ConfigData, res, szResTitle, szTitle)
 		{
 			m_First = nFirst;
-			int n = (ConfigData.SingleLines == null) ? 0 : Math.Max(0, Math.Min(nCount, ConfigData.SingleLines.Length - nFirst));
+			int n = Math.Max(0, Math.Min(nCount, m_ConfigData.SingleLines.Length - nFirst));
 			m_Lines = new StructFields[n];
 			for (int i = 0; i < n; i++)
 			{
-				m_Lines[i] = new StructFields(ConfigData.SingleLines[nFirst + i]);
+				m_Lines[i] = new StructFields(m_ConfigData.SingleLines[nFirst + i]);
 				linesLB.Items.Add((i + 1).ToString());
 			}
 			linesLB.Visible = true;
