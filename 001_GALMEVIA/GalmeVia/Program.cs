@@ -13,7 +13,7 @@ namespace GALMEVIA
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new GalmeViaMainForm());
+            Application.Run(new GalmeViaMainForm(Application.StartupPath));
         }
     }
 }

@@ -224,7 +224,7 @@ namespace GALMEVIA
                 ItemPropertyCollection[] itemProperty = null;
                 Opc.Da.Server server = m_subscription.Server;
                 bool bCheckLimits = true;
-                if (((Opc.Server)server).Name.ToUpper().IndexOf("PELRAVEL.MSIOPCSERVER") != -1)
+                if (((Opc.Server)server).Name.ToUpper().IndexOf("MSI.MSIOPCSERVER") != -1)
                 {
                     // The order of this PropertyID array fixes the indexes read below. 0/1 are the
                     // EU range, 2..9 are active/limit pairs for LoLo, Lo, Hi and HiHi, 10 is the
@@ -1007,6 +1007,7 @@ namespace GALMEVIA
             this.C1BarChart.Location = new System.Drawing.Point(0, 0);
             this.C1BarChart.Name = "C1BarChart";
             this.C1BarChart.PropBag = resources.GetString("C1BarChart.PropBag");
+            this.C1BarChart.ChartGroups.Group0.ChartType = C1.Win.C1Chart.Chart2DTypeEnum.Bar;
             this.C1BarChart.Size = new System.Drawing.Size(108, 243);
             this.C1BarChart.TabIndex = 2;
             // 

@@ -22,7 +22,7 @@ namespace GALMEVIA
         private UInt16 m_MaxItems;
         private ToolStripStatusLabel StatePN;
 
-        internal GalmeViaMainForm()
+        internal GalmeViaMainForm(string StartupPath)
         {
             IsMdiContainer = true;
             Text = "GalmeVia";
@@ -46,7 +46,7 @@ namespace GALMEVIA
             Controls.Add(menu);
 
             ProgramConfig ProgConfig = new ProgramConfig();
-            if (ProgConfig.Init(ref m_ConfigData, Application.StartupPath, SoftwareType, m_CultureString))
+            if (ProgConfig.Init(ref m_ConfigData, StartupPath, SoftwareType, m_CultureString))
             {
                 m_CultureString = m_ConfigData.CnfConfig.DefaultLocale;
             }

@@ -3539,13 +3539,13 @@ namespace GALMEVIA
         private void SendSingleValueMI_Click(object sender, EventArgs e)
         {
             SendValueForm frm = new SendValueForm(m_ConfigData, m_Res, m_CultureString);
-            frm.ShowDialog();
+            frm.ShowDialog(m_Subscription);
         }
 
         private void SendToAllValuesMI_Click(object sender, EventArgs e)
         {
             SendValuesForm frm = new SendValuesForm();
-            frm.ShowDialog();
+            frm.ShowDialog(m_Subscription);
         }
 
         private void LineDiagramForm_Load(object sender, EventArgs e)

@@ -54,9 +54,10 @@ namespace C1.Win.C1Chart
     {
         private readonly List<double> _v = new List<double>();
         public int Length { get { return _v.Count; } }
-        public object this[int i] { get { return _v[i]; } set { _v[i] = ToDouble(value); } }
-        public void Add(object value) { _v.Add(ToDouble(value)); }
-        public void Clear() { _v.Clear(); }
+        internal static int Version;     // counts data changes; a chart redraws when it differs from what it drew
+        public object this[int i] { get { return _v[i]; } set { _v[i] = ToDouble(value); Version++; } }
+        public void Add(object value) { _v.Add(ToDouble(value)); Version++; }
+        public void Clear() { _v.Clear(); Version++; }
         internal double Get(int i) { return _v[i]; }
         internal static double ToDouble(object v) { return v is DateTime ? ((DateTime)v).ToOADate() : Convert.ToDouble(v); }
     }
@@ -241,8 +242,10 @@ namespace C1.Win.C1Chart
         public bool AutoMax { get; set; } = true;
         public bool AutoMajor { get; set; } = true;
         public bool AutoMinor { get; set; } = true;
-        public double Min { get { return AutoMin && !double.IsNaN(DataMin) ? DataMin : _min; } set { _min = value; AutoMin = false; } }
-        public double Max { get { return AutoMax && !double.IsNaN(DataMax) ? DataMax : _max; } set { _max = value; AutoMax = false; } }
+        // a new range is redrawn at once (zoom and unzoom set it from the caller)
+        internal Control Chart;
+        public double Min { get { return AutoMin && !double.IsNaN(DataMin) ? DataMin : _min; } set { _min = value; AutoMin = false; if (Chart != null) Chart.Invalidate(); } }
+        public double Max { get { return AutoMax && !double.IsNaN(DataMax) ? DataMax : _max; } set { _max = value; AutoMax = false; if (Chart != null) Chart.Invalidate(); } }
         public string Text { get; set; } = "";
         public bool Visible { get; set; } = true;
         public Font Font { get; set; } = Control.DefaultFont;
@@ -421,7 +424,15 @@ namespace C1.Win.C1Chart
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.White;
             Size = new Size(300, 200);
+            // like the control, added or cleared data is shown without a call from the caller
+            _dataTimer.Tick += delegate { if (_drawnVersion != ChartDataArray.Version) Invalidate(); };
+            _dataTimer.Start();
+            ChartArea.AxisX.Chart = ChartArea.AxisY.Chart = ChartArea.AxisY2.Chart = this;
         }
+
+        private readonly Timer _dataTimer = new Timer { Interval = 250 };
+        private int _drawnVersion = -1;
+        protected override void Dispose(bool disposing) { if (disposing) _dataTimer.Dispose(); base.Dispose(disposing); }
 
         public Area ChartArea { get; } = new Area();
         public ChartGroups ChartGroups { get; } = new ChartGroups();
@@ -561,6 +572,7 @@ namespace C1.Win.C1Chart
 
         private void Draw(Graphics g, Rectangle bounds)
         {
+            _drawnVersion = ChartDataArray.Version;
             ScaleAxes();
             g.SmoothingMode = SmoothingMode.AntiAlias;
             using (SolidBrush b = new SolidBrush(BackColor)) g.FillRectangle(b, bounds);

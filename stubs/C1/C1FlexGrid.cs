@@ -67,7 +67,7 @@ namespace C1.Win.C1FlexGrid
         public Color ForeColor { get { return _fore ?? (Parent != null ? Parent.ForeColor : SystemColors.WindowText); } set { _fore = value; } }
         public TextAlignEnum TextAlign { get { return _align ?? (Parent != null ? Parent.TextAlign : TextAlignEnum.LeftCenter); } set { _align = value; } }
         public bool WordWrap { get { return _wrap ?? (Parent != null && Parent.WordWrap); } set { _wrap = value; } }
-        public string ComboList { get { return _combo ?? (Parent != null ? Parent.ComboList : null); } set { _combo = value; } }
+        public string ComboList { get { return _combo ?? (Parent != null ? Parent.ComboList : ""); } set { _combo = value; } }
         public string EditMask { get { return _mask ?? (Parent != null ? Parent.EditMask : null); } set { _mask = value; } }
         public string Format { get { return _format ?? (Parent != null ? Parent.Format : null); } set { _format = value; } }
     }

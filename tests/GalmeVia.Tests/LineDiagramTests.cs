@@ -1,0 +1,173 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Linq;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using C1.Win.C1Chart;
+using TordeVel;
+using Xunit;
+
+namespace GALMEVIA.Tests
+{
+    public class LineDiagramTests
+    {
+        static LINECHART Chart(short mode, string xItem, params string[] items)
+        {
+            LINECHART c = new LINECHART { szName = "Test", Refresh = 100, DisplayIntv = 60, DiagramMode = mode, xItem = xItem,
+                ChartBackColor = Color.White, PlotBackcolor = Color.White, FontName = "Arial", FontSize = 8, FontUnit = GraphicsUnit.Point,
+                Headertext = "", Footertext = "", HeaderVisible = true, LegendVisible = true, LegendPosition = CompassEnum.East };
+            c.LinesGrp0 = new SINGLELINE[items.Length];
+            Color[] colors = { Color.Red, Color.Blue, Color.Green };
+            for (int i = 0; i < items.Length; i++)
+                c.LinesGrp0[i] = new SINGLELINE { ItemID = items[i], LineColor = colors[i], LineThickness = 2, LinePattern = LinePatternEnum.Solid,
+                    SymbolColor = colors[i], SymbolShape = SymbolShapeEnum.None, SymbolSize = 1 };
+            c.LinesGrp1 = new SINGLELINE[0];
+            return c;
+        }
+
+        static LineDiagramForm Open(LINECHART chart)
+        {
+            GalmeViaMainForm main = Env.Connected();
+            Env.Reset();
+            LineDiagramForm frm = Env.Open<LineDiagramForm>("LineDiagram");
+            frm.SetDiagram(main.m_Server, chart);
+            return frm;
+        }
+
+        [Fact]
+        public void LiveValuesOfSeveralItemsArePlottedAndListed()
+        {
+            LineDiagramForm frm = Open(Chart(0, null, "Dev1/Temp", "Dev1/Press", "Dev1/Flow"));
+            ChartDataSeriesCollection series = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList;
+            Assert.Equal(3, series.Count);
+            Assert.True(Env.Pump(() => series[0].Y.Length > 0 && series[2].Y.Length > 0, 5000), "first values drawn");
+            Env.Set("Dev1/Temp", 35.5);
+            Assert.True(Env.Pump(() => Convert.ToDouble(series[0].Y[series[0].Y.Length - 1]) == 35.5, 5000), "changed value drawn");
+            Assert.Equal(60.0, Convert.ToDouble(series[1].Y[0]));
+            Assert.Equal("35.5", frm.C1FG[1, 1]);          // table view: the item's row holds its value
+            frm.Close();
+        }
+    
+        [Fact]
+        public void XYModePlotsEachValueOverTheXItem()
+        {
+            LineDiagramForm frm = Open(Chart(2, "Dev1/Flow", "Dev1/Temp"));
+            ChartDataSeries s = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList[0];
+            Assert.Equal(1, frm.LineChart.ChartGroups.Group0.ChartData.SeriesList.Count);   // the X item has no line
+            Env.Set("Dev1/Flow", 70);
+            Assert.True(Env.Pump(() => (string)frm.C1FG[1, 1] == "70.0", 5000), "X value arrived");
+            Env.Set("Dev1/Temp", 33);
+            Assert.True(Env.Pump(() => s.Y.Length > 0 && Convert.ToDouble(s.Y[s.Y.Length - 1]) == 33, 5000), "Y value drawn");
+            Assert.Equal(70.0, Convert.ToDouble(s.X[s.X.Length - 1]));
+            Assert.Equal(0.0, frm.LineChart.ChartArea.AxisX.Min);       // X axis from the X item's limits
+            Assert.Equal(100.0, frm.LineChart.ChartArea.AxisX.Max);
+            frm.Close();
+        }
+
+        [Fact]
+        public void HistoryModeDrawsTheArchivedDay()
+        {
+            DateTime t0 = DateTime.Today.AddDays(-2).AddHours(8);
+            Env.WriteHistory("GrpLine", t0, 6);
+            LineDiagramForm frm = Env.Open<LineDiagramForm>("LineDiagram");
+            Hashtable pids = new Hashtable { { 1u, "Dev1/Temp" }, { 2u, "Dev1/Press" } };
+            frm.SetHisLineDia(new ArrayList[] { new ArrayList { "Dev1/Temp", "Dev1/Press" } }, t0.AddMinutes(-1), t0.AddMinutes(5), "GrpLine", pids);
+            ChartDataSeriesCollection series = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList;
+            Assert.True(Env.Pump(() => !Env.Field<Timer>(frm, "HisDrawTimer").Enabled, 10000), "history read to the end");
+            Assert.Equal(6, series[0].Y.Length);
+            Assert.Equal(new double[] { 10, 11, 12, 13, 14, 15 }, Enumerable.Range(0, 6).Select(i => Convert.ToDouble(series[0].Y[i])));
+            Assert.Equal(45.0, Convert.ToDouble(series[1].Y[5]));
+            Assert.Equal(t0.AddSeconds(50).ToOADate(), Convert.ToDouble(series[0].X[5]), 6);
+            frm.Close();
+        }
+
+        [Fact]
+        public void AlarmZoneReadsItsPolygonFile()
+        {
+            // The polygon sheet as Excel keeps it: Tabelle1 with the columns Xi and Yi, in the data folder.
+            string file = Path.Combine(Env.Dir, "DATA", "zone.xls");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Env).Assembly.Location), "Templates", "Excel_tmpl.xls"), file, true);
+            using (TordeVel.OleDbConnection c = new TordeVel.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Extended Properties=Excel 8.0"))
+            {
+                c.Open();
+                System.Data.IDbCommand cmd = c.CreateCommand();
+                cmd.CommandText = "CREATE TABLE [Tabelle1] (Xi DOUBLE, Yi DOUBLE)";
+                cmd.ExecuteNonQuery();
+                foreach (double[] p in new[] { new double[] { 0, 80 }, new double[] { 50, 90 }, new double[] { 100, 80 } })
+                {
+                    cmd.CommandText = "INSERT INTO [Tabelle1] (Xi, Yi) VALUES (" + p[0] + ", " + p[1] + ")";
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            LINECHART chart = Chart(0, null, "Dev1/Temp");
+            chart.HiHiAlarmZoneVisible = true;
+            chart.HiHiAlarmZoneColor = Color.Red;
+            chart.HiHiAlarmZoneShape = AlarmZoneShapeEnum.Polygon;
+            chart.HiHiAlarmZoneSource = PolygonSourceEnum.PolygonData;
+            chart.HiHiAlarmZonePolygonFile = "zone.xls";
+            LineDiagramForm frm = Open(chart);
+            AlarmZone zone = frm.LineChart.ChartArea.PlotArea.AlarmZones[3];
+            Assert.True(zone.Visible);
+            Assert.Equal(3, zone.PolygonData.X.Length);
+            Assert.Equal(50.0, Convert.ToDouble(zone.PolygonData.X[1]));
+            Assert.Equal(90.0, Convert.ToDouble(zone.PolygonData.Y[1]));
+            Assert.Equal("zone.xls", frm.GetNameOfPolygonFile(3));
+            frm.Close();
+        }
+
+        [Fact]
+        public void PropertyGridChangesTheSelectedLine()
+        {
+            LineDiagramForm frm = Open(Chart(0, null, "Dev1/Temp", "Dev1/Press"));
+            Env.Field<CheckedListBox>(frm, "lineSelect").SetItemChecked(1, true);
+            Env.Field<RadioButton>(frm, "propertyLineRBTN").Checked = true;
+            PropertyGrid grid = Env.Field<PropertyGrid>(frm, "propertyGrid1");
+            object line = grid.SelectedObject;
+            Assert.IsType<LineDiagramClass>(line);
+            // as the grid writes an edited value: through the object's type converter
+            PropertyDescriptor thick = TypeDescriptor.GetConverter(line).GetProperties(line)["LineThickness"];
+            thick.SetValue(line, 5);
+            TypeDescriptor.GetConverter(line).GetProperties(line)["LineColor"].SetValue(line, Color.Magenta);
+            ChartDataSeries s = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList[1];
+            Assert.Equal(5, s.LineStyle.Thickness);
+            Assert.Equal(Color.Magenta, s.LineStyle.Color);
+            Assert.Equal(2, frm.LineChart.ChartGroups.Group0.ChartData.SeriesList[0].LineStyle.Thickness);
+            frm.Close();
+        }
+
+        [Fact]
+        public void SendOneValueAndSeveralValues()
+        {
+            LineDiagramForm frm = Open(Chart(0, null, "Dev1/Temp", "Dev1/Press", "Dev1/Flow"));
+            Env.WhenShown<SendValueForm>(d => { d.ItemCB.SelectedItem = "Dev1/Press"; d.ValueTB.Text = "77.5"; d.SendBTN.PerformClick(); });
+            Env.Click(frm, "SendSingleValueMI_Click");
+            Assert.Equal(77.5, Env.Get("Dev1/Press"));
+
+            Env.WhenShown<SendValuesForm>(d => { d.C1FG[1, 1] = "11"; d.C1FG[3, 1] = "33"; d.SendBTN.PerformClick(); });
+            Env.Click(frm, "SendToAllValuesMI_Click");
+            Assert.Equal(11.0, Env.Get("Dev1/Temp"));
+            Assert.Equal(77.5, Env.Get("Dev1/Press"));     // left empty: not written
+            Assert.Equal(33.0, Env.Get("Dev1/Flow"));
+            Assert.True(Env.Pump(() => (string)frm.C1FG[3, 1] == "33.0", 5000), "the table shows the sent value");
+            frm.Close();
+        }
+
+        [Fact]
+        public void ItemPropertiesShown()
+        {
+            LineDiagramForm frm = Open(Chart(0, null, "Dev1/Temp", "Dev1/Press"));
+            string[] row = null;
+            Env.WhenShown<ShowItemPropertyForm>(d =>
+            {
+                C1.Win.C1FlexGrid.C1FlexGrid g = Env.Field<C1.Win.C1FlexGrid.C1FlexGrid>(d, "C1FG");
+                row = new string[] { g.Rows.Count.ToString(), Convert.ToString(g[2, 0]), Convert.ToString(g[2, 1]), Convert.ToString(g[2, 6]), Convert.ToString(g[2, 8]) };
+                d.Close();
+            });
+            Env.Click(frm, "ShowItemPropertiesMI_Click");
+            Assert.Equal(new[] { "3", "Dev1/Press", "Test Dev1/Press", "100", "250" }, row);
+            frm.Close();
+        }
+    }
+}
