@@ -909,6 +909,7 @@ namespace GardeRen
                     
                     // The key is the trimmed name, the same string added to listBoxItems, because
                     // AddSelectedOPCItems looks parameters up by the list text.
+                    param.ItemID = szItem.Trim();
                     items[szItem.Trim()] = param;
                     btnExecute.Enabled = true;
                     // While picked items are pending, the channel option is locked so the mode

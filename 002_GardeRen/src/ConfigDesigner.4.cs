@@ -763,6 +763,9 @@ private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarBut
 		DeleteTLB.Enabled = false;
 		PasteTLB.Enabled = false;
 	}
+	else if(e.Button == BarTLB) {
+		BardiaConfMI_Click(sender, e);
+	}
 	else if(e.Button == LineTLB) {
 		LinediaForm frm = new LinediaForm(m_CultureString, m_ConfigData, res);
 		frm.ShowDialog();

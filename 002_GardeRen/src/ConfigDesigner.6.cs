@@ -844,6 +844,7 @@ namespace GardeRen
     }//LineDTracksMI_Click
     private void BardiaConfMI_Click(object sender, EventArgs e)
     {
+      new BardiaForm(m_CultureString, m_ConfigData, res).ShowDialog();
     }//BardiaConfMI_Click
     /// <summary>
     /// The chosen OPC DA 3.0 server is written into m_ConfigData before the question is asked. Init
@@ -869,6 +870,7 @@ namespace GardeRen
             sTmp = "localhost";
           m_ConfigData.GeneralData.MachineName = sTmp;
           m_ConfigData.GeneralData.ProgID_URL = server.Url.Path;
+          m_ConfigData.GeneralData.szName = m_cnfData.szName;	// Init reads no client data for this software type; the row is the active project's
 
           if (MessageBox.Show("Soll " + m_ConfigData.GeneralData.MachineName + "//" + m_ConfigData.GeneralData.ProgID_URL + " übernommen werden?", "Speichern", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
           {

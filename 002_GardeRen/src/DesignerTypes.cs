@@ -145,5 +145,6 @@ namespace GardeRen
 		public double HighEU;
 		public double MinVal;
 		public double MaxVal;
+		public string ItemID;		// the item's name in the external OPC server (Items.OPCItemName)
 	}
 }

@@ -72,13 +72,14 @@ namespace GardeRen
 			DataRow dr = NewItemRow(dt, dp, szHierachie, szName);
 			Set(dr, "Canonialtype", para.Canonialtype);
 			Set(dr, "Accessrights", para.Accessrights);
-			Set(dr, "SamplingRate", para.Scanrate);
+			Set(dr, "Intervall", para.Scanrate);
 			Set(dr, "Beschreibung", para.Description);
-			Set(dr, "EU", para.EU);
+			Set(dr, "Einheit", para.EU);
 			Set(dr, "LowEU", para.LowEU);
 			Set(dr, "HighEU", para.HighEU);
-			Set(dr, "MinValue", para.MinVal);
-			Set(dr, "MaxValue", para.MaxVal);
+			Set(dr, "LowInstrRange", para.MinVal);
+			Set(dr, "HighInstrRange", para.MaxVal);
+			Set(dr, "OPCItemName", para.ItemID);
 			dt.Rows.Add(dr);
 		}
 

@@ -2,6 +2,8 @@ using System;
 using System.Globalization;
 using System.Windows.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ConfigDesigner.Tests")]
+
 namespace GardeRen
 {
 	/// <summary>

@@ -4,7 +4,9 @@
 #   His_tmpl.cdb      empty; DatabaseAccess copies it for every Access-format database it creates
 #                     (history, programmer and program databases) and then adds the tables itself.
 #   Excel_tmpl.xls    empty; DatabaseAccess copies it for Excel exports and adds the sheet table.
-#   Project_tmpl.cdb  the project database <Name>.cdb the ConfigDesigner reads and writes.
+#   Project_tmpl.cdb  the project database <Name>.cdb the ConfigDesigner reads and writes; Items
+#                     has the columns the OPC server program reads (004_SytaLin ItemsInDatabase),
+#                     HisGroups the history groups (fields of HISGROUP) that items name.
 #   Progr_tmpl.cdb    the programmer database <Name>_Progr.cdb, with the tables of DataSetProgrammer.
 # Needs the sqlite3 command (Debian package sqlite3). Run: sh make_templates.sh
 set -e
@@ -32,8 +34,18 @@ CREATE TABLE Devices (
 CREATE TABLE Items (
   PID INT NOT NULL PRIMARY KEY, Itemname CHAR(255) NOT NULL, Hierachie CHAR(255), Beschreibung CHAR(255),
   GeraeteFamilie SMALLINT, GeraeteCodierung SMALLINT, Interfacenummer SMALLINT, Adresse SMALLINT,
-  Canonialtype SMALLINT, Accessrights SMALLINT, SamplingRate INT, EU CHAR(32),
-  MinValue DOUBLE, MaxValue DOUBLE, LowEU DOUBLE, HighEU DOUBLE, DefValue DOUBLE, Formel CHAR(255));
+  Canonialtype SMALLINT, Accessrights SMALLINT, Intervall INT, Einheit CHAR(32),
+  LowInstrRange DOUBLE, HighInstrRange DOUBLE, LowEU DOUBLE, HighEU DOUBLE, DefaultValue DOUBLE,
+  Formel_aktivieren YESNO, Formel CHAR(255), PELRAVELFunktion_aktivieren YESNO, PELRAVELFunktion CHAR(255),
+  Kanalname CHAR(255), ContactOpenLabel CHAR(50), ContactCloseLabel CHAR(50), Datenreduktion DOUBLE,
+  Historiengruppe CHAR(50), Deaktiviert YESNO, OpcItem YESNO, InViewerVisible YESNO, ViewerSendType INT,
+  ViewerSendData CHAR(255), Tag CHAR(255), BitNr TINYINT,
+  Code SMALLINT, Funktionsblocknummer SMALLINT, Funktionsnummer SMALLINT, Bit TINYINT, B1Format TINYINT,
+  ArrayPosition TINYINT, SpeicherAdresse INT, ReadCode TINYINT, WriteCode TINYINT, Format TINYINT,
+  NoDec TINYINT, Datentyp INT, ModbusIndex INT, Ident INT, OPCItemName CHAR(255));
+CREATE TABLE HisGroups (
+  Name CHAR(50) NOT NULL PRIMARY KEY, Path CHAR(255), StoreIntervall INT, RingBuffer YESNO,
+  StoreTime INT, Bit INT, ReadOnly YESNO, DbType INT);
 CREATE TABLE PID (Nr TINYINT NOT NULL PRIMARY KEY, LastPid INT NOT NULL);
 INSERT INTO PID (Nr, LastPid) VALUES (1, 0);
 EOF

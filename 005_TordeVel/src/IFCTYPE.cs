@@ -20,12 +20,12 @@ namespace TordeVel
 
 		/// <summary>
 		/// Protokolle der Interface-Tabelle (Spalte Protokoll). MODBUS und OPC haben die Nummern
-		/// der Konstanten MODBUS und OPCSERVER.
+		/// der Konstanten MODBUS und MODBUSTCPIP (OPC: das Modbus-TCP-Interface Nummer 0 der Familie 15).
 		/// </summary>
 		public enum e_IFCTYPE
 		{
 			MODBUS		= 5,
-			OPC			= 12,
+			OPC			= MODBUSTCPIP,
 			BA2			= 16,
 			BA2_TCP		= 17,
 			BA2_TURBO	= 18,

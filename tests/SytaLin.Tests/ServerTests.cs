@@ -137,11 +137,6 @@ namespace SytaLin.Tests
             using (SqliteConnection c = new SqliteConnection("Data Source=" + db))
             {
                 c.Open();
-                // The columns ItemsInDatabase reads beyond the template's
-                foreach (string col in new[] { "Kanalname CHAR(255)", "Intervall INT", "Funktionsblocknummer SMALLINT", "Funktionsnummer SMALLINT",
-                    "Code SMALLINT", "SpeicherAdresse INT", "ReadCode SMALLINT", "WriteCode SMALLINT", "Format SMALLINT", "NoDec SMALLINT",
-                    "OPCItemName CHAR(255)", "B1Format SMALLINT", "ArrayPosition SMALLINT", "LowInstrRange DOUBLE", "HighInstrRange DOUBLE" })
-                    Exec(c, "ALTER TABLE Items ADD COLUMN " + col);
                 Exec(c, "INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, IPAdresse, Port, Timeout, Retries) VALUES (1, 3, 0, '127.0.0.1', @p, 300, 1)", Iso.Port);
                 Exec(c, "INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, IPAdresse, Port, Timeout, Retries) VALUES (2, 15, 0, '127.0.0.1', @p, 300, 1)", Modbus.Port);
                 Exec(c, "INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, OPCServer, OPCNode, Timeout, Retries) VALUES (3, 12, 0, @p, 'localhost', 300, 1)", SecondProgId);

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using GardeRen;
+using Mono.Data.Sqlite;
+using TordeVel;
+using Xunit;
+
+namespace ConfigDesigner.Tests
+{
+    // Issue 12: the tool bar's copy, paste and delete; a KS108 programmer deleted through its tile.
+    public class SurfaceTests
+    {
+        public SurfaceTests() { Assert.Empty(Ui.Dialogs(Env.Reset)); }
+
+        static void Press(GardeRen.ConfigDesigner d, string button, List<string> seen, params Func<Form, bool>[] answers)
+        {
+            ToolBarButton b = Ui.Get<ToolBarButton>(d, button);
+            seen.AddRange(Ui.Dialogs(() => Ui.Call(d, "toolBar1_ButtonClick", d, new ToolBarButtonClickEventArgs(b)), answers));
+        }
+
+        [Fact]
+        public void ToolBarCopiesPastesAndDeletesADevice()
+        {
+            GardeRen.ConfigDesigner d = Env.Start();
+            List<string> seen = new List<string>();
+            try
+            {
+                Ui.Click(d, "dev_Click", Env.Tiles<DeviceControl>(d)[0]);
+                Press(d, "CopyTLB", seen);
+                Ui.Click(d, "ifc_Click", Env.Tiles<IfcControl>(d)[0]);          // paste into the interface: a free address
+                Press(d, "PasteTLB", seen, Ui.Fill<CopyDeviceFrm>(f => f.AcceptButton.PerformClick()));
+                string tiles = string.Join("; ", seen);
+                foreach (DeviceControl t in Env.Tiles<DeviceControl>(d)) tiles += " dev " + t.m_DevIfcNr + "/" + t.m_usAddr;
+                foreach (IfcControl t in Env.Tiles<IfcControl>(d)) tiles += " ifc " + t.m_IfcNr;
+                Assert.True(Env.Tiles<DeviceControl>(d).Count == 2, tiles);
+                DeviceControl copy = Env.Tiles<DeviceControl>(d)[1];
+                Ui.Click(d, "dev_Click", copy);
+                Press(d, "DeleteTLB", seen, Ui.Answer(DialogResult.Yes));
+                Assert.True(Env.Tiles<DeviceControl>(d).Count == 1, tiles + " | " + string.Join("; ", seen));
+                Ui.Click(d, "dev_Click", Env.Tiles<DeviceControl>(d)[0]);
+                Press(d, "CopyTLB", seen);
+                Ui.Click(d, "ifc_Click", Env.Tiles<IfcControl>(d)[0]);
+                Press(d, "PasteTLB", seen, Ui.Fill<CopyDeviceFrm>(f => f.AcceptButton.PerformClick()));
+                Ui.Click(d, "saveProjectMI_Click");
+            }
+            finally { Env.Close(d); }
+            string rows = "";
+            foreach (DataRow r in Env.Query("SELECT * FROM Devices").Rows) rows += " " + r["Interfacenummer"] + "/" + r["Adresse"];
+            Assert.True(Env.Query("SELECT * FROM Devices").Rows.Count == 2, string.Join("; ", seen) + rows);
+            Assert.Equal(2, Env.Query("SELECT * FROM Items").Rows.Count);
+        }
+
+        [Fact]
+        public void Ks108ProgrammerIsDeletedThroughDeleteProgrammerDialog()
+        {
+            // a KS108 on the Modbus TCP interface (family 15, drawn as interface 0) with one programmer
+            Env.Exec("INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, IPAdresse, Port, BlockAdresse, OPCServer, OPCNode, Timeout, Retries) VALUES (2, 15, 0, '127.0.0.1', 502, 0, '', '', 500, 1)");
+            Env.Exec("INSERT INTO Devices (Interfacenummer, Adresse, GeraeteFamilie, GeraeteCodierung, GeraeteBeschreibung) VALUES (2, 1, 15, 41, 'KS108')");
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + Path.Combine(Env.DataDir, "Standard_Progr.cdb")))
+            {
+                c.Open();
+                new SqliteCommand("INSERT INTO ProgrammgeberKS108 (Prog_ID, Name, IfcNo, Directory, Gruppe, DBFile, ATracks, DTracks, KS108Directory) " +
+                    "VALUES (1, 'Ofen108', 2, 'DATA', 'Ofen', 'Ofen108_Prog', 2, 3, 'PROGRAMMER')", c).ExecuteNonQuery();
+            }
+            GardeRen.ConfigDesigner d = Env.Start();
+            try
+            {
+                Assert.Contains(Env.Tiles<IfcControl>(d), i => i.m_IfcNr == 0 && i.m_ifcType == (short)IFCTYPE.e_IFCTYPE.OPC);
+                ProgrammerControl prog = Assert.Single(Env.Tiles<ProgrammerControl>(d));
+                List<string> seen = Ui.Dialogs(() => Ui.Click(d, "progCtrl_DeleteDevice", prog), Ui.Fill<DeleteProgrammerDialog>(f =>
+                {
+                    Ui.Get<CheckedListBox>(f, "listProg").SetItemChecked(0, true);
+                    Ui.Get<Button>(f, "btnExecute").PerformClick();
+                }));
+                Assert.True(seen.Count == 1, string.Join("; ", seen));
+                Ui.Click(d, "saveProjectMI_Click");
+            }
+            finally { Env.Close(d); }
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + Path.Combine(Env.DataDir, "Standard_Progr.cdb")))
+            {
+                c.Open();
+                Assert.Equal(0L, (long)new SqliteCommand("SELECT COUNT(*) FROM ProgrammgeberKS108", c).ExecuteScalar());
+            }
+        }
+    }
+}
