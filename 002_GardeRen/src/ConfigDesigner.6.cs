@@ -441,7 +441,7 @@ namespace GardeRen
           if (cnf.Open(MSIFILES.CONFIG(CONSTANTS.GetSwType())) == true)
           {
             m_bInitDone = false;
-            cnf.SetProjectAsActive(name);
+            cnf.SetProjectAsActive(name.Substring(name.LastIndexOf('\\') + 1));
             cnf.Update();
             // A copied interface belongs to the old project and is dropped. Other copied objects
             // are kept.
@@ -618,7 +618,7 @@ namespace GardeRen
                 File.Delete(szPathAndFileName);//delete confdatabase
               }//if (File.Exists(szPathAndFileName));
 
-              szPathAndFileName = data.szBaseDir + "\\" + data.szDataDir + "\\" + ProjectName + "_progr.cdb";
+              szPathAndFileName = data.szBaseDir + "\\" + data.szDataDir + "\\" + ProjectName + "_Progr.cdb";
               if (File.Exists(szPathAndFileName))
               {
                 File.Delete(szPathAndFileName);//delete program database
