@@ -186,7 +186,8 @@ namespace GALMEVIA
                 // The new count is applied only after both loops, because the loops still index
                 // the arrays by the old m_AnzSegmente. If an exception stops the read, the count
                 // stays unchanged.
-                if (maxSegm != m_AnzSegmente)
+                // After a deleted segment m_AnzSegmente is already lowered, but the arrays still hold the old count.
+                if (maxSegm != m_AnzSegmente || maxSegm != SegmASpurenKS108.GetLength(1))
                 {
                     m_AnzSegmente = maxSegm;
                     ChangeSizeSpurenKS108(m_nAnalogeSpuren, m_nDigitaleSpuren, m_AnzSegmente);

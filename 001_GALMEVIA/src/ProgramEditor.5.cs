@@ -724,6 +724,7 @@ namespace GALMEVIA
 
 				c1Chart1.ChartGroups.Group0.ChartData.SeriesList.Clear();
 				c1Chart1.ChartGroups.Group1.ChartData.SeriesList.Clear();
+				c1Chart2.ChartGroups.Group0.ChartData.SeriesList.Clear();	// the lower chart is the KS108 digital view; no old curves stay there
 				c1Chart1.ChartArea.AxisX.ValueLabels.Clear();
 
 				c1Chart1.ChartArea.AxisX.AnnoMethod = C1.Win.C1Chart.AnnotationMethodEnum.Mixed;

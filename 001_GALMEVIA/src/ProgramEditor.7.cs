@@ -648,9 +648,9 @@ namespace GALMEVIA
 						//neuen Datensatz in DB speichern
 						ClearProgram();
 						SaveToDatabase(szTemp);
-						// -1 and a null programmer open the new program with no recipe number or
-						// programmer preselected.
-						InitProgramEditor( szTemp, null, -1);
+						// -1 opens the new program with no recipe number preselected. The programmer is named:
+						// with null the first programmer of the list (maybe a KS108) would open.
+						InitProgramEditor( szTemp, (string)ProgrammerComboBox.SelectedItem, -1);
 						SetButtonsAndVariables();
 						bInitDone=true;
 					}//if

@@ -532,6 +532,8 @@ namespace GALMEVIA
             try
             {
 
+                // Mono raises ClientSizeChanged before it lays out the panels (Panel1 still 0 high); sizing the grid then would collapse it.
+                if (splitContainer1.Panel1.Height <= 0) return;
                 int height = 0;
                 int width = 0;
                 for (int r = 0; r < c1FG.Rows.Count; r++)

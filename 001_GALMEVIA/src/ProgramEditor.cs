@@ -571,7 +571,8 @@ namespace GALMEVIA
                 // KS108 one is used.
                 ProgPosKS108 = InitProgramEditorKS108(szProgram, szProgrammer, MyDBAccessDevice, RezeptNr);
 
-                ProgPosISO1745 = InitProgramEditorISO1745(szProgram, szProgrammer, MyDBAccessDevice);
+                // With no programmer named, the ISO 1745 loader would take the first entry as well and overwrite the KS108 tracks.
+                ProgPosISO1745 = InitProgramEditorISO1745(szProgram, (ProgPosKS108 >= 0 && szProgrammer == null) ? "" : szProgrammer, MyDBAccessDevice);
 
                 if (MyDBAccessDevice != null)
                 {

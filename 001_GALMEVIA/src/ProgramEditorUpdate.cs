@@ -240,7 +240,8 @@ namespace GALMEVIA
                 }
                 // The axis labels are rebuilt only when the grid spacing differs from MajorSpace
                 // or MinorSpace.
-                if ((c1Chart1.ChartArea.AxisY.GridMajor.Spacing != MajorSpace) || (c1Chart1.ChartArea.AxisY.GridMinor.Spacing != MinorSpace))
+                // Only the KS108 chart has the percent axis; the ISO 1745 chart keeps its value axes.
+                if (m_bKS108Active && ((c1Chart1.ChartArea.AxisY.GridMajor.Spacing != MajorSpace) || (c1Chart1.ChartArea.AxisY.GridMinor.Spacing != MinorSpace)))
                 {
                     // nur bei Änderung neu ausführen
                     SetToNewAxisYLabels();
@@ -670,7 +671,7 @@ namespace GALMEVIA
                                             // A chunk containing "NoMoreBytesToDownload" or
                                             // starting with five NUL characters ends the transfer
                                             // and is not written to the file.
-                                            if ((szTmp.IndexOf("NoMoreBytesToDownload") != -1) || (szTmp.Substring(0, 5) == "\0\0\0\0\0"))
+                                            if ((szTmp.IndexOf("NoMoreBytesToDownload") != -1) || szTmp.StartsWith("\0\0\0\0\0", StringComparison.Ordinal))
                                             {
                                                 // letzter Record
                                                 cmdItems[0].Value = System.Text.Encoding.Default.GetBytes("EndDownloadFile");

@@ -4610,6 +4610,7 @@ namespace SytaLin
                                     }
                                     else if (noBytes > 0)
                                     {
+                                        Array.Resize(ref subVal, noBytes);
                                         retVal = 0;
                                     }
                                     else

@@ -101,6 +101,7 @@ namespace C1.C1Pdf
 
         public void DrawString(string s, Font font, Brush brush, RectangleF rc, StringFormat sf)
         {
+            if (rc.Width < 0 || rc.Height < 0) return;      // as GDI+: a negative layout box shows nothing
             var b = ToBrush(brush);
             var xf = ToFont(font);
             Add(g =>
