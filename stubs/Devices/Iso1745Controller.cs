@@ -11,33 +11,16 @@ using System.Threading;
 
 namespace DeviceStandIns
 {
-    public class Iso1745Controller
+    public class Iso1745Controller : LoopbackDevice
     {
         const byte STX = 2, ETX = 3, EOT = 4, ENQ = 5, ACK = 6, NAK = 21;
 
         /// <summary>Parameter memory: key "addr|code,fb,fn" (two digits each), value as sent.</summary>
         public readonly Dictionary<string, string> Memory = new Dictionary<string, string>();
-        readonly TcpListener m_Listener;
 
-        public Iso1745Controller(int port)
-        {
-            m_Listener = new TcpListener(IPAddress.Loopback, port);
-            m_Listener.Start();
-            new Thread(Accept) { IsBackground = true }.Start();
-        }
+        public Iso1745Controller(int port) : base(port) { }
 
-        public int Port { get { return ((IPEndPoint)m_Listener.LocalEndpoint).Port; } }
-
-        void Accept()
-        {
-            while (true)
-            {
-                TcpClient c = m_Listener.AcceptTcpClient();
-                new Thread(() => Serve(c)) { IsBackground = true }.Start();
-            }
-        }
-
-        void Serve(TcpClient c)
+        protected override void Serve(TcpClient c)
         {
             using (c)
             {

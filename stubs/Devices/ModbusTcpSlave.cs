@@ -7,28 +7,10 @@ using System.Threading;
 
 namespace DeviceStandIns
 {
-    public class ModbusTcpSlave
+    public class ModbusTcpSlave : LoopbackDevice
     {
         public readonly ushort[] Registers = new ushort[65536];
-        readonly TcpListener m_Listener;
-
-        public ModbusTcpSlave(int port)
-        {
-            m_Listener = new TcpListener(IPAddress.Loopback, port);
-            m_Listener.Start();
-            new Thread(Accept) { IsBackground = true }.Start();
-        }
-
-        public int Port { get { return ((IPEndPoint)m_Listener.LocalEndpoint).Port; } }
-
-        void Accept()
-        {
-            while (true)
-            {
-                TcpClient c = m_Listener.AcceptTcpClient();
-                new Thread(() => Serve(c)) { IsBackground = true }.Start();
-            }
-        }
+        public ModbusTcpSlave(int port) : base(port) { }
 
         static bool ReadExact(NetworkStream s, byte[] b, int n)
         {
@@ -41,7 +23,7 @@ namespace DeviceStandIns
             return true;
         }
 
-        void Serve(TcpClient c)
+        protected override void Serve(TcpClient c)
         {
             using (c)
             {
