@@ -2624,13 +2624,14 @@ namespace SytaLin
                             }
                             break;
                         }
-                    // The plugin device and the special device need no port.
+                    // The plugin device, the special device and the internal items need no port.
                     case (int)COMMUNCI.GENERICPLUGINIF:
                         {
                             retQuality = Quality.Good;
                             break;
                         }
                     case 998: // special Device
+                    case 999: // internal items (DebugInfo, device lists)
                         {
                             retQuality = Quality.Good;
                             break;
@@ -4043,6 +4044,13 @@ namespace SytaLin
                             // The special device returns its current value, so only SetValue or a
                             // write changes it.
                             retValues[0] = m_value;
+                            break;
+                        }
+
+                    case 999: // internal items: DebugInfo hands out the message buffer, the device lists their value
+                        {
+                            retQuality = Quality.Good;
+                            retValues[0] = (m_datatype == typeof(string)) ? Cache.GetMessageFromBuffer() : m_value;
                             break;
                         }
 

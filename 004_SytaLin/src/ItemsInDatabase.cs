@@ -287,7 +287,8 @@ namespace SytaLin
         }
 
         /// <summary>
-        /// The devices on the interfaces of one family (0 = ISO1745, 5 = Modbus, ...), one entry
+        /// The devices on the interfaces of one family (0 = ISO1745, 5 = Modbus with Modbus TCP/IP,
+        /// 6 = KS108, the Modbus TCP/IP interfaces, protocol 15), one entry
         /// "Interfacenummer;Adresse;GeraeteCodierung;GeraeteBeschreibung" each.
         /// </summary>
         public string[] GetDevicesForEngTool(short nFamily)
@@ -299,7 +300,8 @@ namespace SytaLin
                 {
                     int nIfc = GetInt(dr, "Interfacenummer", 0);
                     DataRow[] ifc = m_dtIfc.Select("Nr = " + nIfc.ToString());
-                    if (ifc.Length > 0 && IFCTYPE.GetFamilyType((short)GetInt(ifc[0], "Protokoll", 0)) == nFamily)
+                    short nProt = (ifc.Length > 0) ? (short)GetInt(ifc[0], "Protokoll", 0) : (short)-1;
+                    if (ifc.Length > 0 && ((nFamily == 6) ? nProt == 15 : ((nProt == 15) ? (short)IFCTYPE.enumIfcFamily.MODBUS : IFCTYPE.GetFamilyType(nProt)) == nFamily))
                     {
                         list.Add(nIfc.ToString() + ";" + GetInt(dr, "Adresse", 0).ToString() + ";" +
                             GetInt(dr, "GeraeteCodierung", 0).ToString() + ";" +

@@ -306,6 +306,32 @@ namespace SytaLin.Tests
             Assert.StartsWith("Status=0;", status);
         }
 
+        /// <summary>The device lists ("interface;address;code;description", Modbus TCP counted in
+        /// the Modbus family) and DebugInfo, which hands out the server's errors one per read.</summary>
+        [Fact]
+        public void DeviceListsAndDebugInfoReadGood()
+        {
+            Opc.Da.Server server = Rig.Connect(Rig.ProgId);
+            Rig.MakeCache().AddMessageToLogFile(1, "issue19 message");
+            List<object> messages = new List<object>();
+            ItemValueResult debug;
+            do
+            {
+                debug = Rig.Read(server, "PELRAVEL_Internals/DebugInfo");
+                Assert.Equal(Quality.Good, debug.Quality);
+                messages.Add(debug.Value);
+            } while ((string)debug.Value != "" && messages.Count < 200);
+            Assert.Contains("issue19 message", messages);
+            string[][] lists = { new[] { "1;1;7;KS98" }, new[] { "2;1;42;KS108" }, new[] { "2;1;42;KS108" } };
+            string[] names = { "ISO1745Devices", "ModbusDevices", "KS108Devices" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                ItemValueResult r = Rig.Read(server, "PELRAVEL_Internals/" + names[i]);
+                Assert.Equal(Quality.Good, r.Quality);
+                Assert.Equal(lists[i], r.Value);
+            }
+        }
+
         static void Browse(Opc.Da.Server server, ItemIdentifier parent, List<string> found)
         {
             BrowsePosition pos;
