@@ -724,7 +724,7 @@ namespace GardeRen
         private void ReadProgSpuren()
         {
             String szSelCmd;
-            szSelCmd = "SELECT * FROM ProgSpuren ORDER BY Programmgeber_nr, Spur_Nr";
+            szSelCmd = "SELECT * FROM ProgSpuren ORDER BY Programmgeber_nr AND Spur_Nr";
 
             try
             {
@@ -776,7 +776,7 @@ namespace GardeRen
         {
             String szSelCmd;
 
-            szSelCmd = "SELECT * FROM Programme ORDER BY Programmgeber_nr, Spur_Typ, Spur_Nr";
+            szSelCmd = "SELECT * FROM Programme ORDER BY Programmgeber_nr AND Spur_Typ AND Spur_Nr";
 
             try
             {
