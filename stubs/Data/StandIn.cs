@@ -310,6 +310,20 @@ namespace DataStandIn
 			DataAdapter = adapter;
 		}
 
+		/// <summary>
+		/// The select's columns, each base column once: a query that names columns ahead of "*"
+		/// (SELECT Hierachie,ItemName,...,* FROM Items) gets its commands from the first of them,
+		/// as the OLE DB builder does; the repeats are left out of SET, VALUES and WHERE.
+		/// </summary>
+		protected override DataTable GetSchemaTable(DbCommand sourceCommand)
+		{
+			DataTable schema = base.GetSchemaTable(sourceCommand);
+			HashSet<string> seen = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+			foreach (DataRow r in schema.Select())
+				if (!seen.Add(r["BaseTableName"] + "." + r["BaseColumnName"])) schema.Rows.Remove(r);
+			return schema;
+		}
+
 		protected override void ApplyParameterInfo(DbParameter parameter, DataRow row, StatementType statementType, bool whereClause)
 		{
 			// Nothing to apply: SQLite binds each value by its own type.

@@ -19,15 +19,7 @@ namespace ConfigDesigner.Tests
 
         static string ProgDb { get { return Path.Combine(Env.DataDir, "Standard_Progr.cdb"); } }
 
-        static DataTable ProgQuery(string sql)
-        {
-            using (SqliteConnection c = new SqliteConnection("Data Source=" + ProgDb))
-            {
-                DataTable dt = new DataTable();
-                new SqliteDataAdapter(sql, c).Fill(dt);
-                return dt;
-            }
-        }
+        static DataTable ProgQuery(string sql) { return Env.Query(sql, ProgDb); }
 
         static int RowOf(C1FlexGrid fg, string field)
         {
@@ -86,9 +78,9 @@ namespace ConfigDesigner.Tests
             return Ui.Fill<T>(f => { if (act != null) act(f); Ui.Get<Button>(f, "btnExecute").PerformClick(); });
         }
 
-        // Issue 11: new project from the templates, open another, delete the new one (both files).
-        [Fact]
-        public void NewOpenAndDeleteProject()
+        // File → New with the templates beside the program, run as the README starts it: in the
+        // program's folder, where the designer opens its configuration. job works on the new project.
+        static void InNewProject(string name, Action<GardeRen.ConfigDesigner> job)
         {
             string templates = Path.Combine(Application.StartupPath, "Templates");
             bool made = !Directory.Exists(templates);
@@ -98,7 +90,6 @@ namespace ConfigDesigner.Tests
                 foreach (string f in Directory.GetFiles(Path.Combine(Env.TestDir, "Templates")))
                     File.Copy(f, Path.Combine(templates, Path.GetFileName(f)));
             }
-            // as the README starts it: in the program's folder, where the designer opens its configuration
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Application.StartupPath;
             GardeRen.ConfigDesigner d = Env.Start();
@@ -106,16 +97,32 @@ namespace ConfigDesigner.Tests
             {
                 List<string> seen = Ui.Dialogs(() => Ui.Click(d, "newProjectMI_Click"), Ui.Fill<NewProjectDlg>(f =>
                 {
-                    f.TBProject.Text = "Neu";
+                    f.TBProject.Text = name;
                     f.TBBasisVerzeichnis.Text = Env.Win(Env.BaseDir);
                     Ui.Get<Button>(f, "button1").PerformClick();
                 }));
                 Assert.True(seen.Count == 1, string.Join("; ", seen));
+                job(d);
+            }
+            finally
+            {
+                Env.Close(d);
+                Environment.CurrentDirectory = cwd;
+                if (made) Directory.Delete(templates, true);
+            }
+        }
+
+        // Issue 11: new project from the templates, open another, delete the new one (both files).
+        [Fact]
+        public void NewOpenAndDeleteProject()
+        {
+            InNewProject("Neu", d =>
+            {
                 Assert.True(File.Exists(Path.Combine(Env.DataDir, "Neu.cdb")));
                 Assert.True(File.Exists(Path.Combine(Env.DataDir, "Neu_Progr.cdb")));
                 Assert.Empty(Env.Tiles<DeviceControl>(d));            // the new, empty project is shown
 
-                seen = Ui.Dialogs(() => Ui.Click(d, "openProjectMI_Click"), Ui.Fill<ProjectSelection>(f =>
+                List<string> seen = Ui.Dialogs(() => Ui.Click(d, "openProjectMI_Click"), Ui.Fill<ProjectSelection>(f =>
                     Ui.Get<ListBox>(f, "LBProjects").SelectedItem = "Standard"));
                 Assert.True(seen.Count == 1, string.Join("; ", seen));
                 Assert.Single(Env.Tiles<DeviceControl>(d));
@@ -127,13 +134,35 @@ namespace ConfigDesigner.Tests
                 Assert.False(File.Exists(Path.Combine(Env.DataDir, "Neu_Progr.cdb")));
                 Assert.True(File.Exists(Env.ProjectDb));
                 Assert.Single(Env.Tiles<DeviceControl>(d));
-            }
-            finally
+            });
+        }
+
+        // An ISO 1745 interface and a KS98 on it, dropped from the toolbox.
+        static void DropIsoDevice(GardeRen.ConfigDesigner d, List<string> seen)
+        {
+            seen.AddRange(Drop(d, (ToolBoxItem)Hover(d)[1].Items[0]));
+            Ui.Click(d, "ifc_Click", Env.Tiles<IfcControl>(d)[0]);
+            seen.AddRange(Drop(d, (ToolBoxItem)Hover(d)[1].Items[0], Execute<AddNewDeviceFrm>()));
+        }
+
+        // Issue 17: in a new project, a device dropped with its items is saved, then one of its
+        // items is deleted and the project saved again.
+        [Fact]
+        public void ItemsAddedAndSavedAreDeletedAndSavedInTheSameSession()
+        {
+            List<string> seen = new List<string>();
+            InNewProject("Neu", d =>
             {
-                Env.Close(d);
-                Environment.CurrentDirectory = cwd;
-                if (made) Directory.Delete(templates, true);
-            }
+                DropIsoDevice(d, seen);
+                seen.AddRange(Ui.Dialogs(() => Ui.Click(d, "saveProjectMI_Click")));
+                Ui.Click(d, "dev_Click", Env.Tiles<DeviceControl>(d)[0]);
+                C1FlexGrid items = Ui.Get<C1FlexGrid>(d, "c1FG2");
+                items.Select(ItemRow(items, 1), 1);
+                seen.AddRange(Ui.Dialogs(() => Ui.Click(d, "deleteItemMI_Click"), Ui.Answer(DialogResult.Yes)));
+                seen.AddRange(Ui.Dialogs(() => Ui.Click(d, "saveProjectMI_Click")));
+            });
+            DataTable rows = Env.Query("SELECT PID FROM Items WHERE PID = 1", Path.Combine(Env.DataDir, "Neu.cdb"));
+            Assert.True(seen.Count == 2 && rows.Rows.Count == 0, string.Join("; ", seen));
         }
 
         // Issue 11: the item context menu's add, copy, delete and search and replace.

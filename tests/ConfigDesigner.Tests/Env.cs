@@ -95,9 +95,9 @@ namespace ConfigDesigner.Tests
             }
         }
 
-        internal static DataTable Query(string sql)
+        internal static DataTable Query(string sql, string db = null)
         {
-            using (SqliteConnection c = new SqliteConnection("Data Source=" + ProjectDb))
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + (db ?? ProjectDb)))
             {
                 DataTable dt = new DataTable();
                 new SqliteDataAdapter(sql, c).Fill(dt);
