@@ -258,8 +258,8 @@ namespace GardeRen
 	}
 
 	/// <summary>
-	/// Copy of a device onto interface bNewIfcNr at the chosen address: its device rows and its
-	/// items (new PIDs from LastPid on), from the tables or from the clones made by Copy.
+	/// Copy of a device onto another or the same interface at the chosen address: its device rows
+	/// and its items (new PIDs from LastPid on), from the tables or from the clones made by Copy.
 	/// Items keep their names; an automatic hierarchy is rebuilt for the new place, any other
 	/// item gets the name "CH" + its new PID.
 	/// </summary>
@@ -298,6 +298,14 @@ namespace GardeRen
 			m_drPid = drPid;
 			m_dtDevSrc = dtDevClone;
 			m_dtItemSrc = dtItemClone;
+			// A copy passes the device's interface as bIfcNr and the target as bNewIfcNr, a paste
+			// into another interface the target as bIfcNr: the source is the one holding the device.
+			if (DeviceRows(m_dtDevSrc, m_bIfcNr, m_DevAddr).Length == 0)
+			{
+				byte bTarget = m_bIfcNr;
+				m_bIfcNr = m_bNewIfcNr;
+				m_bNewIfcNr = bTarget;
+			}
 			DataRow[] drs = DeviceRows(m_dtDevSrc, m_bIfcNr, m_DevAddr);
 			if (drs.Length > 0)
 				descriptionTXT.Text = DBUTILS.GetDbValue("", "GeraeteBeschreibung", drs[0]);

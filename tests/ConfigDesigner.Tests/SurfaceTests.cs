@@ -53,6 +53,28 @@ namespace ConfigDesigner.Tests
             Assert.Equal(2, Env.Query("SELECT * FROM Items").Rows.Count);
         }
 
+        // Issue 17: a device copied and pasted into a second ISO 1745 interface is written there.
+        [Fact]
+        public void ToolBarPastesADeviceIntoAnotherInterface()
+        {
+            Env.Exec("INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, IPAdresse, Port, BlockAdresse, OPCServer, OPCNode, Timeout, Retries) VALUES (2, 3, 0, '127.0.0.1', 1745, 0, '', '', 300, 1)");
+            Env.Exec("INSERT INTO Devices (Interfacenummer, Adresse, GeraeteFamilie, GeraeteCodierung) VALUES (2, 5, 0, 7)");
+            GardeRen.ConfigDesigner d = Env.Start();
+            List<string> seen = new List<string>();
+            try
+            {
+                Ui.Click(d, "dev_Click", Env.Tiles<DeviceControl>(d)[0]);
+                Press(d, "CopyTLB", seen);
+                Ui.Click(d, "ifc_Click", Env.Tiles<IfcControl>(d).Find(i => i.m_IfcNr == 2));
+                Press(d, "PasteTLB", seen, Ui.Fill<CopyDeviceFrm>(f => f.AcceptButton.PerformClick()));
+                Ui.Click(d, "saveProjectMI_Click");
+            }
+            finally { Env.Close(d); }
+            DataTable devs = Env.Query("SELECT * FROM Devices WHERE Interfacenummer = 2 AND Adresse <> 5"), items = Env.Query("SELECT * FROM Items WHERE Interfacenummer = 2");
+            Assert.True(devs.Rows.Count == 1 && items.Rows.Count == 1, string.Join("; ", seen));
+            Assert.Equal("ISO1745/IFC2/ADR" + Convert.ToInt32(devs.Rows[0]["Adresse"]).ToString("00"), Convert.ToString(items.Rows[0]["Hierachie"]).Trim());
+        }
+
         [Fact]
         public void Ks108ProgrammerIsDeletedThroughDeleteProgrammerDialog()
         {
