@@ -719,7 +719,7 @@ namespace GardeRen
 
 
         /// <summary>
-        /// Read once, like ReadProgrammer. The tracks table is not reset by ResetProgrammerToInit.
+        /// Read once, like ReadProgrammer.
         /// </summary>
         private void ReadProgSpuren()
         {
@@ -769,8 +769,7 @@ namespace GardeRen
 
 
         /// <summary>
-        /// Read once, like ReadProgrammer. The programs table is not reset by
-        /// ResetProgrammerToInit.
+        /// Read once, like ReadProgrammer.
         /// </summary>
         private void ReadProgramme()
         {
@@ -998,6 +997,10 @@ namespace GardeRen
             m_ProgDT = null;
             m_ProgDB = null;
             m_ProgDTKS108 = null; 
+            m_daTrack = null;
+            m_TracksDT = null;
+            m_daPRs = null;
+            m_PRsDT = null;
 
         }
 

@@ -165,6 +165,27 @@ namespace ConfigDesigner.Tests
             Assert.True(seen.Count == 2 && rows.Rows.Count == 0, string.Join("; ", seen));
         }
 
+        // Issue 17: after File → New, a programmer's tracks and programs are saved in the new
+        // project's _Progr.cdb, not in the one read at the start.
+        [Fact]
+        public void ProgrammerOfANewProjectIsSavedInItsOwnDatabase()
+        {
+            List<string> seen = new List<string>();
+            InNewProject("Neu", d =>
+            {
+                DropIsoDevice(d, seen);
+                Ui.Click(d, "dev_Click", Env.Tiles<DeviceControl>(d)[0]);
+                seen.AddRange(Drop(d, (ToolBoxItem)Hover(d)[1].Items[0],
+                    Execute<AddNewProgrammerFrm>(f => Ui.Get<TextBox>(f, "nameTXT").Text = "Ofen"),
+                    Ui.Fill<AddNewProgTracksFrm>(f => { }), Ui.Fill<AddNewProgramsFrm>(f => { })));
+                seen.AddRange(Ui.Dialogs(() => Ui.Click(d, "saveProjectMI_Click")));
+            });
+            string neu = Path.Combine(Env.DataDir, "Neu_Progr.cdb"), rows = "";
+            foreach (string t in new[] { "Programmgeber", "ProgSpuren", "Programme" })
+                rows += t + " " + Env.Query("SELECT * FROM " + t, neu).Rows.Count + "/" + ProgQuery("SELECT * FROM " + t).Rows.Count + " ";
+            Assert.True(rows == "Programmgeber 1/0 ProgSpuren 1/0 Programme 1/0 ", rows + "| " + string.Join("; ", seen));
+        }
+
         // Issue 11: the item context menu's add, copy, delete and search and replace.
         [Fact]
         public void ItemsAreAddedCopiedDeletedAndReplaced()
