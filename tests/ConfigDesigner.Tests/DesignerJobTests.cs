@@ -333,6 +333,26 @@ namespace ConfigDesigner.Tests
             Assert.Equal(1, ProgQuery("SELECT * FROM Programme").Rows.Count);
         }
 
+        // Issue 17: with a Modbus interface selected the toolbox offers the KS98-1, which is dropped.
+        [Fact]
+        public void ToolboxOffersAndDropsAKs98_1OnAModbusInterface()
+        {
+            Env.Exec("INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, Timeout, Retries) VALUES (2, 5, 1, 300, 1)");
+            Env.Exec("INSERT INTO Devices (Interfacenummer, Adresse, GeraeteFamilie, GeraeteCodierung) VALUES (2, 1, 5, 20)");
+            GardeRen.ConfigDesigner d = Env.Start();
+            List<string> seen = new List<string>();
+            try
+            {
+                Ui.Click(d, "ifc_Click", Env.Tiles<IfcControl>(d).Find(i => i.m_IfcNr == 2));
+                ToolBox tb = null;
+                seen.AddRange(Ui.Dialogs(() => tb = Hover(d)));
+                Assert.Equal(new List<string> { "KS90-1P", "KS98-1" }, Captions(tb));
+                seen.AddRange(Drop(d, (ToolBoxItem)tb[1].Items[1], Execute<AddNewDeviceFrm>()));
+                Assert.True(seen.Count == 1 && Env.Tiles<DeviceControl>(d).Exists(x => x.m_deviceType == 40), string.Join("; ", seen));
+            }
+            finally { Env.Close(d); }
+        }
+
         // Issue 12: the device tile menu's copy (CopyDeviceFrm) and change address (ChangeDeviceAddrFrm).
         [Fact]
         public void DeviceTileCopiesAndChangesAddress()
