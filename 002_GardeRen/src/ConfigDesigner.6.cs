@@ -570,11 +570,26 @@ namespace GardeRen
 
     private void c1FG2_CellButtonClick(object sender, RowColEventArgs e)
     {
+      // The Formel and PELRAVELFunktion cells: the accepted text goes into the cell and, as after
+      // an edit, into the item row.
+      string szText = MakeFormelOrFunction(c1FG2.Cols[e.Col].Name, Convert.ToString(c1FG2[e.Row, e.Col]), Convert.ToInt32(c1FG2[e.Row, "PID"]));
+      if (szText != null)
+      {
+        m_CellBeforeEdit = c1FG2[e.Row, e.Col];
+        c1FG2[e.Row, e.Col] = szText;
+        c1FG2_AfterEdit(sender, e);
+      }//if
     }//c1FG2_CellButtonClick
 
+    /// <summary>
+    /// Opens the function editor over the items with the cell's text; null when it is cancelled.
+    /// </summary>
     private string MakeFormelOrFunction(string szName, string szFormelOrFunction, int nPid)
     {
-      return "";
+      FunctionEditor dlg = new FunctionEditor(m_dtItem, m_CultureString);
+      if (dlg.ShowDialog(ref szFormelOrFunction) != DialogResult.OK)
+        return null;
+      return szFormelOrFunction;
     }//MakeFormelOrFunction
 
     private void delProjectMI_Click(object sender, EventArgs e)

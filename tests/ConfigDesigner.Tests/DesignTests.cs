@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
@@ -163,35 +164,40 @@ namespace ConfigDesigner.Tests
             Assert.Equal(10L, Convert.ToInt64(r["StoreIntervall"]));
         }
 
-        static List<string> EditFunction(DataTable items, string text, ref string formel)
+        // A click on the Formel cell's button, and the function editor it opens with text typed and executed.
+        static List<string> EditFunction(GardeRen.ConfigDesigner d, string text)
         {
-            FunctionEditor ed = new FunctionEditor(items, "de");
-            string f0 = formel;
-            List<string> seen = Ui.Dialogs(() => ed.ShowDialog(ref f0), Ui.Fill<FunctionEditor>(e =>
+            C1FlexGrid items = Ui.Get<C1FlexGrid>(d, "c1FG2");
+            int col = items.Cols["Formel"].Index;
+            items.ShowCell(1, col);
+            Rectangle rc = (Rectangle)Ui.Call(items, "CellRect", 1, col);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, rc.Right - 4, rc.Top + 4, 0);
+            return Ui.Dialogs(() => Ui.Call(items, "OnMouseDown", click), Ui.Fill<FunctionEditor>(e =>
             {
                 Ui.Get<TextBox>(e, "formelTextBox").Text = text;
                 Ui.Click(e, "btnExecute_Click");
             }, DialogResult.Cancel));
-            formel = f0;
-            return seen;
         }
 
+        // Issue 17: the items grid's function editor refuses a malformed function and one naming an
+        // item the project lacks; a well-formed one lands in the cell, the item row and the saved project.
         [Fact]
-        public void FunctionEditorAcceptsAFunctionAndRefusesAMalformedOne()
+        public void FunctionEditorOfTheItemsGridWritesTheFormula()
         {
-            DataTable items = Env.Query("SELECT * FROM Items");
-            string formel = "";
-            // no closing bracket: the parser fails, the editor shows why and keeps the old function
-            List<string> seen = EditFunction(items, "WriteValue(#PID1;true", ref formel);
-            Assert.Equal("", formel);
-            Assert.True(seen.Count >= 2, string.Join("; ", seen));
-            // an item the project does not have
-            seen = EditFunction(items, "WriteValue(#PID7;true;false)", ref formel);
-            Assert.Equal("", formel);
-            Assert.Equal(2, seen.Count);
-            // a well-formed one is taken over
-            Assert.Single(EditFunction(items, "WriteValue(#PID1;true;false)", ref formel));
-            Assert.Equal("WriteValue(#PID1;true;false)", formel);
+            GardeRen.ConfigDesigner d = Env.Start();
+            try
+            {
+                Ui.Click(d, "dev_Click", Env.Tiles<DeviceControl>(d)[0]);
+                List<string> seen = EditFunction(d, "WriteValue(#PID1;true");
+                Assert.True(seen.Count >= 2, string.Join("; ", seen));
+                Assert.Equal(2, EditFunction(d, "WriteValue(#PID7;true;false)").Count);
+                Assert.Equal(DBNull.Value, Ui.Get<DataTable>(d, "m_dtItem").Rows[0]["Formel"]);
+                Assert.Single(EditFunction(d, "WriteValue(#PID1;true;false)"));
+                Assert.Equal("WriteValue(#PID1;true;false)", Ui.Get<C1FlexGrid>(d, "c1FG2")[1, "Formel"]);
+                Ui.Click(d, "saveProjectMI_Click");
+            }
+            finally { Env.Close(d); }
+            Assert.Equal("WriteValue(#PID1;true;false)", Convert.ToString(Env.Query("SELECT Formel FROM Items WHERE PID = 1").Rows[0][0]));
         }
     }
 

@@ -208,7 +208,7 @@ namespace ConfigDesigner.Tests
             return f => { f.DialogResult = r; return true; };
         }
 
-        // Answers a dialog of type T: act works on it (and may close it); then it closes (OK).
+        // Answers a dialog of type T: act works on it (and may close it); then it closes (OK) unless act gave it a result.
         internal static Func<Form, bool> Fill<T>(Action<T> act, DialogResult close = DialogResult.OK) where T : Form
         {
             return f =>
@@ -219,7 +219,7 @@ namespace ConfigDesigner.Tests
                 d.BeginInvoke((Action)delegate
                 {
                     act(d);
-                    if (d.Visible) d.DialogResult = close;
+                    if (d.Visible && d.DialogResult == DialogResult.None) d.DialogResult = close;
                 });
                 return true;
             };
