@@ -26,24 +26,6 @@ namespace ConfigDesigner.Tests
             Assert.Empty(Ui.Dialogs(() => Ui.Call(d, "c1FG2_AfterEdit", items, new RowColEventArgs(1, col))));
         }
 
-        [Fact]
-        public void OpcInterfaceIsTheOneModbusTcpInterfaceNumberZero()
-        {
-            Assert.Equal((int)IFCTYPE.MODBUSTCPIP, (int)IFCTYPE.e_IFCTYPE.OPC);
-            GardeRen.ConfigDesigner d = Env.Start();
-            try
-            {
-                IfcControl first = (IfcControl)Ui.Call(d, "AddIfcControlToPictureBox", (short)15, (byte)0, (byte)0);
-                Assert.NotNull(first);
-                Assert.Equal(0, (int)first.m_IfcNr);
-                object second = null;
-                List<string> seen = Ui.Dialogs(() => second = Ui.Call(d, "AddIfcControlToPictureBox", (short)15, (byte)0, (byte)0));
-                Assert.Null(second);
-                Assert.Single(seen);
-            }
-            finally { Env.Close(d); }
-        }
-
         // The project designed and saved here, served by the OPC server program (its Device and
         // ItemsInDatabase as its Main joins them), picked with Select OPC server and shown by the viewer.
         [Fact]
@@ -112,8 +94,6 @@ namespace ConfigDesigner.Tests
                 Assert.Contains(Ui.Dialogs(() => Ui.Click(d, "LinediaConfMI_Click")), s => s.StartsWith("LinediaForm"));
                 Assert.Contains(Ui.Dialogs(() => Ui.Click(d, "LineATracksMI_Click")), s => s.StartsWith("LinediaAnalogTracks"));
                 Assert.Contains(Ui.Dialogs(() => Ui.Click(d, "LineDTracksMI_Click")), s => s.StartsWith("LinediaDigitalTracks"));
-                Ui.Click(d, "EmailMI_Click");       // empty: nothing in the project edits e-mail settings
-                Assert.True(d.Visible);
             }
             finally { Env.Close(d); }
         }

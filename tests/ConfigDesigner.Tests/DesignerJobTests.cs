@@ -21,13 +21,6 @@ namespace ConfigDesigner.Tests
 
         static DataTable ProgQuery(string sql) { return Env.Query(sql, ProgDb); }
 
-        static int RowOf(C1FlexGrid fg, string field)
-        {
-            for (int r = 1; r < fg.Rows.Count; r++)
-                if ((fg.GetUserData(r, 1) as string) == field) return r;
-            throw new ArgumentException(field);
-        }
-
         static int ItemRow(C1FlexGrid fg, int pid)
         {
             for (int r = 1; r < fg.Rows.Count; r++)
@@ -53,7 +46,7 @@ namespace ConfigDesigner.Tests
             };
         }
 
-        static ToolBox Hover(GardeRen.ConfigDesigner d)
+        internal static ToolBox Hover(GardeRen.ConfigDesigner d)
         {
             Ui.Click(d, "MiddlePN_MouseEnter");          // an open toolbox closes
             Ui.Click(d, "ToolboxBTN_MouseHover");
@@ -67,7 +60,7 @@ namespace ConfigDesigner.Tests
             return l;
         }
 
-        static List<string> Drop(GardeRen.ConfigDesigner d, ToolBoxItem item, params Func<Form, bool>[] answers)
+        internal static List<string> Drop(GardeRen.ConfigDesigner d, ToolBoxItem item, params Func<Form, bool>[] answers)
         {
             DragEventArgs e = new DragEventArgs(new DataObject(item), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
             return Ui.Dialogs(() => Ui.Call(d, "MiddlePN_DragDrop", Ui.Get<Panel>(d, "MiddlePN"), e), answers);
@@ -265,12 +258,12 @@ namespace ConfigDesigner.Tests
                 foreach (IfcControl t in Env.Tiles<IfcControl>(d)) tiles += " ifc " + t.m_IfcNr + "/" + t.m_ifcType;
                 Assert.True(Env.Tiles<IfcControl>(d).Count == 3, tiles);
                 Ui.Click(d, "ifc_Click", Env.Tiles<IfcControl>(d).Find(i => i.m_IfcNr == 2));
-                int r = RowOf(fg3, "Baudrate");
+                int r = Ui.RowOf(fg3, "Baudrate");
                 fg3[r, 1] = 19200;
                 Assert.Empty(Ui.Dialogs(() => Ui.Call(d, "c1FG3_AfterEdit", fg3, new RowColEventArgs(r, 1))));
 
                 Ui.Click(d, "ifc_Click", Env.Tiles<IfcControl>(d).Find(i => i.m_IfcNr == 3));
-                r = RowOf(fg3, "Timeout");
+                r = Ui.RowOf(fg3, "Timeout");
                 fg3[r, 1] = 700;
                 Assert.Empty(Ui.Dialogs(() => Ui.Call(d, "c1FG3_AfterEdit", fg3, new RowColEventArgs(r, 1))));
 
@@ -331,6 +324,24 @@ namespace ConfigDesigner.Tests
             Assert.Equal(1L, Convert.ToInt64(p["IfcNo"]));
             Assert.Equal(1, ProgQuery("SELECT * FROM ProgSpuren").Rows.Count);
             Assert.Equal(1, ProgQuery("SELECT * FROM Programme").Rows.Count);
+        }
+
+        // The Modbus TCP interface dropped from the toolbox is the one interface number 0 (the OPC
+        // interface); a second one is refused with a message.
+        [Fact]
+        public void ModbusTcpInterfaceIsDroppedOnce()
+        {
+            GardeRen.ConfigDesigner d = Env.Start();
+            try
+            {
+                ToolBoxItem tcp = (ToolBoxItem)Hover(d)[1].Items[4];
+                Assert.Empty(Drop(d, tcp));
+                IfcControl ifc = Assert.Single(Env.Tiles<IfcControl>(d).FindAll(i => i.m_IfcNr == 0));
+                Assert.Equal((short)IFCTYPE.e_IFCTYPE.OPC, ifc.m_ifcType);
+                Assert.Single(Drop(d, (ToolBoxItem)Hover(d)[1].Items[4]));
+                Assert.Equal(2, Env.Tiles<IfcControl>(d).Count);
+            }
+            finally { Env.Close(d); }
         }
 
         // Issue 17: with a Modbus interface selected the toolbox offers the KS98-1, which is dropped.
@@ -406,7 +417,7 @@ namespace ConfigDesigner.Tests
                 seen.AddRange(Ui.Dialogs(() => Ui.Call(d, "c1FG3_CellButtonClick", fg3, new RowColEventArgs(1, 0)), Ui.Fill<AddNewProgTracksFrm>(f => { })));
 
                 C1FlexGrid fg1 = Ui.Get<C1FlexGrid>(d, "c1FG1");
-                int r = RowOf(fg1, "Directory");
+                int r = Ui.RowOf(fg1, "Directory");
                 seen.AddRange(Ui.Dialogs(() => Ui.Call(d, "c1FG1_CellButtonClick", fg1, new RowColEventArgs(r, 1)), Ui.Answer(DialogResult.OK)));
                 Assert.True(Convert.ToString(fg1[r, 1]).EndsWith("Programs"), Convert.ToString(fg1[r, 1]) + " | " + string.Join("; ", seen));
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
 using GardeRen;
 using Mono.Data.Sqlite;
 using TordeVel;
@@ -154,6 +155,14 @@ namespace ConfigDesigner.Tests
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new ArgumentException(name);
+        }
+
+        // The row of a record grid (field name as UserData of the value cell) that shows field.
+        internal static int RowOf(C1FlexGrid fg, string field)
+        {
+            for (int r = 1; r < fg.Rows.Count; r++)
+                if ((fg.GetUserData(r, 1) as string) == field) return r;
+            throw new ArgumentException(field);
         }
 
         internal static void Set(object o, string name, object value) { o.GetType().GetField(name, All).SetValue(o, value); }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
 using GardeRen;
 using Opc;
 using Opc.Da;
@@ -53,20 +54,41 @@ namespace ConfigDesigner.Tests
     {
         public OpcItemsTests() { Assert.Empty(Ui.Dialogs(Env.Reset)); }
 
+        // The interface grid's field set to value, as typed into its cell.
+        static void SetField(GardeRen.ConfigDesigner d, string field, object value)
+        {
+            C1FlexGrid fg1 = Ui.Get<C1FlexGrid>(d, "c1FG1");
+            int r = Ui.RowOf(fg1, field);
+            Ui.Call(d, "c1FG1_BeforeEdit", fg1, new RowColEventArgs(r, 1));
+            fg1[r, 1] = value;
+            Assert.Empty(Ui.Dialogs(() => Ui.Call(d, "c1FG1_AfterEdit", fg1, new RowColEventArgs(r, 1))));
+        }
+
         [Fact]
         public void OpcItemsAreBrowsedAndAddedToTheProject()
         {
             DictBackend backend = new DictBackend();
             backend.Items["Kessel/Druck"] = 3.25;
             OpcCom.ServerHost.Publish("ConfigDesignerTest.Items", backend);
-            Env.Exec("INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, OPCServer, OPCNode, Timeout, Retries) VALUES (2, 12, 0, 'ConfigDesignerTest.Items', 'localhost', 300, 1)");
+            // the interface becomes an OPC client of that server (Protokoll 12) in the interface grid
             GardeRen.ConfigDesigner d = Env.Start();
             try
             {
+                Ui.Click(d, "ifc_Click", Env.Tiles<IfcControl>(d)[0]);
+                SetField(d, "Protokoll", 12);
+                SetField(d, "OPCServer", "ConfigDesignerTest.Items");
+                SetField(d, "OPCNode", "localhost");
+                Ui.Click(d, "saveProjectMI_Click");
+            }
+            finally { Env.Close(d); }
+            d = Env.Start();                // reopened
+            try
+            {
                 string info = "";
-                IfcControl ifc = (IfcControl)Ui.Call(d, "AddIfcControlToPictureBox", (short)12, (byte)2, (byte)0);
-                Assert.Equal(2, (int)ifc.m_IfcNr);
-                List<string> seen = Ui.Dialogs(() => Ui.Call(d, "AddDeviceControlToPictureBox", (short)13, (ushort)1, ifc, null, (byte)2, null),
+                IfcControl ifc = Env.Tiles<IfcControl>(d)[0];
+                Assert.Equal(12, (int)ifc.m_ifcType);
+                Ui.Click(d, "ifc_Click", ifc);
+                List<string> seen = DesignerJobTests.Drop(d, (ToolBoxItem)DesignerJobTests.Hover(d)[1].Items[0],
                     Ui.Fill<AddNewOPCItemsFrm>(f =>
                     {
                         Ui.Get<RadioButton>(f, "browsenRBTN").Checked = true;   // connects and browses
@@ -86,14 +108,14 @@ namespace ConfigDesigner.Tests
                 Ui.Click(d, "saveProjectMI_Click");
             }
             finally { Env.Close(d); }
-            DataRow r = Env.Query("SELECT * FROM Items WHERE Interfacenummer = 2").Rows[0];
+            DataRow r = Env.Query("SELECT * FROM Items WHERE OPCItemName IS NOT NULL").Rows[0];
             Assert.Equal("Kessel/Druck", Convert.ToString(r["OPCItemName"]));
             Assert.Equal("Druck", Convert.ToString(r["Itemname"]).Trim());
             Assert.Equal(12L, Convert.ToInt64(r["GeraeteFamilie"]));
             Assert.Equal(250L, Convert.ToInt64(r["Intervall"]));
             Assert.Equal("bar", Convert.ToString(r["Einheit"]));
             Assert.Equal(16.0, Convert.ToDouble(r["HighInstrRange"]));
-            Assert.Equal(1, Env.Query("SELECT * FROM Devices WHERE Interfacenummer = 2").Rows.Count);
+            Assert.Equal(1, Env.Query("SELECT * FROM Devices WHERE GeraeteCodierung = 13").Rows.Count);
         }
     }
 }

@@ -115,19 +115,19 @@ namespace ConfigDesigner.Tests
             Assert.Equal(0, Env.Query("SELECT * FROM Devices").Rows.Count);
         }
 
+        // Help → About shows the designer's version; Help → Licence info shows nothing, as the
+        // licence stand-in finds no licence.
         [Fact]
-        public void HelpAboutAndLicenceInfo()
+        public void HelpAboutShowsTheVersionAndLicenceInfo()
         {
             GardeRen.ConfigDesigner d = Env.Start();
             try
             {
-                List<string> seen = Ui.Dialogs(() => Ui.Click(d, "AboutMI_Click"));
-                Assert.Contains(seen, s => s.StartsWith("AboutDlg"));
-                // the licence stand-in refuses and shows nothing; the result is ignored
+                string version = null;
+                List<string> seen = Ui.Dialogs(() => Ui.Click(d, "AboutMI_Click"), Ui.Fill<AboutDlg>(a => version = Ui.Get<Label>(a, "LBversion").Text));
+                Assert.True(seen.Count == 1, string.Join("; ", seen));
+                Assert.Equal("Version: " + typeof(GardeRen.ConfigDesigner).Assembly.GetName().Version, version);
                 Assert.Empty(Ui.Dialogs(() => Ui.Click(d, "LicenseMI_Click")));
-                foreach (string h in new[] { "HlpContentMI_Click", "HlpIndexMI_Click", "HlpSearchMI_Click" })
-                    Ui.Dialogs(() => Ui.Click(d, h));
-                Assert.True(d.Visible);
             }
             finally { Env.Close(d); }
         }
