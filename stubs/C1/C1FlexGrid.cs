@@ -355,7 +355,7 @@ namespace C1.Win.C1FlexGrid
         public void Clear()
         {
             EndEdit();
-            foreach (Row r in Rows.List) { r.Cells.Clear(); r.Style = null; r.UserData = null; }
+            foreach (Row r in Rows.List) { r.Cells.Clear(); r.Style = null; r.UserData = null; r.Height = -1; }
             Invalidate();
         }
 

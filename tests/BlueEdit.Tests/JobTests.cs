@@ -216,6 +216,7 @@ namespace BlueEdit.Tests
             try
             {
                 C1FlexGrid g = Grid(ed);
+                int header = g.Rows[0].HeightDisplay;
                 // insert an empty segment before segment 2 (row 4)
                 g.Select(4, SP1);
                 Quiet(() => Ui.Click(ed, "insertSegmMI_Click"));
@@ -255,6 +256,9 @@ namespace BlueEdit.Tests
                 Assert.Equal(CheckEnum.Checked, g.GetCellCheck(4, GAS));
                 Assert.Equal((byte)1, Ui.Get<SEGMENTKS108DIGITAL[,]>(ed, "SegmDSpurenKS108")[0, 2].SetValue);
                 Assert.True(Ui.Get<ToolStripButton>(ed, "speichernToolStripButton").Enabled);
+                // each edit rebuilds the grid; after twelve more the header row has its first height
+                for (int i = 0; i < 12; i++) Quiet(() => Assert.True(Ui.Edit(g, 3 + i % 4, SP2, (i % 10).ToString())));
+                Assert.Equal(header, g.Rows[0].HeightDisplay);
             }
             finally { ed.Dispose(); }
         }
