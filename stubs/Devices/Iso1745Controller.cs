@@ -95,6 +95,8 @@ namespace DeviceStandIns
                 // A program block read "B2,blk" is answered with the block's part number 0 ("B2,blk,0=...").
                 if (Memory.TryGetValue(addr + "|" + poll, out value))
                     return poll.StartsWith("B") ? poll + (poll.StartsWith("B2,") && f.Length == 2 ? ",0" : "") + "=" + value : f[0] + "=" + value;
+                // An unwritten program block reads as an empty one: header 25, 20 zero times and values.
+                if (poll.StartsWith("B2,") && f.Length == 2) return poll + ",0=25,20" + new StringBuilder().Insert(0, ",0", 21);
                 if (poll.StartsWith("B")) return null;
                 // Block 0 (status bytes and reals) and code blocks: a poll of a block base (low
                 // nibble 0) answers the codes base+1 .. base+9; a code the memory lacks reads 0.

@@ -31,14 +31,13 @@ namespace BlueEdit.Tests
     /// <summary>
     /// The OPC server program of the SytaLin tests (Rig) in an application domain of its own, as it runs
     /// in a process of its own beside BlueEdit: its polling threads log through their own DebugInfo and
-    /// never into the editor's project folders. Reaches the controller stand-in's memory for the test.
+    /// never into the editor's project folders. Reads the controller stand-in's memory for the test.
     /// </summary>
     public class ServerDomain : MarshalByRefObject
     {
         public override object InitializeLifetimeService() { return null; }
         public string Start() { Rig.Init(); return Rig.Dir; }
         public string Get(string key) { string v; lock (Rig.Iso.Memory) return Rig.Iso.Memory.TryGetValue(key, out v) ? v : null; }
-        public void Set(string key, string value) { lock (Rig.Iso.Memory) Rig.Iso.Memory[key] = value; }
     }
 
     // The device jobs of issue 9 behind the licence check: the OPC server program of the SytaLin tests
@@ -230,12 +229,8 @@ namespace BlueEdit.Tests
                 Quiet(() => Ui.Pick(Ui.Get<ToolStripComboBox>(ed, "ProgrammerComboBox"), Env.ISO));
                 Assert.False(Ui.Get<bool>(ed, "m_bKS108Active"));
                 Assert.Equal((byte)1, Ui.Get<byte>(ed, "m_nIfc"));
-                // the controller holds program blocks 10, 20 (analog) and 30 (digital), all zero
-                string zero = "";
-                for (int i = 0; i < 20; i++) zero += "0,";
-                Server.Set("01|B2,10", "25,20," + zero + "0");
-                Server.Set("01|B2,20", "25,20," + zero + "0");
-                Server.Set("01|B2,30", "28,20," + zero + "0");
+                // a fresh controller: no program block written yet
+                Assert.Null(Server.Get("01|B2,10"));
                 List<string> before = Cells(ed);
 
                 Assert.Single(Ui.Dialogs(() => Ui.Click(ed, "downloadtoolStripButton_Click"), Yes));
