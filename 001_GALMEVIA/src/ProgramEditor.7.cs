@@ -684,7 +684,8 @@ namespace GALMEVIA
 
 				string sz = (string)ProgramComboBox.Items[ProgramComboBox.SelectedIndex];
 				sz = sz.Trim();
-				if(MessageBox.Show(sCaption, sz, MessageBoxButtons.YesNo, MessageBoxIcon.Question)
+				// A rename removes the old name's rows without asking.
+				if(sender == RenameReceipeMI || MessageBox.Show(sCaption, sz, MessageBoxButtons.YesNo, MessageBoxIcon.Question)
 					==DialogResult.Yes)
 				{
 					// Datensatz aus der DB löschen.

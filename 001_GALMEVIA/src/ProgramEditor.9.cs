@@ -826,8 +826,8 @@ namespace GALMEVIA
 		}
 
 		/// <summary>
-		/// In KS108 mode the grid is read before the old program is deleted, so unsaved edits go
-		/// into the renamed copy. A non-numeric recipe number throws in Convert.ToInt16 and ends up
+		/// The grid is read before the old program is deleted, so unsaved edits go into the
+		/// renamed copy. A non-numeric recipe number throws in Convert.ToInt16 and ends up
 		/// in the catch.
 		/// </summary>
 		private void RenameReceipeMI_Click(object sender, EventArgs e)
@@ -858,7 +858,9 @@ namespace GALMEVIA
 						else
 						{
 							ReadEditorGrid();
+							DeleteProgMI_Click(RenameReceipeMI, e);
 							SaveToDatabase(szNewName);
+							InitProgramEditor(szNewName, szMR, szNewRezept);
 						}
 						SetButtonsAndVariables();
 					}

@@ -165,7 +165,7 @@ namespace BlueEdit.Tests
         static List<string> Items(ToolStripComboBox b) { List<string> l = new List<string>(); foreach (object o in b.Items) l.Add((string)o); return l; }
 
         [Fact]
-        public void NewSaveDeleteIso1745Program()
+        public void NewSaveRenameDeleteIso1745Program()
         {
             Env.Reset();
             ProgramEditor ed = Open("E", Env.ISO, "1");
@@ -182,18 +182,26 @@ namespace BlueEdit.Tests
                 Assert.Equal(10, t.Rows.Count);
                 Assert.Equal(150.0, Convert.ToDouble(t.Rows[1]["SetValue"]));
                 Assert.Equal(5400, Convert.ToInt32(t.Rows[1]["SegmTime"]));
+
+                // rename Trocknen to Darren: the old name's rows are gone, the editor shows the renamed program
+                d = Ui.Dialogs(() => Ui.Click(ed, "RenameReceipeMI_Click"), Ui.Fill<NewNameForm>(dlg => dlg.newNameTB.Text = "Darren"));
+                Assert.Single(d);
+                Assert.Equal(0, Env.Query("OfenKS_Prog", "SELECT * FROM Spuren WHERE ProgName = 'Trocknen'", "Spuren").Rows.Count);
+                Assert.Equal(30, Env.Query("OfenKS_Prog", "SELECT * FROM Spuren WHERE ProgName = 'Darren'", "Spuren").Rows.Count);
+                Assert.Equal("Darren", Sel(ed, "ProgramComboBox"));
+                Assert.DoesNotContain("Trocknen", Items(Box(ed, "ProgramComboBox")));
             }
             finally { ed.Dispose(); }
 
             ed = Open("E", Env.ISO, "1");
             try
             {
-                Assert.Contains("Trocknen", Items(Box(ed, "ProgramComboBox")));
-                Quiet(() => Ui.Pick(Box(ed, "ProgramComboBox"), "Trocknen"));
+                Assert.Contains("Darren", Items(Box(ed, "ProgramComboBox")));
+                Quiet(() => Ui.Pick(Box(ed, "ProgramComboBox"), "Darren"));
                 Assert.Equal(150.0, Num(Grid(ed)[3, 3]));
                 List<string> d = Ui.Dialogs(() => Ui.Click(ed, "DeleteProgMI_Click"), Ui.Answer(DialogResult.Yes));
                 Assert.Single(d);
-                Assert.Equal(0, Env.Query("OfenKS_Prog", "SELECT * FROM Spuren WHERE ProgName = 'Trocknen'", "Spuren").Rows.Count);
+                Assert.Equal(0, Env.Query("OfenKS_Prog", "SELECT * FROM Spuren WHERE ProgName = 'Darren'", "Spuren").Rows.Count);
                 Assert.Equal(9, Env.Query("OfenKS_Prog", "SELECT * FROM Spuren WHERE ProgName = 'Gluehen'", "Spuren").Rows.Count);
             }
             finally { ed.Dispose(); }
