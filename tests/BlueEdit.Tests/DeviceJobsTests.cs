@@ -157,6 +157,7 @@ namespace BlueEdit.Tests
                 // download: the text recipe beside the program database, streamed to the KS108 as .prf
                 List<string> d = Ui.Dialogs(() => Ui.Click(ed, "downloadtoolStripButton_Click"), Yes, Ok);
                 Assert.Equal(2, d.Count);
+                Assert.Contains("zum KS108", d[0]);
                 string local = Path.Combine(Ui.Get<string>(ed, "m_ProgramPath"), "001_Haerten.txt");
                 string onDevice = Path.Combine(Store, "001_Haerten.prf");
                 Assert.True(File.Exists(onDevice));
@@ -170,6 +171,7 @@ namespace BlueEdit.Tests
                 Assert.NotEqual(before, Cells(ed));
                 d = Ui.Dialogs(() => Ui.Click(ed, "uploadtoolStripButton_Click"), No, Yes, Ok);
                 Assert.Equal(3, d.Count);
+                Assert.Contains("vom KS108", d[1]);
                 // the uploaded copy equals the device's file (no NUL padding; Mono's Encoding.Default writes a BOM, which the reader skips)
                 Assert.Equal(File.ReadAllText(onDevice, Encoding.Default), File.ReadAllText(Path.Combine(Ui.Get<string>(ed, "m_ProgramPath"), "001_Haerten.prf"), Encoding.Default));
                 Assert.Equal(before, Cells(ed));
