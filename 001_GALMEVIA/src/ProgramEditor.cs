@@ -523,6 +523,12 @@ namespace GALMEVIA
 
             helpProvider1.HelpNamespace = Application.StartupPath + MSIFILES.HELP(SoftwareType, m_CultureString);
 
+            GetProjectName();
+            SettingsBlueEdit settingsBlueEdit = new SettingsBlueEdit(m_CultureString, m_ConfigData, m_Res);
+            if (!String.IsNullOrEmpty(settingsBlueEdit.dirTB.Text))
+                m_SimulationPath = settingsBlueEdit.dirTB.Text.Trim();
+            settingsBlueEdit.Dispose();
+
             // null and -1 mean no program is preselected.
             InitProgramEditor(null, null, -1);
 

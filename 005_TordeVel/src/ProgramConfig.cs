@@ -27,6 +27,7 @@ namespace TordeVel
     /// Null until InitConfigStrukturen or AddProject allocates 32 entries.
     /// </summary>
     private SINGLELINECONFIG [] m_SingleLine;
+    private BARCHARTCONFIG m_BarChart   = new BARCHARTCONFIG();
     private MSIResources m_res;
     private EMAILDATA m_EmailData = new EMAILDATA();
 
@@ -162,6 +163,8 @@ namespace TordeVel
         ReadLineChartConfiguration(ref m_LineChart, ref m_SingleLine);
         ConfigData.LineChartData = m_LineChart;
         ConfigData.SingleLines = m_SingleLine;
+        ReadBarChartConfiguration(ref m_BarChart);
+        ConfigData.BarChartData = m_BarChart;
 
         if (szSoftwareType != "BLUEEDIT")
           ReadEmailData(ref m_EmailData);
@@ -1271,6 +1274,50 @@ namespace TordeVel
       }
     }
 
+    /// <summary>
+    /// Reads the BarChart row of the active project (as AddOrChangeBarChartData writes it); without
+    /// one BarChartData keeps the defaults of InitConfigStrukturen.
+    /// </summary>
+    public bool ReadBarChartConfiguration(ref BARCHARTCONFIG BarChartData)
+    {
+      try {
+        m_Config = new XMLSchemaConfig();
+        m_Config.ReadXml(m_FileName, XmlReadMode.Auto);
+        DataRow[] dr = m_Config.Tables["BarChart"].Select("ProjectName = '" + EscapeFilterValue(m_cnfData.szName) + "'");
+        if (dr.Length < 1) return false;
+        DataRow BarRow = dr[0];
+        BarChartData.szName          = (string)BarRow["ProjectName"];
+        BarChartData.ChartBackColor  = GetColorFromName((string)BarRow["ChartBackColor"]);
+        BarChartData.ChartBorder     = (System.Windows.Forms.BorderStyle)Enum.Parse(typeof(System.Windows.Forms.BorderStyle), (string)BarRow["ChartBorder"]);
+        BarChartData.FontName        = (string)BarRow["FontName"];
+        BarChartData.FontSize        = (float)BarRow["FontSize"];
+        BarChartData.FontUnit        = (GraphicsUnit)Enum.Parse(typeof(System.Drawing.GraphicsUnit), (string)BarRow["FontUnit"]);
+        BarChartData.GdiCharset      = Convert.ToByte(BarRow["GdiCharset"]);
+        BarChartData.GdiVerticalFont = (bool)BarRow["GdiVerticalFont"];
+        BarChartData.Bold            = (bool)BarRow["Bold"];
+        BarChartData.Italic          = (bool)BarRow["Italic"];
+        BarChartData.Strikeout       = (bool)BarRow["Strikeout"];
+        BarChartData.Underline       = (bool)BarRow["Underline"];
+        BarChartData.FooterVisible   = (bool)BarRow["FooterVisible"];
+        BarChartData.FooterPosition  = (CompassEnum)Enum.Parse(typeof(CompassEnum), (string)BarRow["FooterPosition"]);
+        BarChartData.HeaderVisible   = (bool)BarRow["HeaderVisible"];
+        BarChartData.HeaderPosition  = (CompassEnum)Enum.Parse(typeof(CompassEnum), (string)BarRow["HeaderPosition"]);
+        BarChartData.LegendVisible   = (bool)BarRow["LegendVisible"];
+        BarChartData.LegendPosition  = (CompassEnum)Enum.Parse(typeof(CompassEnum), (string)BarRow["LegendPosition"]);
+        BarChartData.StandardColor   = GetColorFromName((string)BarRow["StandardColor"]);
+        BarChartData.ErrorColor      = GetColorFromName((string)BarRow["ErrorColor"]);
+        BarChartData.LoLoAlarmColor  = GetColorFromName((string)BarRow["LoLoAlarmColor"]);
+        BarChartData.LoAlarmColor    = GetColorFromName((string)BarRow["LoAlarmColor"]);
+        BarChartData.HiAlarmColor    = GetColorFromName((string)BarRow["HiAlarmColor"]);
+        BarChartData.HiHiAlarmColor  = GetColorFromName((string)BarRow["HiHiAlarmColor"]);
+        return true;
+      }
+      catch (Exception ex) {
+        MESSAGE.Exception(ex.Message);
+        return false;
+      }
+    }
+
     public bool ReadGeneralConfiguration(ref GENERALDATACONFIG gendata)
     {
       string szProjectName = null;
@@ -1478,6 +1525,7 @@ namespace TordeVel
           szSoftwareType == "BLUEEDIT") {
         InitGeneralDataStrukturen(szSoftwareType);
         InitLineChartStrukturen();
+        InitBarChartStrukturen();
         if (szSoftwareType != "BLUEEDIT")
           InitEmailDataStrukturen();
       }
@@ -1524,6 +1572,19 @@ namespace TordeVel
       m_EmailData.Subject = "MSI-NICE Mail";
       m_EmailData.szName = "Standard";
       m_EmailData.Maxtime = 10;
+    }
+
+    /// <summary>
+    /// The bar chart as BarDiagramForm draws it when no settings are stored: the line chart's font
+    /// and colors, green bars, gray on error.
+    /// </summary>
+    private void InitBarChartStrukturen()
+    {
+      m_BarChart = new BARCHARTCONFIG { szName = "Standard", ChartBackColor = System.Drawing.Color.White, PlotBackcolor = System.Drawing.Color.White,
+        FontName = "Microsoft Sans Serif", FontSize = 8.25f, FontUnit = GraphicsUnit.Point, StandardColor = System.Drawing.Color.Green,
+        ErrorColor = System.Drawing.Color.DarkGray, LoLoAlarmColor = System.Drawing.Color.Blue, LoAlarmColor = System.Drawing.Color.LightBlue,
+        HiAlarmColor = System.Drawing.Color.Orange, HiHiAlarmColor = System.Drawing.Color.Red, FooterVisible = true, FooterPosition = CompassEnum.South,
+        HeaderVisible = true, HeaderPosition = CompassEnum.North, LegendPosition = CompassEnum.East };
     }
 
     private void InitLineChartStrukturen()

@@ -1,112 +1,46 @@
 using System;
-using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Opc;
-using Opc.Da;
+using Mono.Data.Sqlite;
+using SytaLin.Tests;
 using TordeVel;
 
 namespace GALMEVIA.Tests
 {
-    /// <summary>A small OPC DA server for the tests: items are a dictionary of values, limits 0..100.</summary>
-    public class Backend : IServerBackend
-    {
-        public readonly Dictionary<string, object> Items = new Dictionary<string, object>();
-
-        public ServerStatus GetStatus() { return new ServerStatus { ServerState = serverState.running }; }
-        public string[] GetSupportedLocales() { return new string[] { "en" }; }
-
-        public ItemValueResult[] Read(Item[] items)
-        {
-            ItemValueResult[] r = new ItemValueResult[items.Length];
-            lock (Items)
-                for (int i = 0; i < items.Length; i++)
-                {
-                    object v;
-                    r[i] = Items.TryGetValue(items[i].ItemName, out v)
-                        ? new ItemValueResult(items[i].ItemName, ResultID.S_OK) { Value = v, Quality = Quality.Good, QualitySpecified = true, Timestamp = DateTime.Now, TimestampSpecified = true }
-                        : new ItemValueResult(items[i].ItemName, ResultID.Da.E_UNKNOWN_ITEM_NAME);
-                }
-            return r;
-        }
-
-        public IdentifiedResult[] Write(ItemValue[] items)
-        {
-            IdentifiedResult[] r = new IdentifiedResult[items.Length];
-            lock (Items)
-                for (int i = 0; i < items.Length; i++)
-                {
-                    bool known = Items.ContainsKey(items[i].ItemName);
-                    if (known) Items[items[i].ItemName] = System.Convert.ToDouble(items[i].Value);
-                    r[i] = new IdentifiedResult(items[i].ItemName, known ? ResultID.S_OK : ResultID.Da.E_UNKNOWN_ITEM_NAME);
-                }
-            return r;
-        }
-
-        public BrowseElement[] Browse(ItemIdentifier itemID, BrowseFilters filters, out BrowsePosition position)
-        {
-            position = null;
-            List<BrowseElement> list = new List<BrowseElement>();
-            lock (Items)
-                foreach (string name in Items.Keys)
-                    list.Add(new BrowseElement { Name = name, ItemName = name, IsItem = true });
-            return list.ToArray();
-        }
-
-        public ItemPropertyCollection[] GetProperties(ItemIdentifier[] itemIDs, PropertyID[] propertyIDs, bool returnValues)
-        {
-            ItemPropertyCollection[] r = new ItemPropertyCollection[itemIDs.Length];
-            lock (Items)
-                for (int i = 0; i < itemIDs.Length; i++)
-                {
-                    r[i] = new ItemPropertyCollection { ItemName = itemIDs[i].ItemName };
-                    object v;
-                    if (!Items.TryGetValue(itemIDs[i].ItemName, out v)) { r[i].ResultID = ResultID.Da.E_UNKNOWN_ITEM_NAME; continue; }
-                    foreach (PropertyID id in propertyIDs)
-                    {
-                        object p = v;
-                        if (id == Property.LOWEU) p = 0.0;
-                        else if (id == Property.HIGHEU) p = 100.0;
-                        else if (id == Property.SCANRATE) p = 250f;
-                        else if (id == Property.DESCRIPTION) p = "Test " + itemIDs[i].ItemName;
-                        else if (id == Property.DATATYPE) p = v.GetType();
-                        else if (id == Property.ENGINEERINGUINTS) p = "bar";
-                        else if (id == Property.NODECIMALS) p = 1;
-                        else if (id == Property.LOLOACTIVE || id == Property.LOACTIVE || id == Property.HIACTIVE || id == Property.HIHIACTIVE) p = true;
-                        else if (id == Property.LOLOLIMIT) p = 10.0;
-                        else if (id == Property.LOLIMIT) p = 20.0;
-                        else if (id == Property.HILIMIT) p = 80.0;
-                        else if (id == Property.HIHILIMIT) p = 90.0;
-                        r[i].Add(new ItemProperty { ID = id, Value = p });
-                    }
-                }
-            return r;
-        }
-    }
-
-    /// <summary>One project folder with its configuration, one published OPC server, one main window.</summary>
+    /// <summary>
+    /// The suite's own server (SytaLin's Cache and Devices on the device stand-ins, see SytaLin.Tests.Rig)
+    /// and one main window on the same project; its items Anlage/Sollwert (PID 2, Modbus) and Bus/Wert
+    /// (PID 4, Profibus) form the history group Gruppe1.
+    /// </summary>
     static class Env
     {
         internal const string SoftwareType = "PELRAVEL-NICE";
         internal const string ProgId = "MSI.MSIOPCServerGalmeViaTest";   // the suite's server family: limit properties are asked for
-        internal static readonly string Dir = Path.Combine(Path.GetTempPath(), "galmevia-tests-" + Guid.NewGuid().ToString("N"));
-        internal static readonly Backend Server = new Backend();
+        internal static readonly string Dir = Rig.Dir;
         static GalmeViaMainForm s_Main;
 
         static Env()
         {
-            Environment.SetEnvironmentVariable("OPC_STANDIN_DIR", Path.Combine(Dir, "opc"));
-            Reset();
-            OpcCom.ServerHost.Publish(ProgId, Server);
-            WriteConfig(Dir, Dir);
+            OpcCom.ServerHost.Publish(ProgId, Rig.Server);
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + Path.Combine(Dir, "Data", Rig.Project + ".cdb")))
+            {
+                c.Open();
+                Rig.Exec(c, "INSERT INTO HisGroups (Name) VALUES (@p)", "Gruppe1");
+                Rig.Exec(c, "UPDATE Items SET Historiengruppe = @p WHERE PID IN (2, 4)", "Gruppe1");
+            }
+            WriteConfig(Dir, Dir, Rig.Project);
+            // the programmer database as the ConfigDesigner writes it (BlueEdit reads it)
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Env).Assembly.Location), "Templates", "Progr_tmpl.cdb"), Path.Combine(Dir, "Data", Rig.Project + "_Progr.cdb"));
         }
 
         /// <summary>
         /// The configuration file (in configDir) and project database (in baseDir) as a first start
         /// writes them after its language and project dialogs.
         /// </summary>
-        internal static void WriteConfig(string configDir, string baseDir)
+        internal static void WriteConfig(string configDir, string baseDir, string project)
         {
             string templates = Path.Combine(Path.GetDirectoryName(typeof(Env).Assembly.Location), "Templates");
             Directory.CreateDirectory(baseDir);
@@ -115,13 +49,17 @@ namespace GALMEVIA.Tests
             pc.Create(Path.Combine(configDir, MSIFILES.CONFIG(SoftwareType)));
             pc.AddStandardParameter(new CONFIGSERVER { OPCServerType = SoftwareType, DefaultLocale = "en", Locale2 = "de", Locale3 = "", Locale4 = "",
                 Separator = "/", DebugOutputMode = 9, DebugFileName = SoftwareType + ".log", dtUpdate = DateTime.Now, DbFormat = 1 });
-            pc.AddProject(new CONFIG { szName = "Standard", szAuthor = "N/A", szBaseDir = baseDir.Replace('/', '\\'), szDataDir = "DATA", szHisDir = "HIS",
+            pc.AddProject(new CONFIG { szName = project, szAuthor = "N/A", szBaseDir = baseDir.Replace('/', '\\'), szDataDir = "Data", szHisDir = "HIS",
                 szAlrDir = "ALR", szBatchDir = "BATCH", szRepDir = "REP", szPicDir = "PIC", dtUpdate = DateTime.Now }, SoftwareType);
             pc.Update();
-            new MSIConfDB().CreateNewProjectDatabase(templates, Path.Combine(baseDir, "DATA", "Standard"));
+            if (!File.Exists(Path.Combine(baseDir, "Data", project + ".cdb")))
+                new MSIConfDB().CreateNewProjectDatabase(templates, Path.Combine(baseDir, "Data", project));
         }
 
-        /// <summary>The main window as the README start opens it (licence refused, no server).</summary>
+        /// <summary>
+        /// The main window as the README start opens it; the licence stays refused, so the test hands
+        /// it a connected server before it shows (the test's own choice, as SytaLin.Tests does).
+        /// </summary>
         internal static GalmeViaMainForm Main
         {
             get
@@ -129,25 +67,37 @@ namespace GALMEVIA.Tests
                 if (s_Main == null)
                 {
                     s_Main = new GalmeViaMainForm(Dir);
+                    s_Main.m_Server = Rig.Connect(ProgId);
                     s_Main.Show();
                 }
                 return s_Main;
             }
         }
 
-        /// <summary>
-        /// The test's own choice: the main window gets a server connected here. The licence check in
-        /// the product stays refused; this is the test handing over a connection.
-        /// </summary>
-        internal static GalmeViaMainForm Connected()
+        /// <summary>Picks items in the main window's tree as a user does: expand the branches, double-click the item.</summary>
+        internal static void Pick(params string[] items)
         {
-            if (Main.m_Server == null)
+            Field<ListBox>(Main, "listBoxItems").Items.Clear();
+            TreeView tv = Field<TreeView>(Field<BrowseTreeCtrl>(Main, "BrowseCTRL"), "BrowseTV");
+            foreach (string item in items)
             {
-                Opc.Da.Server server = (Opc.Da.Server)Factory.GetServerForURL(new URL("opcda://localhost/" + ProgId));
-                server.Connect(new ConnectData(new System.Net.NetworkCredential(), null));
-                Main.m_Server = server;
+                TreeNode node = tv.Nodes[0];
+                foreach (string name in item.Split('/'))
+                {
+                    node.Expand();
+                    foreach (TreeNode n in node.Nodes)
+                        if (n.Text == name) { node = n; break; }
+                }
+                tv.SelectedNode = node;
+                tv.GetType().GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tv, new object[] { EventArgs.Empty });
             }
-            return Main;
+        }
+
+        /// <summary>The time range of the main window (history and alarms).</summary>
+        internal static void Range(DateTime start, DateTime end)
+        {
+            Field<DateTimePicker>(Main, "startDTP").Value = start;
+            Field<DateTimePicker>(Main, "endDTP").Value = end;
         }
 
         /// <summary>Opens a child through the main window's menu "Fenster" and returns it.</summary>
@@ -203,21 +153,30 @@ namespace GALMEVIA.Tests
             writer.OpenForHisWriting();
             for (int i = 0; i < rows; i++)
                 writer.WriteHisValues(t0.AddSeconds(10 * i), new HISCHANNEL[] {
-                    new HISCHANNEL { pid = 1, dVal = 10 + i, quality = 192 },
+                    new HISCHANNEL { pid = 4, dVal = 10 + i, quality = 192 },
                     new HISCHANNEL { pid = 2, dVal = 50 - i, quality = 192 } }, 2);
             writer.CloseForHisWriting();
         }
 
-        /// <summary>The items' start values; each test that reads them begins here.</summary>
-        internal static void Reset()
+        /// <summary>
+        /// Writes the project's alarm archive ALR\Alarms: DatabaseAccess makes the file in its alarm
+        /// mode, the rows go in as the stand-in keeps a Jet table.
+        /// </summary>
+        internal static void WriteAlarms(params DataRow[] rows)
         {
-            Set("Dev1/Temp", 20.0);
-            Set("Dev1/Press", 60.0);
-            Set("Dev1/Flow", 40.0);
+            new DatabaseAccess(new DBFILE { Path = Path.Combine(Dir, "ALR"), FileName = "Alarms", ExecutingAssembly = typeof(DatabaseAccess).Assembly.Location },
+                null, true, (int)ConnTypes.MDB, -1, HISMODE.ALARM, 0, "en");
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + Path.Combine(Dir, "ALR", "Alarms.mdb")))
+            {
+                c.Open();
+                foreach (DataRow r in rows)
+                    using (SqliteCommand cmd = new SqliteCommand("INSERT INTO Alarms VALUES (@p" + string.Join(", @p", Enumerable.Range(0, r.ItemArray.Length)) + ")", c))
+                    {
+                        for (int i = 0; i < r.ItemArray.Length; i++) cmd.Parameters.AddWithValue("@p" + i, r[i]);
+                        cmd.ExecuteNonQuery();
+                    }
+            }
         }
-
-        internal static void Set(string item, double value) { lock (Server.Items) Server.Items[item] = value; }
-        internal static double Get(string item) { lock (Server.Items) return System.Convert.ToDouble(Server.Items[item]); }
 
         /// <summary>Runs the message loop until the condition holds or the time is up.</summary>
         internal static bool Pump(Func<bool> until, int ms)

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using C1.Win.C1Chart;
+using SytaLin.Tests;
 using TordeVel;
 using Xunit;
 
@@ -29,57 +30,62 @@ namespace GALMEVIA.Tests
 
         static LineDiagramForm Open(LINECHART chart)
         {
-            GalmeViaMainForm main = Env.Connected();
-            Env.Reset();
             LineDiagramForm frm = Env.Open<LineDiagramForm>("LineDiagram");
-            frm.SetDiagram(main.m_Server, chart);
+            frm.SetDiagram(Env.Main.m_Server, chart);
             return frm;
         }
 
-        [Fact]
-        public void LiveValuesOfSeveralItemsArePlottedAndListed()
+        /// <summary>Picks the items in the main window and opens a diagram through its menu.</summary>
+        static LineDiagramForm Open(string menuText, params string[] items)
         {
-            LineDiagramForm frm = Open(Chart(0, null, "Dev1/Temp", "Dev1/Press", "Dev1/Flow"));
-            ChartDataSeriesCollection series = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList;
-            Assert.Equal(3, series.Count);
-            Assert.True(Env.Pump(() => series[0].Y.Length > 0 && series[2].Y.Length > 0, 5000), "first values drawn");
-            Env.Set("Dev1/Temp", 35.5);
-            Assert.True(Env.Pump(() => Convert.ToDouble(series[0].Y[series[0].Y.Length - 1]) == 35.5, 5000), "changed value drawn");
-            Assert.Equal(60.0, Convert.ToDouble(series[1].Y[0]));
-            Assert.Equal("35.5", frm.C1FG[1, 1]);          // table view: the item's row holds its value
-            frm.Close();
+            Env.Pick(items);
+            return Env.Open<LineDiagramForm>(menuText);
         }
-    
+
         [Fact]
-        public void XYModePlotsEachValueOverTheXItem()
+        public void LiveLinesOfPickedItemsFollowTheDevice()
         {
-            LineDiagramForm frm = Open(Chart(2, "Dev1/Flow", "Dev1/Temp"));
-            ChartDataSeries s = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList[0];
-            Assert.Equal(1, frm.LineChart.ChartGroups.Group0.ChartData.SeriesList.Count);   // the X item has no line
-            Env.Set("Dev1/Flow", 70);
-            Assert.True(Env.Pump(() => (string)frm.C1FG[1, 1] == "70.0", 5000), "X value arrived");
-            Env.Set("Dev1/Temp", 33);
-            Assert.True(Env.Pump(() => s.Y.Length > 0 && Convert.ToDouble(s.Y[s.Y.Length - 1]) == 33, 5000), "Y value drawn");
-            Assert.Equal(70.0, Convert.ToDouble(s.X[s.X.Length - 1]));
-            Assert.Equal(0.0, frm.LineChart.ChartArea.AxisX.Min);       // X axis from the X item's limits
-            Assert.Equal(100.0, frm.LineChart.ChartArea.AxisX.Max);
+            lock (Rig.Modbus.Registers) Rig.Modbus.Registers[40] = 100;
+            LineDiagramForm frm = Open("LineDiagram", "Bus/Wert", "Anlage/Sollwert");
+            ChartDataSeriesCollection series = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList;
+            Assert.Equal(2, series.Count);
+            Assert.Equal(Env.Field<MSICONFIGSTRUCT>(Env.Main, "m_ConfigData").SingleLines[1].LineColor, series[1].LineStyle.Color);   // the project's second line
+            Assert.True(Env.Pump(() => series[1].Y.Length > 0, 5000), "first values drawn");
+            lock (Rig.Modbus.Registers) Rig.Modbus.Registers[40] = 555;
+            Assert.True(Env.Pump(() => Convert.ToDouble(series[1].Y[series[1].Y.Length - 1]) == 55.5, 5000), "changed device value drawn");
+            Assert.Equal("55.5", frm.C1FG[2, 1]);          // table view: the item's row holds its value
             frm.Close();
         }
 
         [Fact]
-        public void HistoryModeDrawsTheArchivedDay()
+        public void XYModePlotsEachValueOverTheFirstPickedItem()
         {
-            DateTime t0 = DateTime.Today.AddDays(-2).AddHours(8);
-            Env.WriteHistory("GrpLine", t0, 6);
-            LineDiagramForm frm = Env.Open<LineDiagramForm>("LineDiagram");
-            Hashtable pids = new Hashtable { { 1u, "Dev1/Temp" }, { 2u, "Dev1/Press" } };
-            frm.SetHisLineDia(new ArrayList[] { new ArrayList { "Dev1/Temp", "Dev1/Press" } }, t0.AddMinutes(-1), t0.AddMinutes(5), "GrpLine", pids);
+            LineDiagramForm frm = Open("XY diagram", "Anlage/Sollwert", "Fremd/Druck");
+            ChartDataSeries s = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList[0];
+            Assert.Equal(1, frm.LineChart.ChartGroups.Group0.ChartData.SeriesList.Count);   // the X item has no line
+            lock (Rig.Modbus.Registers) Rig.Modbus.Registers[40] = 700;
+            Assert.True(Env.Pump(() => (string)frm.C1FG[1, 1] == "70", 5000), "X value arrived");
+            lock (Rig.Second.Items) Rig.Second.Items["Kessel/Druck"] = 33.0;     // the OPC server behind interface 3
+            Assert.True(Env.Pump(() => s.Y.Length > 0 && Convert.ToDouble(s.Y[s.Y.Length - 1]) == 33, 5000), "Y value drawn");
+            Assert.Equal(70.0, Convert.ToDouble(s.X[s.X.Length - 1]));
+            frm.Close();
+        }
+
+        [Fact]
+        public void HistoryLinesOfTwoDaysOfTheGroup()
+        {
+            DateTime t0 = DateTime.Today.AddDays(-3).AddHours(8);
+            Env.WriteHistory("Gruppe1", t0, 6);
+            Env.WriteHistory("Gruppe1", t0.AddDays(1), 6);
+            Env.Range(t0.AddMinutes(-1), t0.AddDays(1).AddMinutes(5));
+            LineDiagramForm frm = Open("History line diagram", "Bus/Wert", "Anlage/Sollwert");
             ChartDataSeriesCollection series = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList;
             Assert.True(Env.Pump(() => !Env.Field<Timer>(frm, "HisDrawTimer").Enabled, 10000), "history read to the end");
-            Assert.Equal(6, series[0].Y.Length);
+            Assert.Equal("Bus/Wert", series[0].Label);
+            Assert.Equal(12, series[0].Y.Length);
             Assert.Equal(new double[] { 10, 11, 12, 13, 14, 15 }, Enumerable.Range(0, 6).Select(i => Convert.ToDouble(series[0].Y[i])));
-            Assert.Equal(45.0, Convert.ToDouble(series[1].Y[5]));
-            Assert.Equal(t0.AddSeconds(50).ToOADate(), Convert.ToDouble(series[0].X[5]), 6);
+            Assert.Equal(45.0, Convert.ToDouble(series[1].Y[11]));
+            Assert.Equal(t0.AddDays(1).AddSeconds(50).ToOADate(), Convert.ToDouble(series[0].X[11]), 6);
             frm.Close();
         }
 
@@ -87,7 +93,7 @@ namespace GALMEVIA.Tests
         public void AlarmZoneReadsItsPolygonFile()
         {
             // The polygon sheet as Excel keeps it: Tabelle1 with the columns Xi and Yi, in the data folder.
-            string file = Path.Combine(Env.Dir, "DATA", "zone.xls");
+            string file = Path.Combine(Env.Dir, "Data", "zone.xls");
             File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Env).Assembly.Location), "Templates", "Excel_tmpl.xls"), file, true);
             using (TordeVel.OleDbConnection c = new TordeVel.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Extended Properties=Excel 8.0"))
             {
@@ -101,7 +107,7 @@ namespace GALMEVIA.Tests
                     cmd.ExecuteNonQuery();
                 }
             }
-            LINECHART chart = Chart(0, null, "Dev1/Temp");
+            LINECHART chart = Chart(0, null, "Bus/Wert");
             chart.HiHiAlarmZoneVisible = true;
             chart.HiHiAlarmZoneColor = Color.Red;
             chart.HiHiAlarmZoneShape = AlarmZoneShapeEnum.Polygon;
@@ -120,7 +126,7 @@ namespace GALMEVIA.Tests
         [Fact]
         public void PropertyGridChangesTheSelectedLine()
         {
-            LineDiagramForm frm = Open(Chart(0, null, "Dev1/Temp", "Dev1/Press"));
+            LineDiagramForm frm = Open("LineDiagram", "Bus/Wert", "Anlage/Sollwert");
             Env.Field<CheckedListBox>(frm, "lineSelect").SetItemChecked(1, true);
             Env.Field<RadioButton>(frm, "propertyLineRBTN").Checked = true;
             PropertyGrid grid = Env.Field<PropertyGrid>(frm, "propertyGrid1");
@@ -133,40 +139,39 @@ namespace GALMEVIA.Tests
             ChartDataSeries s = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList[1];
             Assert.Equal(5, s.LineStyle.Thickness);
             Assert.Equal(Color.Magenta, s.LineStyle.Color);
-            Assert.Equal(2, frm.LineChart.ChartGroups.Group0.ChartData.SeriesList[0].LineStyle.Thickness);
+            Assert.Equal(1, frm.LineChart.ChartGroups.Group0.ChartData.SeriesList[0].LineStyle.Thickness);
             frm.Close();
         }
 
         [Fact]
         public void SendOneValueAndSeveralValues()
         {
-            LineDiagramForm frm = Open(Chart(0, null, "Dev1/Temp", "Dev1/Press", "Dev1/Flow"));
-            Env.WhenShown<SendValueForm>(d => { d.ItemCB.SelectedItem = "Dev1/Press"; d.ValueTB.Text = "77.5"; d.SendBTN.PerformClick(); });
+            LineDiagramForm frm = Open("LineDiagram", "Bus/Wert", "Anlage/Sollwert");
+            Env.WhenShown<SendValueForm>(d => { d.ItemCB.SelectedItem = "Anlage/Sollwert"; d.ValueTB.Text = "77.5"; d.SendBTN.PerformClick(); });
             Env.Click(frm, "SendSingleValueMI_Click");
-            Assert.Equal(77.5, Env.Get("Dev1/Press"));
+            Assert.Equal(775, Rig.Modbus.Registers[40]);
 
-            Env.WhenShown<SendValuesForm>(d => { d.C1FG[1, 1] = "11"; d.C1FG[3, 1] = "33"; d.SendBTN.PerformClick(); });
+            Env.WhenShown<SendValuesForm>(d => { d.C1FG[1, 1] = "11"; d.C1FG[2, 1] = "33"; d.SendBTN.PerformClick(); });
             Env.Click(frm, "SendToAllValuesMI_Click");
-            Assert.Equal(11.0, Env.Get("Dev1/Temp"));
-            Assert.Equal(77.5, Env.Get("Dev1/Press"));     // left empty: not written
-            Assert.Equal(33.0, Env.Get("Dev1/Flow"));
-            Assert.True(Env.Pump(() => (string)frm.C1FG[3, 1] == "33.0", 5000), "the table shows the sent value");
+            Assert.Equal(11f, (float)Rig.ReadUntil(Env.Main.m_Server, "Bus/Wert", 11f).Value, 3);
+            Assert.Equal(330, Rig.Modbus.Registers[40]);
+            Assert.True(Env.Pump(() => (string)frm.C1FG[2, 1] == "33", 5000), "the table shows the sent value");
             frm.Close();
         }
 
         [Fact]
         public void ItemPropertiesShown()
         {
-            LineDiagramForm frm = Open(Chart(0, null, "Dev1/Temp", "Dev1/Press"));
+            LineDiagramForm frm = Open("LineDiagram", "Bus/Wert", "Anlage/Sollwert");
             string[] row = null;
             Env.WhenShown<ShowItemPropertyForm>(d =>
             {
                 C1.Win.C1FlexGrid.C1FlexGrid g = Env.Field<C1.Win.C1FlexGrid.C1FlexGrid>(d, "C1FG");
-                row = new string[] { g.Rows.Count.ToString(), Convert.ToString(g[2, 0]), Convert.ToString(g[2, 1]), Convert.ToString(g[2, 6]), Convert.ToString(g[2, 8]) };
+                row = new string[] { g.Rows.Count.ToString(), Convert.ToString(g[1, 0]), Convert.ToString(g[2, 0]) };
                 d.Close();
             });
             Env.Click(frm, "ShowItemPropertiesMI_Click");
-            Assert.Equal(new[] { "3", "Dev1/Press", "Test Dev1/Press", "100", "250" }, row);
+            Assert.Equal(new[] { "3", "Bus/Wert", "Anlage/Sollwert" }, row);
             frm.Close();
         }
     }

@@ -21,7 +21,7 @@ namespace GALMEVIA.Tests
             foreach (Control c in main.Controls) if (c is StatusStrip) status = (StatusStrip)c;
             Assert.Equal(new TordeVel.MSIResources("en").GetString("NO_SERVER"), status.Items[0].Text);   // "No server connection"
             ToolStripMenuItem window = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
-            Assert.Equal(7, window.DropDownItems.Count);
+            Assert.Equal(10, window.DropDownItems.Count);
             main.Close();
         }
 
@@ -31,7 +31,7 @@ namespace GALMEVIA.Tests
             // GalmeVia.exe from the folder it runs in, with this test's configuration beside it.
             string run = Path.GetDirectoryName(typeof(Env).Assembly.Location);
             string baseDir = Path.Combine(Env.Dir, "start");
-            Env.WriteConfig(run, baseDir);
+            Env.WriteConfig(run, baseDir, "Standard");
             ProcessStartInfo psi = new ProcessStartInfo("mono", "GalmeVia.exe") { WorkingDirectory = run, UseShellExecute = false };
             using (Process p = Process.Start(psi))
             {
@@ -41,6 +41,32 @@ namespace GALMEVIA.Tests
                 // the refused licence is logged the way NICEUTILS.CheckLicense does
                 Assert.Contains("(SV3) Licence: no licence found", File.ReadAllText(Path.Combine(baseDir, "PELRAVEL-NICE.log")));
             }
+        }
+
+        [Fact]
+        public void ItemPropertiesOfThePickedItems()
+        {
+            Env.Pick("Bus/Wert", "Anlage/Sollwert");
+            string[] row = null;
+            Env.WhenShown<ShowItemPropertyForm>(d =>
+            {
+                C1.Win.C1FlexGrid.C1FlexGrid g = d.C1FG;
+                row = new string[] { g.Rows.Count.ToString(), Convert.ToString(g[1, 0]), Convert.ToString(g[2, 0]), Convert.ToString(g[2, 2]) };
+                d.Close();
+            });
+            Env.Open<ShowItemPropertyForm>("ItemProperties");
+            Assert.Equal(new[] { "3", "Bus/Wert", "Anlage/Sollwert", "System.Single" }, row);
+        }
+
+        [Fact]
+        public void BlueEditInsideTheMainWindowShowsTheActiveProject()
+        {
+            ProgramEditor ed = Env.Open<ProgramEditor>("BlueEdit");
+            Assert.Same(Env.Main, ed.MdiParent);
+            ToolStripStatusLabel info = Env.Field<ToolStripStatusLabel>(ed, "InfoPN");
+            Assert.True(Env.Pump(() => info.Text.EndsWith(SytaLin.Tests.Rig.Project), 5000), info.Text);   // read from the server
+            Assert.NotNull(Env.Field<string>(ed, "m_SimulationPath"));
+            ed.Dispose();
         }
     }
 }

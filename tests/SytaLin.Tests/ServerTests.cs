@@ -84,6 +84,7 @@ namespace SytaLin.Tests
         public static readonly ModbusTcpSlave Modbus = new ModbusTcpSlave(0);
         public static readonly Iso1745Controller Iso = new Iso1745Controller(0);
         public static readonly DictBackend Second = new DictBackend();
+        public static DaServer Server;
         public const string ProgId = "SytaLinTest.Server";
         public const string SecondProgId = "SytaLinTest.Second";
         public const string Project = "TestProj";
@@ -99,7 +100,7 @@ namespace SytaLin.Tests
             Cache cache = MakeCache();
             cache.m_License = 5;            // the test starts behind the licence check
             StartDevices(cache);
-            OpcCom.ServerHost.Publish(ProgId, new DaServer(cache));
+            OpcCom.ServerHost.Publish(ProgId, Server = new DaServer(cache));
         }
 
         public static void Init() { }
@@ -161,7 +162,7 @@ namespace SytaLin.Tests
             }
         }
 
-        static void Exec(SqliteConnection c, string sql, object p = null)
+        public static void Exec(SqliteConnection c, string sql, object p = null)
         {
             using (SqliteCommand cmd = new SqliteCommand(sql, c))
             {
