@@ -90,6 +90,22 @@ namespace GALMEVIA.Tests
         }
 
         [Fact]
+        public void HistoryXYOverTheFirstPickedItemOfTheGroup()
+        {
+            DateTime t0 = DateTime.Today.AddDays(-8).AddHours(8);
+            Env.WriteHistory("Gruppe1", t0, 6);
+            Env.Range(t0.AddMinutes(-1), t0.AddMinutes(5));
+            LineDiagramForm frm = Open("History XY diagram", "Anlage/Sollwert", "Bus/Wert");
+            ChartDataSeriesCollection series = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList;
+            Assert.True(Env.Pump(() => !Env.Field<Timer>(frm, "HisDrawTimer").Enabled, 10000), "history read to the end");
+            Assert.Equal(1, series.Count);                             // Anlage/Sollwert is the X axis
+            Assert.Equal("Bus/Wert", series[0].Label);
+            Assert.Equal(new double[] { 50, 49, 48, 47, 46, 45 }, Enumerable.Range(0, 6).Select(i => Convert.ToDouble(series[0].X[i])));
+            Assert.Equal(15.0, Convert.ToDouble(series[0].Y[5]));
+            frm.Close();
+        }
+
+        [Fact]
         public void AlarmZoneReadsItsPolygonFile()
         {
             // The polygon sheet as Excel keeps it: Tabelle1 with the columns Xi and Yi, in the data folder.
