@@ -1583,7 +1583,7 @@ namespace TordeVel
       m_BarChart = new BARCHARTCONFIG { szName = "Standard", ChartBackColor = System.Drawing.Color.White, PlotBackcolor = System.Drawing.Color.White,
         FontName = "Microsoft Sans Serif", FontSize = 8.25f, FontUnit = GraphicsUnit.Point, StandardColor = System.Drawing.Color.Green,
         ErrorColor = System.Drawing.Color.DarkGray, LoLoAlarmColor = System.Drawing.Color.Blue, LoAlarmColor = System.Drawing.Color.LightBlue,
-        HiAlarmColor = System.Drawing.Color.Orange, HiHiAlarmColor = System.Drawing.Color.Red, FooterVisible = true, FooterPosition = CompassEnum.South,
+        HiAlarmColor = System.Drawing.Color.Pink, HiHiAlarmColor = System.Drawing.Color.Red, FooterVisible = true, FooterPosition = CompassEnum.South,
         HeaderVisible = true, HeaderPosition = CompassEnum.North, LegendPosition = CompassEnum.East };
     }
 

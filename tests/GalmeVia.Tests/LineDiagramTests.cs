@@ -60,12 +60,12 @@ namespace GALMEVIA.Tests
         [Fact]
         public void XYModePlotsEachValueOverTheFirstPickedItem()
         {
-            LineDiagramForm frm = Open("XY diagram", "Anlage/Sollwert", "Fremd/Druck");
+            LineDiagramForm frm = Open("XY diagram", "Anlage/Sollwert", "Ofen/Sollwert");
             ChartDataSeries s = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList[0];
             Assert.Equal(1, frm.LineChart.ChartGroups.Group0.ChartData.SeriesList.Count);   // the X item has no line
             lock (Rig.Modbus.Registers) Rig.Modbus.Registers[40] = 700;
             Assert.True(Env.Pump(() => (string)frm.C1FG[1, 1] == "70", 5000), "X value arrived");
-            lock (Rig.Second.Items) Rig.Second.Items["Kessel/Druck"] = 33.0;     // the OPC server behind interface 3
+            lock (Rig.Iso.Memory) Rig.Iso.Memory["01|08,02,03"] = "33";           // the ISO 1745 controller
             Assert.True(Env.Pump(() => s.Y.Length > 0 && Convert.ToDouble(s.Y[s.Y.Length - 1]) == 33, 5000), "Y value drawn");
             Assert.Equal(70.0, Convert.ToDouble(s.X[s.X.Length - 1]));
             frm.Close();
