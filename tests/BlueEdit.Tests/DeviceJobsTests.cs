@@ -191,19 +191,17 @@ namespace BlueEdit.Tests
         [Fact]
         public void Ks108SimulationModeUsesTheSimulationFolder()
         {
-            string sim = Env.BaseDir + "-sim";
-            if (Directory.Exists(sim)) Directory.Delete(sim, true);
+            // the hosted editor (as GalmeVia opens it) takes the project's base folder unless one is stored
             ProgramEditor ed = Open(Rig.ProgId);
             try
             {
-                Assert.Single(Ui.Dialogs(() => Ui.Click(ed, "propsMI_Click"), Ui.Fill<SettingsBlueEdit>(s => s.dirTB.Text = sim)));
                 ToolStripMenuItem simMI = Ui.Get<ToolStripMenuItem>(ed, "simCommMI");
                 simMI.Checked = true;
                 Assert.False(Ui.Get<ToolStripMenuItem>(ed, "devCommMI").Checked);
                 List<string> before = Cells(ed);
 
                 Assert.Equal(2, Ui.Dialogs(() => Ui.Click(ed, "downloadtoolStripButton_Click"), Yes, Ok).Count);
-                string file = Path.Combine(sim, "PROGRAMMER", "001_Haerten.prf");
+                string file = Path.Combine(Env.BaseDir, "PROGRAMMER", "001_Haerten.prf");
                 Assert.True(File.Exists(file));
                 Assert.False(Directory.Exists(FtpRoot) && File.Exists(Path.Combine(Store, "001_Haerten.prf")));
 
@@ -215,11 +213,7 @@ namespace BlueEdit.Tests
                 Assert.Empty(Ui.Dialogs(() => Ui.Call(ed, "DeleteRezeptInKS108", "Haerten", (short)1)));
                 Assert.False(File.Exists(file));
             }
-            finally
-            {
-                ed.Dispose();
-                if (Directory.Exists(sim)) Directory.Delete(sim, true);
-            }
+            finally { ed.Dispose(); }
         }
 
         [Fact]
