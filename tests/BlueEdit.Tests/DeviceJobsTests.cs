@@ -13,6 +13,7 @@ using GALMEVIA;
 using Opc.Da;
 using SytaLin.Tests;
 using TordeVel;
+using TordeVel.Tests;
 using Xunit;
 
 namespace BlueEdit.Tests

@@ -11,68 +11,11 @@ using Mono.Data.Sqlite;
 using Opc;
 using Opc.Da;
 using TordeVel;
+using TordeVel.Tests;
 using Xunit;
 
 namespace SytaLin.Tests
 {
-    /// <summary>A second OPC DA server for the OPC-client interface: its items are a dictionary.</summary>
-    public class DictBackend : IServerBackend
-    {
-        public readonly Dictionary<string, object> Items = new Dictionary<string, object>();
-
-        public ServerStatus GetStatus() { return new ServerStatus { ServerState = serverState.running }; }
-        public string[] GetSupportedLocales() { return new string[] { "en" }; }
-
-        public ItemValueResult[] Read(Item[] items)
-        {
-            ItemValueResult[] r = new ItemValueResult[items.Length];
-            lock (Items)
-                for (int i = 0; i < items.Length; i++)
-                {
-                    object v;
-                    r[i] = Items.TryGetValue(items[i].ItemName, out v)
-                        ? new ItemValueResult(items[i].ItemName, ResultID.S_OK) { Value = v, Quality = Quality.Good, QualitySpecified = true, Timestamp = DateTime.Now }
-                        : new ItemValueResult(items[i].ItemName, ResultID.Da.E_UNKNOWN_ITEM_NAME);
-                }
-            return r;
-        }
-
-        public IdentifiedResult[] Write(ItemValue[] items)
-        {
-            IdentifiedResult[] r = new IdentifiedResult[items.Length];
-            lock (Items)
-                for (int i = 0; i < items.Length; i++)
-                {
-                    bool known = Items.ContainsKey(items[i].ItemName);
-                    if (known) Items[items[i].ItemName] = items[i].Value;
-                    r[i] = new IdentifiedResult(items[i].ItemName, known ? ResultID.S_OK : ResultID.Da.E_UNKNOWN_ITEM_NAME);
-                }
-            return r;
-        }
-
-        public BrowseElement[] Browse(ItemIdentifier itemID, BrowseFilters filters, out BrowsePosition position)
-        {
-            position = null;
-            return new BrowseElement[0];
-        }
-
-        public ItemPropertyCollection[] GetProperties(ItemIdentifier[] itemIDs, PropertyID[] propertyIDs, bool returnValues)
-        {
-            ItemPropertyCollection[] r = new ItemPropertyCollection[itemIDs.Length];
-            lock (Items)
-                for (int i = 0; i < itemIDs.Length; i++)
-                {
-                    r[i] = new ItemPropertyCollection { ItemName = itemIDs[i].ItemName };
-                    object v;
-                    if (!Items.TryGetValue(itemIDs[i].ItemName, out v)) { r[i].ResultID = ResultID.Da.E_UNKNOWN_ITEM_NAME; continue; }
-                    if (propertyIDs != null)
-                        foreach (PropertyID id in propertyIDs)
-                            r[i].Add(new ItemProperty { ID = id, Value = v.GetType() });
-                }
-            return r;
-        }
-    }
-
     /// <summary>
     /// The server as Program.Main joins it, on a project database made from Project_tmpl.cdb:
     /// interface 1 ISO 1745 over TCP, 2 Modbus TCP/IP (KS108), 3 OPC client, 4 Profibus, with the
