@@ -156,6 +156,14 @@ namespace VeltaRen
         }
 
         /// <summary>
+        /// Bytes received and not yet read; 0 without a connection.
+        /// </summary>
+        public int Available
+        {
+            get { return (ClientSocket == null || !ClientSocket.Connected) ? 0 : ClientSocket.Available; }
+        }
+
+        /// <summary>
         /// Receive
         /// </summary>
         /// <returns>0 if successful, errorcode otherwise</returns>

@@ -501,9 +501,9 @@ namespace VeltaRen
             DateTime oldTime = DateTime.Now;
             byte[] recBytes = null;
             int nRecByte = 0;
-            // An initial Receive drains any leftover data, so an old reply is not matched to this
-            // request.
-            m_EthComm.Receive(ref recBytes, ref nRecByte);
+            // Drains leftover data already received, without waiting, so an old reply is not
+            // matched to this request.
+            while (m_EthComm.Available > 0 && m_EthComm.Receive(ref recBytes, ref nRecByte) == 0) { }
             if (m_EthComm.Send(MsgOut) == 0)
             {
                 int ret = 0;

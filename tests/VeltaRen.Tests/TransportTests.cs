@@ -105,11 +105,11 @@ namespace VeltaRen.Tests
     {
         static readonly Iso1745Controller Controller = new Iso1745Controller(0);
 
-        static ISO1745 Open(int port)
+        static ISO1745 Open(int port, short timeout = 300)
         {
             ISO1745 iso = new ISO1745();
             iso.SetTcpIpParameter("127.0.0.1", (ushort)port);
-            iso.m_Timeout = 300;
+            iso.m_Timeout = timeout;
             Assert.Equal(0, iso.OpenComport(1));
             return iso;
         }
@@ -131,6 +131,21 @@ namespace VeltaRen.Tests
             Assert.Equal("07=42.5", System.Text.Encoding.ASCII.GetString(answer));
             Assert.Contains("Version", iso.GetVersion());
             Assert.Equal(0, iso.CloseComport());
+        }
+
+        [Fact]
+        public void ReadOverTcpDoesNotWaitForTheTimeout()
+        {
+            ISO1745 iso = Open(Controller.Port, 1000);
+            Controller.Memory["01|09,02,03"] = "7";
+            ISO1745READWRITE[] rw = { new ISO1745READWRITE { devType = 7, addr = 1, code = 9, fbNr = 2, fNr = 3 } };
+            float[] vals = new float[1];
+            Assert.Equal(0, iso.ReadData(rw, ref vals, 1, ISO1745.SINGLEREAD, false));   // the first read also loads the code
+            Stopwatch sw = Stopwatch.StartNew();
+            Assert.Equal(0, iso.ReadData(rw, ref vals, 1, ISO1745.SINGLEREAD, false));
+            Assert.True(sw.ElapsedMilliseconds < iso.m_Timeout / 2, sw.ElapsedMilliseconds + " ms");
+            Assert.Equal(7f, vals[0]);
+            iso.CloseComport();
         }
 
         [Fact]
