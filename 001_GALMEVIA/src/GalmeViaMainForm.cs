@@ -28,6 +28,8 @@ namespace GALMEVIA
         private ComboBox hisGroupCB;
         private DateTimePicker startDTP;
         private DateTimePicker endDTP;
+        private ComboBox redTimeCB;
+        private ComboBox redValueCB;
 
         internal GalmeViaMainForm(string StartupPath)
         {
@@ -46,9 +48,11 @@ namespace GALMEVIA
             windowMI.DropDownItems.Add("LineDiagram", null, delegate { LineDiagramForm frm = new LineDiagramForm(m_CultureString, m_ConfigData, m_Res); ShowChild(frm); frm.SetDiagram(m_Server, GetLineChart(frm, 0)); });
             windowMI.DropDownItems.Add(m_Res.GetString("XYLINEDIA_FRM"), null, delegate { LineDiagramForm frm = new LineDiagramForm(m_CultureString, m_ConfigData, m_Res); ShowChild(frm); frm.SetDiagram(m_Server, GetLineChart(frm, 2)); });
             windowMI.DropDownItems.Add("BarDiagram", null, delegate { BarDiagramForm frm = new BarDiagramForm(m_CultureString, m_ConfigData, m_Res); ShowChild(frm); frm.SetDiagram(m_Server, GetBarChart(frm)); });
-            windowMI.DropDownItems.Add(m_Res.GetString("HISLINEDIA_FRM"), null, delegate { LineDiagramForm frm = new LineDiagramForm(m_CultureString, m_ConfigData, m_Res); ShowChild(frm); Hashtable pids = GetHisGroupPids(); frm.SetHisLineDia(GetHisGroupItems(pids), startDTP.Value, endDTP.Value, hisGroupCB.Text, pids); });
+            windowMI.DropDownItems.Add(m_Res.GetString("HISLINEDIA_FRM"), null, delegate { LineDiagramForm frm = new LineDiagramForm(m_CultureString, m_ConfigData, m_Res); ShowChild(frm); Hashtable pids = GetHisGroupPids(); if (redTimeCB.SelectedIndex > 0) frm.SetHisLineDia(GetHisGroupItems(pids), startDTP.Value, endDTP.Value, hisGroupCB.Text, pids, (short)(redTimeCB.SelectedIndex - 1), (short)redValueCB.SelectedIndex);
+                else frm.SetHisLineDia(GetHisGroupItems(pids), startDTP.Value, endDTP.Value, hisGroupCB.Text, pids); });
             windowMI.DropDownItems.Add(m_Res.GetString("HISXYLINEDIA_FRM"), null, delegate { LineDiagramForm frm = new LineDiagramForm(m_CultureString, m_ConfigData, m_Res); ShowChild(frm); Hashtable pids = GetHisGroupPids(); frm.SetXYHisLineDia(GetHisGroupItems(pids), startDTP.Value, endDTP.Value, hisGroupCB.Text, pids); });
-            windowMI.DropDownItems.Add("HistoryTable", null, delegate { HistoryTableForm frm = new HistoryTableForm(m_CultureString, m_Res, m_ConfigData); ShowChild(frm); Hashtable pids = GetHisGroupPids(); frm.StartDia(GetHisGroupItems(pids), startDTP.Value, endDTP.Value, hisGroupCB.Text, pids); });
+            windowMI.DropDownItems.Add("HistoryTable", null, delegate { HistoryTableForm frm = new HistoryTableForm(m_CultureString, m_Res, m_ConfigData); ShowChild(frm); Hashtable pids = GetHisGroupPids(); if (redTimeCB.SelectedIndex > 0) frm.StartDia(GetHisGroupItems(pids), startDTP.Value, endDTP.Value, hisGroupCB.Text, pids, (short)(redTimeCB.SelectedIndex - 1), (short)redValueCB.SelectedIndex);
+                else frm.StartDia(GetHisGroupItems(pids), startDTP.Value, endDTP.Value, hisGroupCB.Text, pids); });
             windowMI.DropDownItems.Add("AlarmTable", null, delegate { AlarmTableForm frm = new AlarmTableForm(m_CultureString, m_Res); ShowChild(frm); frm.FillDiagram(GetAlarms()); });
             windowMI.DropDownItems.Add("MessageList", null, delegate { MessageListForm frm = new MessageListForm(m_Res, m_CultureString); frm.MdiParent = this; frm.ShowDialog((short)MSGTYPE.ALL); });
             windowMI.DropDownItems.Add("ItemProperties", null, delegate { ShowItemProperties(); });
@@ -60,7 +64,8 @@ namespace GALMEVIA
             status.Items.Add(StatePN);
 
             // Links: Adressraum des Servers; Doppelklick auf ein Item übernimmt es in die Auswahl,
-            // darunter Historiengruppe und Zeitbereich für Historie und Alarme.
+            // darunter Historiengruppe und Zeitbereich für Historie und Alarme, dann die Reduktion der
+            // Historie: Intervall (keine, Stunde, Tag, Monat, Jahr) und Wert (HISUTIL: ProtType, nMode).
             Panel selectPN = new Panel { Dock = DockStyle.Left, Width = 240 };
             BrowseCTRL = new BrowseTreeCtrl { Dock = DockStyle.Fill };
             BrowseCTRL.ItemPicked += new ItemPicked_EventHandler(BrowseCTRL_ItemPicked);
@@ -68,8 +73,11 @@ namespace GALMEVIA
             hisGroupCB = new ComboBox { Dock = DockStyle.Bottom, DropDownStyle = ComboBoxStyle.DropDownList };
             startDTP = new DateTimePicker { Dock = DockStyle.Bottom, Format = DateTimePickerFormat.Custom, CustomFormat = "dd.MM.yyyy HH:mm", Value = DateTime.Today.AddDays(-1) };
             endDTP = new DateTimePicker { Dock = DockStyle.Bottom, Format = DateTimePickerFormat.Custom, CustomFormat = "dd.MM.yyyy HH:mm", Value = DateTime.Now };
+            redTimeCB = NewListCB("RED_NONE", "RED_HOUR", "RED_DAY", "RED_MONTH", "RED_YEAR");
+            redValueCB = NewListCB("RED_MEAN", "RED_MIN", "RED_MAX", "RED_SUM", "RED_TIMEAVG", "RED_INTEGRAL");
             selectPN.Controls.AddRange(new Control[] { BrowseCTRL, new Label { Dock = DockStyle.Top, Text = m_Res.GetString("LBL_ITEMTREE") },
-                new Label { Dock = DockStyle.Bottom, Text = m_Res.GetString("LBL_SELITEMS") }, listBoxItems, hisGroupCB, startDTP, endDTP });
+                new Label { Dock = DockStyle.Bottom, Text = m_Res.GetString("LBL_SELITEMS") }, listBoxItems, hisGroupCB, startDTP, endDTP,
+                new Label { Dock = DockStyle.Bottom, Text = m_Res.GetString("LBL_REDTIME") }, redTimeCB, new Label { Dock = DockStyle.Bottom, Text = m_Res.GetString("LBL_REDVALUE") }, redValueCB });
             Controls.Add(selectPN);
             Controls.Add(status);
             Controls.Add(menu);
@@ -221,6 +229,18 @@ namespace GALMEVIA
             db.GetDataTable(ref dt, Global.MakeSqlStringForDateTime(startDTP.Value, endDTP.Value, m_ConfigData.CnfConfig.DbFormat, "Alarms"), "Alarms");
             db.CloseDB();
             return dt;
+        }
+
+        /// <summary>
+        /// Auswahlliste mit den Texten der Schlüssel; der erste ist gewählt.
+        /// </summary>
+        private ComboBox NewListCB(params string[] keys)
+        {
+            ComboBox cb = new ComboBox { Dock = DockStyle.Bottom, DropDownStyle = ComboBoxStyle.DropDownList };
+            foreach (string key in keys)
+                cb.Items.Add(m_Res.GetString(key));
+            cb.SelectedIndex = 0;
+            return cb;
         }
 
         private void ShowChild(Form frm)

@@ -143,19 +143,45 @@ namespace GALMEVIA.Tests
             return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public).GetValue(o);
         }
 
-        /// <summary>Writes a history day file of a group as the server's archive does (two channels).</summary>
-        internal static void WriteHistory(string group, DateTime t0, int rows)
+        /// <summary>Writes (or adds to) a history day file of a group as the server's archive does (two channels).</summary>
+        internal static void WriteHistory(string group, DateTime t0, int rows, bool add = false)
         {
             DBFILE f = new DBFILE { Path = Path.Combine(Dir, "HIS", group), FileName = group + "_" + t0.ToString("ddMMyyyy"),
                 ExecutingAssembly = typeof(DatabaseAccess).Assembly.Location };
             Directory.CreateDirectory(f.Path);
-            DatabaseAccess writer = new DatabaseAccess(f, null, true, (int)ConnTypes.MDB, 2, HISMODE.OWN_MODE, 0, "en");
+            DatabaseAccess writer = new DatabaseAccess(f, null, !add, (int)ConnTypes.MDB, 2, HISMODE.OWN_MODE, 0, "en");
             writer.OpenForHisWriting();
             for (int i = 0; i < rows; i++)
                 writer.WriteHisValues(t0.AddSeconds(10 * i), new HISCHANNEL[] {
                     new HISCHANNEL { pid = 4, dVal = 10 + i, quality = 192 },
                     new HISCHANNEL { pid = 2, dVal = 50 - i, quality = 192 } }, 2);
             writer.CloseForHisWriting();
+        }
+
+        /// <summary>
+        /// Archives Gruppe1 at 8:00 and 9:00 of a day (days from today) and at 8:00 of the next day,
+        /// picks its items and sets the range over both days; returns 8:00 of the first day.
+        /// </summary>
+        internal static DateTime WriteHoursAndDays(int days)
+        {
+            DateTime t0 = DateTime.Today.AddDays(days).AddHours(8);
+            WriteHistory("Gruppe1", t0, 6);
+            WriteHistory("Gruppe1", t0.AddHours(1), 6, true);
+            WriteHistory("Gruppe1", t0.AddDays(1), 6);
+            Range(t0.AddMinutes(-1), t0.AddDays(1).AddMinutes(5));
+            Pick("Bus/Wert", "Anlage/Sollwert");
+            return t0;
+        }
+
+        /// <summary>Opens a history window through "Fenster" with the reduction hour / mean chosen in the main window.</summary>
+        internal static T OpenReduced<T>(string menuText) where T : Form
+        {
+            ComboBox time = Field<ComboBox>(Main, "redTimeCB");
+            Field<ComboBox>(Main, "redValueCB").SelectedIndex = 0;
+            time.SelectedIndex = 1;
+            T frm = Open<T>(menuText);
+            time.SelectedIndex = 0;
+            return frm;
         }
 
         /// <summary>

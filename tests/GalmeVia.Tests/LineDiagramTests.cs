@@ -90,6 +90,18 @@ namespace GALMEVIA.Tests
         }
 
         [Fact]
+        public void ReducedHistoryLinesHaveOnePointPerHour()
+        {
+            DateTime t0 = Env.WriteHoursAndDays(-12);
+            LineDiagramForm frm = Env.OpenReduced<LineDiagramForm>("History line diagram");
+            ChartDataSeriesCollection series = frm.LineChart.ChartGroups.Group0.ChartData.SeriesList;
+            Assert.True(Env.Pump(() => !Env.Field<Timer>(frm, "HisDrawTimer").Enabled, 10000), "history read to the end");
+            Assert.Equal(new double[] { 12.5, 12.5, 12.5 }, Enumerable.Range(0, series[0].Y.Length).Select(i => Convert.ToDouble(series[0].Y[i])));
+            Assert.Equal(t0.AddDays(1).AddHours(1).AddTicks(99999999).ToOADate(), Convert.ToDouble(series[0].X[2]), 6);
+            frm.Close();
+        }
+
+        [Fact]
         public void HistoryXYOverTheFirstPickedItemOfTheGroup()
         {
             DateTime t0 = DateTime.Today.AddDays(-8).AddHours(8);

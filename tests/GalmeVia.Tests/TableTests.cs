@@ -37,19 +37,16 @@ namespace GALMEVIA.Tests
         [Fact]
         public void HistoryTableReducedView()
         {
-            DateTime t0 = DateTime.Today.AddDays(-4).AddHours(8);
-            Env.WriteHistory("GrpRed", t0, 6);
-            HistoryTableForm frm = new HistoryTableForm("en", new MSIResources("en"), Env.Field<MSICONFIGSTRUCT>(Env.Main, "m_ConfigData")) { MdiParent = Env.Main };
-            frm.Show();
-            // time mode 0: one row per hour; value mode 0: the mean of the hour
-            frm.StartDia(new ArrayList[] { new ArrayList { "Bus/Wert", "Anlage/Sollwert" } }, t0.AddMinutes(-1), t0.AddMinutes(5), "GrpRed",
-                new Hashtable { { 4u, "Bus/Wert" }, { 2u, "Anlage/Sollwert" } }, 0, 0);
+            DateTime t0 = Env.WriteHoursAndDays(-10);
+            HistoryTableForm frm = Env.OpenReduced<HistoryTableForm>("HistoryTable");
             Assert.True(Env.Pump(() => !Env.Field<Timer>(frm, "HisDrawTimer").Enabled, 10000), "archive read to the end");
             C1FlexGrid g = frm.c1FlexGrid1;
+            Assert.Equal(4, g.Rows.Count);                       // header + one row per hour with values
             Assert.Equal(t0.AddHours(1).AddTicks(99999999).ToString(), g[1, 0]);   // stamped with the end of the hour (+ dwNanoSec 99999999)
-            Assert.Equal(12.5, double.Parse((string)g[1, 1]));
-            Assert.Equal(47.5, double.Parse((string)g[1, 3]));
-            Assert.True(g.Rows.Count == 2 || g[2, 0] == null);   // one reduced row
+            Assert.Equal(t0.AddHours(2).AddTicks(99999999).ToString(), g[2, 0]);
+            Assert.Equal(t0.AddDays(1).AddHours(1).AddTicks(99999999).ToString(), g[3, 0]);
+            Assert.Equal(12.5, double.Parse((string)g[1, 1]));  // Bus/Wert: mean of 10..15
+            Assert.Equal(47.5, double.Parse((string)g[3, 3]));  // Anlage/Sollwert: mean of 50..45
             frm.Close();
         }
 
