@@ -158,7 +158,8 @@ namespace BlueEdit.Tests
                 // download: the text recipe beside the program database, streamed to the KS108 as .prf
                 List<string> d = Ui.Dialogs(() => Ui.Click(ed, "downloadtoolStripButton_Click"), Yes, Ok);
                 Assert.Equal(2, d.Count);
-                Assert.Contains("zum KS108", d[0]);
+                Assert.EndsWith("Programm 001_Haerten.prf zum KS108 übertragen?", d[0]);
+                Assert.EndsWith("Download erfolgreich.", d[1]);
                 string local = Path.Combine(Ui.Get<string>(ed, "m_ProgramPath"), "001_Haerten.txt");
                 string onDevice = Path.Combine(Store, "001_Haerten.prf");
                 Assert.True(File.Exists(onDevice));
@@ -172,7 +173,8 @@ namespace BlueEdit.Tests
                 Assert.NotEqual(before, Cells(ed));
                 d = Ui.Dialogs(() => Ui.Click(ed, "uploadtoolStripButton_Click"), No, Yes, Ok);
                 Assert.Equal(3, d.Count);
-                Assert.Contains("vom KS108", d[1]);
+                Assert.EndsWith("Programm 001_Haerten.prf vom KS108 lesen?", d[1]);
+                Assert.EndsWith("Upload erfolgreich.", d[2]);
                 // the uploaded copy equals the device's file (no NUL padding; Mono's Encoding.Default writes a BOM, which the reader skips)
                 Assert.Equal(File.ReadAllText(onDevice, Encoding.Default), File.ReadAllText(Path.Combine(Ui.Get<string>(ed, "m_ProgramPath"), "001_Haerten.prf"), Encoding.Default));
                 Assert.Equal(before, Cells(ed));
@@ -201,14 +203,20 @@ namespace BlueEdit.Tests
                 Assert.False(Ui.Get<ToolStripMenuItem>(ed, "devCommMI").Checked);
                 List<string> before = Cells(ed);
 
-                Assert.Equal(2, Ui.Dialogs(() => Ui.Click(ed, "downloadtoolStripButton_Click"), Yes, Ok).Count);
+                List<string> d = Ui.Dialogs(() => Ui.Click(ed, "downloadtoolStripButton_Click"), Yes, Ok);
+                Assert.Equal(2, d.Count);
+                Assert.EndsWith("Programm 001_Haerten.prf zur Simulation übertragen?", d[0]);   // menu "Download zum Gerät"
+                Assert.EndsWith("Programm zur Simulation übertragen.", d[1]);
                 string file = Path.Combine(Env.BaseDir, "PROGRAMMER", "001_Haerten.prf");
                 Assert.True(File.Exists(file));
                 Assert.False(Directory.Exists(FtpRoot) && File.Exists(Path.Combine(Store, "001_Haerten.prf")));
 
                 Ui.Get<SEGMENTKS108ANALOG[,]>(ed, "SegmASpurenKS108")[0, 1].SetValue = 5f;
                 Ui.Call(ed, "FillEditorGridKS108");
-                Assert.Equal(3, Ui.Dialogs(() => Ui.Click(ed, "uploadtoolStripButton_Click"), No, Yes, Ok).Count);
+                d = Ui.Dialogs(() => Ui.Click(ed, "uploadtoolStripButton_Click"), No, Yes, Ok);
+                Assert.Equal(3, d.Count);
+                Assert.EndsWith("Programm 001_Haerten.prf aus der Simulation lesen?", d[1]);   // menu "Upload vom Gerät"
+                Assert.EndsWith("Programm aus der Simulation gelesen.", d[2]);
                 Assert.Equal(before, Cells(ed));
 
                 Assert.Empty(Ui.Dialogs(() => Ui.Call(ed, "DeleteRezeptInKS108", "Haerten", (short)1)));
