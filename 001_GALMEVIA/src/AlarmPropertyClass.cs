@@ -171,8 +171,8 @@ namespace GALMEVIA
             }
             else
             {
-                // The point lists are not cleared on this path, so points read from the file are
-                // appended to any already present.
+                // The point lists are cleared once the file is read, so points read from the file
+                // replace any already present.
                 POLYGONDATA Polygon = new POLYGONDATA();
                 TordeVel.ReadWriteApplication RwApp = new TordeVel.ReadWriteApplication();
                 // Relative file names are resolved as base directory, then data directory, then
@@ -182,6 +182,8 @@ namespace GALMEVIA
                 // If the read fails the existing points are left as they are.
                 if (RwApp.ReadPolygon(ref Polygon, File, "MSI-NICE", m_CultureString))
                 {
+                    m_LineDiaAZ[m_ZoneIndex].AZ.PolygonData.X.Clear();
+                    m_LineDiaAZ[m_ZoneIndex].AZ.PolygonData.Y.Clear();
                     // Only pairs with both an X and a Y are copied; with 5 X values and 4 Y
                     // values, 4 points are added.
                     for (int i = 0; (i < Polygon.Xi.Length) && (i < Polygon.Yi.Length); i++)
