@@ -115,7 +115,7 @@ namespace GALMEVIA
 		#region Public Methods
 		internal void SortGrid()
 		{
-			this.c1FlexGrid1.Sort(SortFlags.Descending,0);
+			this.c1FlexGrid1.Sort(new AlarmDateComparer());
 		}
 		/// <summary>
 		/// Appends one row per DataTable row after the rows already shown, so repeated calls
@@ -149,6 +149,7 @@ namespace GALMEVIA
 					// Gives the time to the second in the current culture's format, then the
 					// seven-digit fraction, e.g. "…12:00:01,2500000" for a quarter second.
 					this.c1FlexGrid1[Row, 0] = _Date.ToString() + "," + _Date.ToString("fffffff"); 
+					this.c1FlexGrid1.Rows[Row].UserData = _Date;
 					this.c1FlexGrid1[Row, 1] = DBUTILS.GetDbValue("Itemname","Itemname",dRow);
 					this.c1FlexGrid1[Row, 2] =DBUTILS.GetDbValue(0,"PID", dRow );
 					VarAlarmCount= DBUTILS.GetDbValue(VarAlarmCount, "MeasValue", dRow);
@@ -190,6 +191,16 @@ namespace GALMEVIA
 
 			DateWithTime=DateWithTime.Add(TimeNanoSec);
 			return DateWithTime;
+		}
+		/// <summary>
+		/// Orders grid rows by the DateTime kept in Row.UserData, newest first.
+		/// </summary>
+		private class AlarmDateComparer : System.Collections.IComparer
+		{
+			public int Compare(object x, object y)
+			{
+				return System.Collections.Comparer.Default.Compare(((Row)y).UserData, ((Row)x).UserData);
+			}
 		}
 		#endregion
 		#region Eventhandler vom Form

@@ -430,6 +430,17 @@ namespace C1.Win.C1FlexGrid
                 else res = string.Compare(x.ToString(), y.ToString(), StringComparison.CurrentCulture);
                 return (order & SortFlags.Descending) != 0 ? -res : res;
             };
+            SortRows(body, cmp);
+        }
+
+        public void Sort(System.Collections.IComparer comparer)
+        {
+            EndEdit();
+            SortRows(Rows.List.GetRange(Rows.Fixed, Rows.Count - Rows.Fixed), comparer.Compare);
+        }
+
+        private void SortRows(List<Row> body, Comparison<Row> cmp)
+        {
             // stable sort: equal rows keep their order
             List<KeyValuePair<int, Row>> idx = new List<KeyValuePair<int, Row>>();
             for (int i = 0; i < body.Count; i++) idx.Add(new KeyValuePair<int, Row>(i, body[i]));
