@@ -183,10 +183,13 @@ namespace GALMEVIA
                                 bars[i].Header.Visible = Chart.Bars[i].HeaderVisible;
                                 bars[i].Legend.Compass = Chart.Bars[i].LegendPosition;
                                 bars[i].Legend.Visible = Chart.Bars[i].LegendVisible;
-                                bars[i].ChartArea.AxisY.ValueLabels[0].Color = Chart.Bars[i].LoLoAlarmColor;
-                                bars[i].ChartArea.AxisY.ValueLabels[1].Color = Chart.Bars[i].LoAlarmColor;
-                                bars[i].ChartArea.AxisY.ValueLabels[2].Color = Chart.Bars[i].HiAlarmColor;
-                                bars[i].ChartArea.AxisY.ValueLabels[3].Color = Chart.Bars[i].HiHiAlarmColor;
+                                if (bars[i].ChartArea.AxisY.ValueLabels.Count > 3)
+                                {
+                                    bars[i].ChartArea.AxisY.ValueLabels[0].Color = Chart.Bars[i].LoLoAlarmColor;
+                                    bars[i].ChartArea.AxisY.ValueLabels[1].Color = Chart.Bars[i].LoAlarmColor;
+                                    bars[i].ChartArea.AxisY.ValueLabels[2].Color = Chart.Bars[i].HiAlarmColor;
+                                    bars[i].ChartArea.AxisY.ValueLabels[3].Color = Chart.Bars[i].HiHiAlarmColor;
+                                }
                                 // StandardColor and ErrorColor are shared by the whole form, so
                                 // the values from the last bar styled here apply to every bar.
                                 StandardColor = Chart.Bars[i].StandardColor;
@@ -584,7 +587,7 @@ namespace GALMEVIA
                         // The limit bits pick an alarm label's colour. High with vendor bit 16
                         // uses label 3 (HiHi), otherwise label 2 (Hi). Low with vendor bit 32 uses
                         // label 0 (LoLo), otherwise label 1 (Lo). No limit uses StandardColor.
-                        switch (value.Quality.LimitBits)
+                        switch (bars[i].ChartArea.AxisY.ValueLabels.Count > 3 ? value.Quality.LimitBits : Opc.Da.limitBits.none)
                         {
                             case Opc.Da.limitBits.high:
                                 if ((value.Quality.VendorBits & 16) == 16)
@@ -854,7 +857,7 @@ namespace GALMEVIA
 
         private void InitBarProperties()
         {
-            TordeVel.BARPROPERTIES barProps;
+            TordeVel.BARPROPERTIES barProps = new TordeVel.BARPROPERTIES();
             // The property grid shows bars[0] as the template for all bars, so at least one bar
             // must exist.
             barProps.ChartBackgroundColor = bars[0].BackColor;
@@ -864,10 +867,13 @@ namespace GALMEVIA
             barProps.ChartHeaderVisible = bars[0].Header.Visible;
             barProps.StandardColor = StandardColor;
             barProps.ErrorColor = ErrorColor;
-            barProps.LoLoAlarmColor = bars[0].ChartArea.AxisY.ValueLabels[0].Color;
-            barProps.LoAlarmColor = bars[0].ChartArea.AxisY.ValueLabels[1].Color;
-            barProps.HiAlarmColor = bars[0].ChartArea.AxisY.ValueLabels[2].Color;
-            barProps.HiHiAlarmColor = bars[0].ChartArea.AxisY.ValueLabels[3].Color;
+            if (bars[0].ChartArea.AxisY.ValueLabels.Count > 3)
+            {
+                barProps.LoLoAlarmColor = bars[0].ChartArea.AxisY.ValueLabels[0].Color;
+                barProps.LoAlarmColor = bars[0].ChartArea.AxisY.ValueLabels[1].Color;
+                barProps.HiAlarmColor = bars[0].ChartArea.AxisY.ValueLabels[2].Color;
+                barProps.HiHiAlarmColor = bars[0].ChartArea.AxisY.ValueLabels[3].Color;
+            }
 
             m_BarProperty = new TordeVel.BarDiagramClass(barProps);
             m_BarProperty.BardiagramPropertyChanged += new TordeVel.BardiagramPropertyChangedHandler(BardiagramPropertyChanged);
