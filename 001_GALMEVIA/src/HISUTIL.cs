@@ -165,6 +165,7 @@ namespace GALMEVIA
 				if ((dtMeas >= dtNextStartInterval) && (dtMeas < dtNextInterval))
 				{
 					int i = 0;
+					TimeSpan tsRow = dtMeas.Subtract(dtLastMeas);
 					// Each channel occupies four columns after the first two (DateAndTime,
 					// dwNanoSec); the PID of channel j sits at column 2 + j*4. rChannels is filled
 					// in order of matching channels, not by j, so i and j advance separately.
@@ -187,7 +188,7 @@ namespace GALMEVIA
 						
 							// Time since the previous accepted row, shared by all channels; on the
 							// first row it is measured from StartTime.
-							TimeSpan ts = dtMeas.Subtract(dtLastMeas);
+							TimeSpan ts = tsRow;
 							rChannels[i].dTimeCount += ts.Ticks;
 							// Integral in value-hours: ticks are 100 ns, so 3600 * 10^7 ticks make
 							// one hour. Example: value 10 held for 30 minutes adds 10 * 0.5 = 5.
@@ -217,6 +218,7 @@ namespace GALMEVIA
 					if (bFirst)
 					{
 						int i = 0;
+						TimeSpan tsRow = dtMeas.Subtract(dtLastMeas);
 						DataRow redRow = DTRed.NewRow();
 						for (int j = 0; (((j < ((dataRow.ItemArray.Length - 2) / 4)) && (i < rChannels.Length)));j++)
 						{
@@ -250,7 +252,7 @@ namespace GALMEVIA
 								rChannels[i].dMaximum = dMeasValue;
 								rChannels[i].dMinimum = dMeasValue;
 						
-								TimeSpan ts = dtMeas.Subtract(dtLastMeas);
+								TimeSpan ts = tsRow;
 								rChannels[i].dTimeCount = ts.Ticks;
 								rChannels[i].dTimeSum = dMeasValue * ts.Ticks / (3600 * 10000000.0);
 							
@@ -273,8 +275,10 @@ namespace GALMEVIA
 						DTRed.AcceptChanges();
 					}
 					else
+					{
 						InitReductionChannels(ref rChannels);
-					bFirst = false;
+						bFirst = false;
+					}
 					dtNextStartInterval = MakeStartTimeValue(dtMeas, ProtType);
 					dtNextInterval = MakeEndTimeValue(dtNextStartInterval, ProtType);
 				}
@@ -351,7 +355,7 @@ namespace GALMEVIA
 					return rChannel.dArithmSum;
 				case 4:
 					if (rChannel.dTimeCount != 0)
-						return rChannel.dTimeSum  / rChannel.dTimeCount * 60;
+						return rChannel.dTimeSum * (3600 * 10000000.0) / rChannel.dTimeCount;
 					else
 						return Double.NegativeInfinity;
 				case 5:
