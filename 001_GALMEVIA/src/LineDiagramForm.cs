@@ -1017,14 +1017,14 @@ namespace GALMEVIA
                                     properties[i][0].Value != null)
                                 {
                                     zwVal = (double)properties[i][0].Value;
+                                    fLowE  = zwVal < fLowE  ? zwVal : fLowE;
                                 }
-                                fLowE  = zwVal < fLowE  ? zwVal : fLowE;
                                 if (properties[i][1].ResultID == ResultID.S_OK &&
                                     properties[i][1].Value != null)
                                 {
                                     zwVal = (double)properties[i][1].Value;
+                                    fHighE = zwVal > fHighE ? zwVal : fHighE;
                                 }
-                                fHighE = zwVal > fHighE ? zwVal : fHighE;
                             }
                         }
                     }
@@ -1418,8 +1418,16 @@ namespace GALMEVIA
                             }
                             else
                             {
-                                xLowE  = (double)properties[i][0].Value;
-                                xHighE = (double)properties[i][1].Value;
+                                if (properties[i][0].Value != null &&
+                                    properties[i][0].ResultID == ResultID.S_OK)
+                                {
+                                    xLowE  = (double)properties[i][0].Value;
+                                }
+                                if (properties[i][1].Value != null &&
+                                    properties[i][1].ResultID == ResultID.S_OK)
+                                {
+                                    xHighE = (double)properties[i][1].Value;
+                                }
                             }
                         }
                     }
@@ -1627,10 +1635,10 @@ namespace GALMEVIA
                         {
                             if (properties[i][0].ResultID == ResultID.S_OK && properties[i][0].Value != null)
                             {
-                                C1FG[row + 1, 2] = properties[i][0].Value;
+                                C1FG[i + 1, 2] = properties[i][0].Value;
                             }
 
-                            string itemName = m_Subscription.Items[row].ItemName;
+                            string itemName = m_Subscription.Items[i].ItemName;
                             // The first decimal count found for an item is kept; later calls do
                             // not overwrite it. Items without a count are shown unformatted.
                             if (!m_NoDecimals.Contains(itemName) &&
@@ -3747,11 +3755,11 @@ namespace GALMEVIA
             double size_x = LineChart.ChartArea.AxisX.Max - LineChart.ChartArea.AxisX.Min;
             double size_y = LineChart.ChartArea.AxisY.Max - LineChart.ChartArea.AxisY.Min;
 
-            // Values are scaled by the axis span alone. With span 100, plot width 500 and X 20,
-            // the marker sits 100 px right of the plot's left edge.
-            xpixel = (int)(m_LastDrawnXValue * LineChart.ChartArea.PlotArea.Size.Width / size_x);
+            // Values are measured from the axis minimum and scaled by the axis span. With Min 0,
+            // span 100, plot width 500 and X 20, the marker sits 100 px right of the plot's left edge.
+            xpixel = (int)((m_LastDrawnXValue - LineChart.ChartArea.AxisX.Min) * LineChart.ChartArea.PlotArea.Size.Width / size_x);
             // Pixel rows grow downward, so Y is measured up from the bottom of the plot area.
-            ypixel = LineChart.ChartArea.PlotArea.Size.Height - (int)(m_LastDrawnYValue * LineChart.ChartArea.PlotArea.Size.Height / size_y);
+            ypixel = LineChart.ChartArea.PlotArea.Size.Height - (int)((m_LastDrawnYValue - LineChart.ChartArea.AxisY.Min) * LineChart.ChartArea.PlotArea.Size.Height / size_y);
 
             xpixel += LineChart.ChartArea.PlotArea.Location.X;
             ypixel += LineChart.ChartArea.PlotArea.Location.Y;
