@@ -50,6 +50,8 @@ namespace GALMEVIA
 					iTrunc=strMessage.IndexOf("[ ");
 					if (iTrunc!=-1)
 						strMessageToSplitt=strMessage.Substring(iTrunc+2);
+					else
+						strMessageToSplitt=strMessage;
 
 					iTrunc=strMessageToSplitt.IndexOf(" ]");
 					if (iTrunc!=-1)
