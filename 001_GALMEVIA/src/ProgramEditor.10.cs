@@ -155,6 +155,8 @@ namespace GALMEVIA
 				MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 			{
 				int pos = this.c1FG.RowSel;
+				if(pos <= 2 || pos >= this.c1FG.Rows.Count)
+					return;
 				// The grid row is removed first so that the read below no longer sees it.
 				this.c1FG.RemoveItem( pos );
 				// es darf kein Reset der Gridpositionen stattfinden, da dazu andere Spalten ins Spiel kommen
@@ -572,7 +574,7 @@ namespace GALMEVIA
 							this.c1FG.SetCellCheck(l, 3+j+k-1, CheckEnum.Unchecked);
 					}
 					//für jede Digitalspur 1+(6*CheckBox)=7 Spalten
-					j+=8; // 2 Magnetventile je Spur A!!!, B!!! (es sin beide Bits 0-1 und 2-3 pro Segment eine eigene Spur)
+					j+=7; // 2 Magnetventile je Spur A!!!, B!!! (es sin beide Bits 0-1 und 2-3 pro Segment eine eigene Spur)
 				}
 		
 				this.c1FG[2, 1]="000:00:00"; // für Segment Zeit im Melretro-Format SSS:M:S

@@ -482,10 +482,16 @@ namespace GALMEVIA
 		}
 
 		/// <summary>
-		/// The row delete is cancelled unless the user confirms.
+		/// The header rows and the start segment (rows 0 to 2) are never deleted; any other row
+		/// delete is cancelled unless the user confirms.
 		/// </summary>
 		private void c1FG_BeforeDeleteRow(object sender, RowColEventArgs e)
 		{
+			if (e.Row <= 2)
+			{
+				e.Cancel = true;
+				return;
+			}
 			string question = m_Res.GetString("MSG_DELETESEGM");
 			string title = m_Res.GetString("MSG_SAFETY");
 			if (MessageBox.Show(question, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
