@@ -419,7 +419,7 @@ namespace GALMEVIA
                             for (int index2 = 2; index2 < c1FG.Rows.Count; index2++)
                                 c1FG.SetCellCheck(index2, (3 + Spalte + index - 1), CheckEnum.Unchecked);
                         }
-                        Spalte = Spalte + 8;
+                        Spalte = Spalte + 7;
                     }
                     c1FG[2, 1] = "000:00:00";  // Dummyeintrag um die Breite der Spalte zu setzen
                     
