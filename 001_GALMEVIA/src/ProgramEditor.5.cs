@@ -362,7 +362,7 @@ namespace GALMEVIA
 
                 // The first checked track wins. The count checks skip a checked item whose track
                 // does not exist.
-                if(Track1AxisMI.Checked)
+                if(Track1AxisMI.Checked && m_nAnalogeSpuren>0)
                 {
                     c1Chart1.ChartArea.AxisY.ForeColor = c1Chart1.ChartGroups.Group0.ChartData.SeriesList[0].LineStyle.Color;
                     myAxisYLabel.Text = SpurenKS108.A1Title.Trim();
@@ -700,7 +700,8 @@ namespace GALMEVIA
 
 				c1Chart1.ChartArea.AxisY.AutoMin = false;
 				c1Chart1.ChartArea.AxisY.AutoMax = false;
-                c1Chart1.ChartArea.AxisY.Text = ASpuren[0].Name.Trim();
+                if (ASpuren.Length > 0)
+                    c1Chart1.ChartArea.AxisY.Text = ASpuren[0].Name.Trim();
 
 				c1Chart1.ChartArea.AxisY.Compass = CompassEnum.West;
 
