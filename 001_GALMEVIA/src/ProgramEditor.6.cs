@@ -168,7 +168,8 @@ namespace GALMEVIA
 			int seriesCounter = -1;
 			for (int j = 0; j < m_AnzSegmente; j++)
 			{
-				seriesCounter++;
+				if (SegmASpurenKS108[0,j].SegmTime >= 0 || j == 0)
+					seriesCounter++;
 				for (int i = 0; i < m_nAnalogeSpuren; i++)
 				{
 					// Segments with a negative SegmTime are not drawn and add nothing to the
@@ -259,6 +260,8 @@ namespace GALMEVIA
 								if (dStart > (double)c1Chart1.ChartGroups.Group0.ChartData.SeriesList[0].X[seriesCounter])
 									dStart = (double)c1Chart1.ChartGroups.Group0.ChartData.SeriesList[0].X[seriesCounter];
 								c1Chart2.ChartGroups.Group0.ChartData.SeriesList[i].X.Add(dStart);
+								c1Chart2.ChartGroups.Group0.ChartData.SeriesList[i].Y.Add(yFrom);
+								c1Chart2.ChartGroups.Group0.ChartData.SeriesList[i].X.Add(dStart);
 								c1Chart2.ChartGroups.Group0.ChartData.SeriesList[i].Y.Add(yTo);
 								dStart = (double)c1Chart1.ChartGroups.Group0.ChartData.SeriesList[0].X[seriesCounter];
 								c1Chart2.ChartGroups.Group0.ChartData.SeriesList[i].X.Add(dStart);
@@ -286,6 +289,8 @@ namespace GALMEVIA
 								dStart = dStart+dtBase.AddSeconds(akkuSummeDigital[i]).ToOADate();
 								if (dStart > (double)c1Chart1.ChartGroups.Group0.ChartData.SeriesList[0].X[seriesCounter])
 									dStart = (double)c1Chart1.ChartGroups.Group0.ChartData.SeriesList[0].X[seriesCounter];
+								c1Chart2.ChartGroups.Group0.ChartData.SeriesList[i].X.Add(dStart);
+								c1Chart2.ChartGroups.Group0.ChartData.SeriesList[i].Y.Add(yTo);
 								c1Chart2.ChartGroups.Group0.ChartData.SeriesList[i].X.Add(dStart);
 								c1Chart2.ChartGroups.Group0.ChartData.SeriesList[i].Y.Add(yFrom);
 								// A closing point is added only if the pulse ended before the
