@@ -466,7 +466,7 @@ namespace GALMEVIA
 				szItem = szItem.Trim();
 				// The current programmer is kept so the editor can be reopened with the same
 				// programmer under the new name.
-				string oldProgrammer=(string)ProgrammerComboBox.Items[ProgrammerComboBox.SelectedIndex];
+				string oldProgrammer=(ProgrammerComboBox.SelectedIndex >= 0) ? (string)ProgrammerComboBox.Items[ProgrammerComboBox.SelectedIndex] : null;
 				NewProgram dlg = new NewProgram(m_CultureString);
 				int n=ProgramComboBox.Items.Count;
 				if (ProgramComboBox.SelectedIndex>=0)
