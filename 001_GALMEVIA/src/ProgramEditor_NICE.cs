@@ -205,7 +205,8 @@ namespace GALMEVIA
                                             ProgramComboBox.Items.Add(szProgs);
                                     }
                                 }
-                                dt.Dispose();
+                                if (dt != null)
+                                    dt.Dispose();
                                 dt = null;
 
                                 //
@@ -389,7 +390,7 @@ namespace GALMEVIA
 
                     // Dev_Block lists numbers separated by commas or spaces. Entries beyond
                     // nMaxElements in one row are dropped.
-                    string[] m_ProgFbNr = sFbBlock.Split(new char[] { ',', ' ' });
+                    string[] m_ProgFbNr = sFbBlock.Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     for (int k = 0; k < m_ProgFbNr.Length; k++)
                     {
                         if (k >= nMaxElements)
@@ -725,7 +726,7 @@ namespace GALMEVIA
                 for (int i = 0; i < items.Length; i++)
                 {
                     if (items[i].Trim() == str)
-                        return (short) _userdata[i];
+                        return (short) ((i < _userdata.Length) ? _userdata[i] : 0);
                 }
             }
 
