@@ -1144,15 +1144,18 @@ namespace GardeRen
                     
                     m_drPid["LastPid"] = liPid;
 
-                    // The device row is written after the items, and only when the list held at
-                    // least one entry.
-                    dr = m_dtDev.NewRow();
-                    dr["Adresse"] = 1;
-                    dr["Interfacenummer"] = m_bIfcNr;
-                    dr["GeraeteFamilie"] = m_bIfcType;
-                    dr["GeraeteCodierung"] = m_DevType;
+                    // The device row is written after the items, only when the list held at
+                    // least one entry, and only for a new device.
+                    if (!m_bAddItems)
+                    {
+                        dr = m_dtDev.NewRow();
+                        dr["Adresse"] = 1;
+                        dr["Interfacenummer"] = m_bIfcNr;
+                        dr["GeraeteFamilie"] = m_bIfcType;
+                        dr["GeraeteCodierung"] = m_DevType;
 
-                    m_dtDev.Rows.Add(dr);
+                        m_dtDev.Rows.Add(dr);
+                    }
                     
                 }
             }
