@@ -226,6 +226,7 @@ namespace GardeRen
 							sDevType = (short)drDev["GeraeteCodierung"];
 							szDevDescr = TordeVel.DBUTILS.GetDbValue( "", "GeraeteBeschreibung", drDev);
 							AddDeviceControlToPictureBox( sDevType, (ushort)sDevAddr, lastIfc, szLastIp, ucIfcNr, szDevDescr);
+							sLastAddr = sDevAddr;
 						}
 						else
 						{
