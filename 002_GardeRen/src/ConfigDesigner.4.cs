@@ -147,6 +147,7 @@ try {
 		
 		// A result of 0 means no number is free; only a device under an OPC interface may continue
 		// with 0.
+		bool bIfcChangedSav = m_bIfcTableChanged;
 		nDevIfcNr = CheckForNewDeviceIfcNr(ucDev, nDevIfcNr);
 		if(nDevIfcNr > 0) {
 			ucDev.m_DevIfcNr = nDevIfcNr;
@@ -184,6 +185,7 @@ try {
 				
 			if(dlg.ShowDialog(m_dtItem, m_dtDev, m_drPid, 0, false) != 
 					System.Windows.Forms.DialogResult.OK) {
+				UndoNewDeviceIfcNr(ifc, nDevIfcNr, bIfcChangedSav);
 				return(null);
 			}
 			// A selected list entry overrides typed text. Non-numeric text throws in ToUInt16; the
@@ -214,6 +216,7 @@ try {
 			// and marked changed only when a value differs.
 			if(dlg1.ShowDialog(m_dtItem, m_dtDev, m_drPid, ref strOPCserver, ref strOPCnode, false) != 
 					System.Windows.Forms.DialogResult.OK) {
+				UndoNewDeviceIfcNr(ifc, nDevIfcNr, bIfcChangedSav);
 				return(null);
 			}
 			szDescr = dlg1.descriptionTXT.Text;
@@ -329,6 +332,23 @@ catch(Exception exc) {
 	MESSAGE.Exception(exc.Message);
 }
 return(null);
+}
+
+private void UndoNewDeviceIfcNr(IfcControl ifc, byte nDevIfcNr, bool bIfcChangedSav)
+{
+	if(ifc == null || ifc.m_ifcType != (short)IFCTYPE.e_IFCTYPE.OPC || m_dtIfc == null || nDevIfcNr == ifc.m_IfcNr) {
+		return;
+	}
+	DataRow[] rows = m_dtIfc.Select("Nr = " + nDevIfcNr.ToString());
+	if(rows.Length == 1) {
+		if(rows[0].RowState == DataRowState.Added) {
+			m_dtIfc.Rows.Remove(rows[0]);
+		}
+		else if(rows[0].RowState == DataRowState.Modified) {
+			rows[0].RejectChanges();
+		}
+	}
+	m_bIfcTableChanged = bIfcChangedSav;
 }
 
 /// <summary>
@@ -560,6 +580,7 @@ private void ImportConfig()
 {
 	DialogResult dr = DialogResult.OK;
 		
+	CheckForSavingChanges();
 	ImportConfigFrm dlg = new ImportConfigFrm(m_CultureString);
 	dr = dlg.ShowDialog();
 		
@@ -601,25 +622,7 @@ private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarBut
 		}
 	}
 	else if(e.Button == ImportTLB) {
-		// This runs whether or not the import was confirmed; the tables and adapters are dropped
-		// before everything is read again.
 		ImportConfig();
-		m_bInitDone = false;
-		MiddlePN.Controls.Clear();
-		m_daDev = null;
-		m_dtDev = null;
-		m_daItem = null;
-		m_dtItem = null;
-		m_daIfc = null;
-		m_dtIfc = null;
-		m_daComP = null;
-		m_dtComP = null;
-		m_daPbus = null;
-		m_dtPbus = null;
-		if(InitDesigner()) {
-			ReadConfigDatabase();
-		}
-		m_bInitDone = true;
 	}
 	else if(e.Button == ViewerTLB) {
 		ViewerMI_Click(sender, e);

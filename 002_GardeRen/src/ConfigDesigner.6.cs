@@ -66,8 +66,10 @@ namespace GardeRen
 
           ucNewIfc = nNewIfcNr > 0 ? (byte)nNewIfcNr : dev.m_DevIfcNr;
 
+          bool bIfcChangedSav = m_bIfcTableChanged;
           // A result of 0 cancels the copy.
           ucNewIfc = CheckForNewDeviceIfcNr(dev, ucNewIfc);
+          byte ucChkIfc = ucNewIfc;
           if (ucNewIfc == 0)
             return false;
 
@@ -114,6 +116,7 @@ namespace GardeRen
 
           if (frm.ShowDialog(m_dtItem, m_dtDev, m_drPid) != DialogResult.OK)
           {
+            UndoNewDeviceIfcNr(dev.m_ParentIfcCtrl, ucChkIfc, bIfcChangedSav);
             return false;
           }// if (frm.ShowDialog() != DialogResult.OK);
           else
@@ -233,7 +236,9 @@ namespace GardeRen
 
           ucNewIfc = nNewIfcNr > 0 ? (byte)nNewIfcNr : dev.m_DevIfcNr;
 
+          bool bIfcChangedSav = m_bIfcTableChanged;
           ucNewIfc = CheckForNewDeviceIfcNr(dev, ucNewIfc);
+          byte ucChkIfc = ucNewIfc;
           if (ucNewIfc == 0)
             return false;
 
@@ -273,6 +278,7 @@ namespace GardeRen
 
           if (frm.ShowDialog(m_dtItem, m_dtDev, m_drPid, dtDevClone, dtItemClone) != DialogResult.OK)
           {
+            UndoNewDeviceIfcNr(dev.m_ParentIfcCtrl, ucChkIfc, bIfcChangedSav);
             return false;
           }// if (frm.ShowDialog() != DialogResult.OK);
           else
