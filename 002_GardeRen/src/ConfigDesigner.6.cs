@@ -313,7 +313,7 @@ namespace GardeRen
             if (dev.m_deviceType == 41)
               CopyProgrammerKS108(CopyOfdev, dev.m_DevIfcNr, -1);
             else
-              CopyProgrammerKS108(CopyOfdev, usDevIfcNr, -1);
+              CopyProgrammer(CopyOfdev, usDevIfcNr, -1);
             m_bInitDone = true;
           }
           SaveTLB.Enabled = true;
@@ -378,11 +378,12 @@ namespace GardeRen
             {
               DataRow dr = drDevice[i];
               usDevAdr = Convert.ToInt16(dr["Adresse"]);
+              short usDelIfcNr = usIfcNr;
               // In the virtual case each device is deleted under its own stored interface number.
-              // usIfcNr is therefore overwritten row by row.
+              // That number is read row by row.
               if ((ifc.m_ifcType == IFCTYPE.VIRTUELL) && usIfcNr == 0) //Virtuell
-                usIfcNr = Convert.ToInt16(dr["Interfacenummer"]);
-              DeleteDevice(usIfcNr, usDevAdr, false);
+                usDelIfcNr = Convert.ToInt16(dr["Interfacenummer"]);
+              DeleteDevice(usDelIfcNr, usDevAdr, false);
             }//for
             // After deleting, the panel is emptied and rebuilt from the database instead of
             // removing single controls.
