@@ -820,7 +820,7 @@ namespace GardeRen
 						devCode = DBUTILS.GetDbValue(devCode,"GeraeteCodierung", dr);
 						dr.Delete();
 						// Device code 41 uses the KS108 programmer table, and all other codes use
-						// the general one. Both calls pass -1 and the interface number.
+						// the general one, whose rows are also selected by the device address.
 						if (devCode == 41)
 						{
 							if (DeleteProgrammerKS108(-1, nIfcNr, false) > 0)
@@ -828,7 +828,7 @@ namespace GardeRen
 						}
 						else
 						{
-							if (DeleteProgrammer(-1, nIfcNr, false) > 0)
+							if (DeleteProgrammer(-1, nIfcNr, nAddr, false) > 0)
 								m_bProgDtChanged = true;
 						}
 					}

@@ -446,6 +446,14 @@ namespace GardeRen
 
         private int DeleteProgrammer(int nPid, short nIfcNr, bool bShowMessage)
         {
+            return DeleteProgrammer(nPid, nIfcNr, -1, bShowMessage);
+        }
+
+        /// <summary>
+        /// A negative nAddr selects rows of every device address on the interface.
+        /// </summary>
+        private int DeleteProgrammer(int nPid, short nIfcNr, int nAddr, bool bShowMessage)
+        {
             DataRow dr = null;
             if (this.m_ProgDT != null)
             {
@@ -468,6 +476,10 @@ namespace GardeRen
                     if (nPid >= 0)
                     {
                         szSelect = "Prog_ID = " + nPid.ToString() + " AND IfcNo = " + nIfcNr.ToString();
+                    }
+                    if (nAddr >= 0)
+                    {
+                        szSelect += " AND DevAddr = " + nAddr.ToString();
                     }
                     DataRow[] drs = this.m_ProgDT.Select(szSelect); 
                     int n = 0;
@@ -501,7 +513,7 @@ namespace GardeRen
                 }
                 else
                 {
-                    n = this.DeleteProgrammer(-1, nIfcNr, true);
+                    n = this.DeleteProgrammer(-1, nIfcNr, usAddr, true);
                 }
 
                 if (n > 0)
