@@ -317,7 +317,8 @@ namespace GardeRen
         }
 
         /// <summary>
-        /// Hovering over the tile itself hides copy and re-address. Leaving it shows them again.
+        /// Hovering over the tile itself hides copy and re-address. Leaving it shows them again,
+        /// except re-address under a combined TST40 interface.
         /// </summary>
         private void DeviceControl_MouseEnter(object sender, EventArgs e)
         {
@@ -329,7 +330,7 @@ namespace GardeRen
         private void DeviceControl_MouseLeave(object sender, EventArgs e)
         {
             CopyDevMI.Visible = true;
-            ChangeDevAddrMI.Visible = true;
+            ChangeDevAddrMI.Visible = m_ParentIfcCtrl == null || m_ParentIfcCtrl.m_ifcType != SERVERTYPE.TST40_COMBINED;
         }
 
         #endregion
