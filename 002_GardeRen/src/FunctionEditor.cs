@@ -226,7 +226,7 @@ namespace GardeRen
 								if(k != -1 && k>i)
 								{
 									string szPid = formelTextBox.Text.Substring(i, k-i);
-									formelTextBox.Text = formelTextBox.Text.Replace(szPid, "#PID" + nPID.ToString());
+									formelTextBox.Text = formelTextBox.Text.Substring(0, i) + "#PID" + nPID.ToString() + formelTextBox.Text.Substring(i + szPid.Length);
 								}
 							}
 						}
@@ -336,9 +336,9 @@ namespace GardeRen
 						{
 							DataRow dr = drs[0];
 							string szItemName = Convert.ToString(dr["Itemname"]);
-							// Every occurrence of this PID is rewritten to the quoted item name
+							// This occurrence of the PID is rewritten to the quoted item name
 							// before parsing.
-							szExpr = szExpr.Replace("#PID"+szPID, "#'" + szItemName + "'");
+							szExpr = szExpr.Substring(0, nPosStart) + "#'" + szItemName + "'" + szExpr.Substring(nPosStart + 4 + szPID.Length);
 						}
 						else
 						{
