@@ -57,6 +57,11 @@ namespace VeltaRen
             }
             catch (SocketException e)
             {
+                if (ClientSocket != null)
+                {
+                    ClientSocket.Close();
+                    ClientSocket = null;
+                }
                 return e.ErrorCode;
             }
             catch (Exception e)
@@ -105,6 +110,11 @@ namespace VeltaRen
             }
             catch (SocketException e)
             {
+                if (ClientSocket != null)
+                {
+                    ClientSocket.Close();
+                    ClientSocket = null;
+                }
                 return e.ErrorCode;
             }
         }
