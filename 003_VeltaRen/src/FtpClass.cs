@@ -294,11 +294,11 @@ namespace VeltaRen
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                 streamReader = new StreamReader(response.GetResponseStream());
 
-                // Peek returns -1 at end of stream, and also 0 when the next character is NUL,
-                // which would stop the loop early.
-                while (streamReader.Peek() > 0)
+                // ReadLine returns null only at end of stream, so every line of the listing is read.
+                string line;
+                while ((line = streamReader.ReadLine()) != null)
                 {
-                    industryList.Add(streamReader.ReadLine());
+                    industryList.Add(line);
                 }
 
                 if (industryList.Count > 0)
