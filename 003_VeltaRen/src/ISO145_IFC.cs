@@ -228,9 +228,10 @@ namespace VeltaRen
                 {
                     fbRead.data_real[i] = GetValueFromStr(retStrArr[nOffs]);
                 }
-                // nOffs now sits on the int count, but only if all nr_real reals were present. A
-                // short or clipped real list makes the int count get read from the wrong field or
+                // nOffs is moved past all nr_real reals, even when data_real clipped the list. A
+                // short real list makes the int count get read from the wrong field or
                 // past the end.
+                nOffs = 4 + nrReal;
                 byte nrInt = Convert.ToByte(retStrArr[nOffs]);
                 fbRead.nr_int = nrInt;
                 nOffs++;
