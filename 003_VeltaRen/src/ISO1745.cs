@@ -303,18 +303,21 @@ namespace VeltaRen
                 }
                 else
                 {
+                    bool bFirstRead = true;
                     for (int q = 0; (q < noValues) && (q < r.Length); q++)
                     {
                         // Entries with code 82 or 83 are skipped here. retValues at those
-                        // positions are left untouched, and when q is 0 the reset of retVal to 0
-                        // is skipped as well.
+                        // positions are left untouched.
                         if ((r[q].code == 82) || (r[q].code == 83))
                         continue;
 
                         float tmpval = 0;
                         short channel = -1;
-                        if (q == 0)
+                        if (bFirstRead)
+                        {
                             retVal = 0;
+                            bFirstRead = false;
+                        }
                         dllret = ReadSingle(r[q], ref tmpval, ISO1745.NO_VOD_KS, bNoBitMask, channel);
                         if (dllret == 0)
                             retValues[q] = tmpval;
@@ -374,9 +377,9 @@ namespace VeltaRen
                     retValues[q] = -9999.9f;
                 
 
-                // Unlike ReadSingle, this path ignores bNoBitMask and always reduces the value to
-                // 0 or 1 when bitNr is set.
-                if (r[q].bitNr > 0)
+                // As in ReadSingle, the value is reduced to 0 or 1 when bitNr is set and
+                // bNoBitMask is false.
+                if ((r[q].bitNr > 0) && (!bNoBitMask))
                 {
                     short tt = (short)retValues[q];
                     // bitNr is 1-based: bitNr 3 gives mask 0x0004, so a value of 6 becomes 1 and a
@@ -478,7 +481,7 @@ namespace VeltaRen
                     retValues[q] = -9999.9f;
 
 
-                if (r[q].bitNr > 0)
+                if ((r[q].bitNr > 0) && (!bNoBitMask))
                 {
                     short tt = (short)retValues[q];
                     short andMask = (short)(1 << (r[q].bitNr-1));
@@ -707,6 +710,7 @@ namespace VeltaRen
 				    // The channel is written in decimal: fbNr 12 with fNr 3 gives 1203.
 				    ushort chan =  (ushort)((w[0].fbNr * 100) + w[0].fNr);
 				    float wTmp = (float)writeValues[0];
+				    byte savedBitNr = w[0].bitNr;
 				
                 // A communication word marked as read-only (ReadWrite 0) returns 1112 without
                 // sending anything.
@@ -719,8 +723,8 @@ namespace VeltaRen
 						    float[] readVal = new float[1];
 						    byte bitNr = w[0].bitNr;
 						    // bitNr is cleared on the caller's array so the read returns the raw
-						    // word. It is not restored afterwards, so the outgoing message and the
-						    // caller's w[0] both carry bit 0.
+						    // word. It is restored once the message is built, so only the outgoing
+						    // message carries bit 0.
 						    w[0].bitNr = 0;
 						    dllret = ReadData(w, ref readVal, 1, ISO1745.PBREAD, true);		// read the plain hw value, no bit mask!
                             if (dllret == 0)
@@ -734,6 +738,11 @@ namespace VeltaRen
 							    orMask <<= (bitNr-1);		//  create the orMask
 							
 							    wTmp = (float)(actBinVal | orMask);		//  generate the new parameter
+						    }
+						    else
+						    {
+							    w[0].bitNr = bitNr;
+							    return dllret;
 						    }
 					    }
 				    else			// the value has to be written as no decimal
@@ -750,6 +759,7 @@ namespace VeltaRen
                 string tMsgOut = "=HILSCHER;"+w[0].addr.ToString("d")+";" + chan.ToString("d") + ';' +
 	    		          w[0].iFormat.ToString("d")+';' + w[0].bitNr.ToString()+';' + w[0].code.ToString("d")+';' +
 				          wTmp.ToString("f");
+				    w[0].bitNr = savedBitNr;
 
 				byte[] msgToSend = IFCUTILS.ConvertStringToByteArray(tMsgOut);
 	   		

@@ -426,6 +426,7 @@ namespace SytaLin
 				
 			else
 			{
+				bool bFirstRead = true;
 				for (short i = 0; i < noValues && i < r.Length; i++)
 				{
 					float retValue = 0F;
@@ -438,9 +439,10 @@ namespace SytaLin
 					}
 
 
-					if (i == 0)
+					if (bFirstRead)
 					{
 						ret2 = (long)RET_RESULT.L_GENERAL_OK;
+						bFirstRead = false;
 					}
 
 					short channel = (short)FB_NR.NO_CHANNEL;
