@@ -262,7 +262,7 @@ namespace VeltaRen
                         {
                             nRes = DevReadSendData(paraCh.usDevNumber, paraCh.usMemAddrOffset, usReceiveLength, ref lpbReceiveMem[0]);
                         }
-                        usParameterLength = 0;
+                        if (nRes == 0) usParameterLength = 0;
                         if (nRes != 0)
                         {
                             if ((nRes == -3 || nRes == -4) && (RetryCount < 2))
@@ -284,6 +284,7 @@ namespace VeltaRen
 
                         }
                         if (lpbReceiveMem[0] == lpbSendMem[0]) return 0;
+                        RetryCount++;
                     }
                     return -7;  // Error no response
                 }
