@@ -891,9 +891,18 @@ namespace SytaLin
 					sumSleepFor		= 0;
 
 					DeviceItem devItem;
-					foreach (String itemName in m_ItemNames) 
+					ArrayList itemNames;
+					lock (this)
+					{
+						itemNames = new ArrayList(m_ItemNames);
+					}
+					foreach (String itemName in itemNames) 
 					{
 					    devItem = (DeviceItem) m_IfcItems[itemName];
+                        if (devItem.IfcNr > 0 && devItem.IfcNr != ifcNo)
+                        {
+                            continue;
+                        }
                         if (devItem.Active)
                         {
 							updCnt++;
@@ -989,7 +998,7 @@ namespace SytaLin
                                     {
                                         // The flag is checked under the same lock that Dispose
                                         // sets it under.
-                                        if (m_disposed) { break; }
+                                        if (m_disposed) { return; }
 
                                         try
                                         {
@@ -1287,7 +1296,7 @@ namespace SytaLin
                             if (item2.Value.GetType() == typeof(DeviceItem))
                             {
                                 DeviceItem item = (DeviceItem)item2.Value;
-                                if ((object)item1 != (object)item && item1.DeviceAddress == item.DeviceAddress)
+                                if ((object)item1 != (object)item && item1.IfcNr == item.IfcNr && item1.DeviceAddress == item.DeviceAddress)
                                 {
                                     // The search relies on the list being in ascending key order,
                                     // with device address above register address. The first entry
