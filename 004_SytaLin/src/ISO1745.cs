@@ -125,9 +125,14 @@ namespace SytaLin
 		public void SetTcpIpParameter(string szIpAddress, ushort usTcpPort)
 		{
 			//Check IP-Address
-			string szCheckIp = szIpAddress.Replace(".00",".");
-			szCheckIp = szCheckIp.Replace(".0",".");
-			szCheckIp = szCheckIp.Replace("..",".0.");
+			string[] szOctets = szIpAddress.Split('.');
+			for (int i = 0; i < szOctets.Length; i++)
+			{
+				szOctets[i] = szOctets[i].TrimStart('0');
+				if (szOctets[i].Length == 0)
+					szOctets[i] = "0";
+			}
+			string szCheckIp = string.Join(".", szOctets);
 			m_szIpAddress = szCheckIp;
 			m_usTcpPort = usTcpPort;
 		}
@@ -368,8 +373,7 @@ namespace SytaLin
 				{
 					float retValue = 0F;
 
-					// ret2 becomes OK only when item 0 is processed; in ReadDataD280 a skipped
-					// item 0 leaves ret2 as DEVICE_PROBLEM even when every later read succeeds.
+					// ret2 becomes OK only when item 0 is processed.
 					if (i == 0)
 					{
 						ret2 = (long)RET_RESULT.L_GENERAL_OK;
@@ -430,6 +434,11 @@ namespace SytaLin
 				for (short i = 0; i < noValues && i < r.Length; i++)
 				{
 					float retValue = 0F;
+
+					if (i == 0)
+					{
+						ret2 = (long)RET_RESULT.L_GENERAL_OK;
+					}
 
 					// Pseudoprozesswerte (ACME) können nicht gelesen werden
 					if ((r[i].code == (short)CODE.ACME_REALPARA)
@@ -514,9 +523,9 @@ namespace SytaLin
 				else
 					retValues[i] = (float)T_INVALID.INVALID;
 
-				// The bit mask is applied here even to the INVALID marker and regardless of
-				// bNoBitMask, so a failed read of a bit item comes back as 0 or 1.
-				if (r[i].bitNr > 0)
+				// The bit mask is applied here even to the INVALID marker unless bNoBitMask is
+				// set, so a failed read of a bit item comes back as 0 or 1.
+				if (r[i].bitNr > 0 && bNoBitMask == (bool)false)
 				{
 					short wert = (short)retValues[i];
 					short bit = (short)(1 << r[i].bitNr-1);
@@ -617,7 +626,7 @@ namespace SytaLin
 				else
 					retValues[i] = (float)T_INVALID.INVALID;
 
-				if (r[i].bitNr > 0)
+				if (r[i].bitNr > 0 && bNoBitMask == (bool)false)
 				{
 					short wert = (short)retValues[i];
 					short bit = (short)(1 << r[i].bitNr-1);
@@ -921,6 +930,7 @@ namespace SytaLin
 				if (w[0].ReadWrite == (short)ReadWriteFlag.WRITEONLY)
 					return (long)ERROR.DIRRW;
 
+				byte vl_bit_saved = w[0].bitNr;
 				if (w[0].bitNr > 0)
 				{
 					float[] vl_arr_values;
@@ -929,8 +939,8 @@ namespace SytaLin
 					vl_arr_values = new float[1];
 
 					// bitNr is cleared before the read so that the read returns the whole word and
-					// not a masked 0/1. It is never restored, so the caller's w[0] keeps bitNr 0
-					// after this call, and the message below always carries bit 0.
+					// not a masked 0/1. It is restored once the message below is built, and the
+					// message always carries bit 0.
 					vl_bit_dummy = w[0].bitNr;
 					w[0].bitNr = 0;
 
@@ -947,6 +957,11 @@ namespace SytaLin
 						bit = (ushort)(bit << vl_bit_dummy-1);
 						retValue = wert | bit;
 					}
+					else
+					{
+						w[0].bitNr = vl_bit_dummy;
+						return ret;
+					}
 				}
 				else if (w[0].iFormat != (short)ISOTYPE.OT_BOOL)
 				{
@@ -961,6 +976,7 @@ namespace SytaLin
 				// Message-String
 				hl_szMsg = "=HILSCHER;" + w[0].addr.ToString("d") +";"+ hl_FbNr.ToString("d") +";"+ w[0].iFormat.ToString("d")
 					+";"+ w[0].bitNr.ToString() +";"+ w[0].code.ToString("d") +";"+ retValue.ToString("f");
+				w[0].bitNr = vl_bit_saved;
 
 				msg = IFCUTILS.ConvertStringToByteArray(hl_szMsg);
 
