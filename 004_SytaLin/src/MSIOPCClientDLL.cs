@@ -178,10 +178,10 @@ namespace SytaLin
                         { dbgInfoLine +="\\"+   results[0].Timestamp.ToString("HH:mm:ss.fffffff") + "  " + results[0].ItemName + " Value[" + results[0].Value.ToString() + "] Quality[" + results[0].Quality.ToString() + "] SHandle[" + items[0].ServerHandle.ToString() + "]" ;}
                         else { dbgInfoLine +="\\" + results[0].Timestamp.ToString("HH:mm:ss.fffffff") + "  " + results[0].ItemName + "Read value error= "+results[0].ResultID.ToString();}
 
-                        // Quality is taken from the result code rather than from the server's
-                        // reported quality, so any non-S_OK code is reported as bad even when a
-                        // value was returned.
-                        quality = GetQualityFromResultID(results[0].ResultID);
+                        // Quality is taken from the server's reported quality when the result code
+                        // succeeded; otherwise it is derived from the result code and reported as
+                        // bad.
+                        quality = results[0].ResultID.Succeeded() ? results[0].Quality : GetQualityFromResultID(results[0].ResultID);
                         // The server's result replaces the prepared value entirely, including its
                         // value and timestamp; only the quality is overwritten again on the next
                         // line.
@@ -200,9 +200,9 @@ namespace SytaLin
             }
             catch (Exception e)
             {
-                // m_server.Name is read here without a null check, so with no connected server
-                // this logging line itself throws from inside the handler.
-                m_cache.AddMessageToLogFile((short)EResCode.FtError, "(OC3) Exception Read (" + ((szItemName != null) ? szItemName : "  ") + ") from " + m_server.Name + ":" + e.Message);
+                // The name of the server instance is logged when it exists, so with no connected
+                // server the handler still completes.
+                m_cache.AddMessageToLogFile((short)EResCode.FtError, "(OC3) Exception Read (" + ((szItemName != null) ? szItemName : "  ") + ") from " + ((m_server != null) ? m_server.Name : "ext. OPCServer") + ":" + e.Message);
                 quality.QualityBits = qualityBits.badOutOfService;
                 val.Quality = quality;
             }
@@ -280,7 +280,7 @@ namespace SytaLin
             } 
             catch (Exception e)
             {
-                m_cache.AddMessageToLogFile((short)EResCode.FtError, "(OC4) Exception Write To " + m_server.Name + ":" + e.Message);
+                m_cache.AddMessageToLogFile((short)EResCode.FtError, "(OC4) Exception Write To " + ((m_server != null) ? m_server.Name : "ext. OPCServer") + ":" + e.Message);
                 retQuality.QualityBits = qualityBits.badOutOfService;
                 // If Write returned an empty array, returnResults[0] throws here as well, so this
                 // handler is not guaranteed to complete.
