@@ -165,8 +165,9 @@ namespace TordeVel
                         break;
                 }
             }
-            catch
+            catch (Exception exc)
             {
+                MESSAGE.Exception(exc.Message);
                 return null;
             }
 
