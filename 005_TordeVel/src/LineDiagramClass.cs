@@ -37,9 +37,9 @@ namespace TordeVel
 		/// <param name="LineIndex"> New series index. </param>
 		public void SetLineIndex(int LineIndex)
 			{
-			// Only indices inside Group0's current series count are accepted. Any other value is
-			// ignored and the previous selection stays.
-			if (LineIndex >= 0 && LineIndex < m_LineChart.ChartGroups.Group0.ChartData.SeriesList.Count)
+			// Only indices inside the combined current series count of Group0 and Group1 are
+			// accepted. Any other value is ignored and the previous selection stays.
+			if (LineIndex >= 0 && LineIndex < m_LineChart.ChartGroups.Group0.ChartData.SeriesList.Count + m_LineChart.ChartGroups.Group1.ChartData.SeriesList.Count)
 				m_LineIndex = LineIndex;
 			}
 
