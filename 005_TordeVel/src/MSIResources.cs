@@ -290,9 +290,10 @@ namespace TordeVel
 		/// <param name="mnuStrip"></param>			
 		private void ChangeMenuStrip(MenuStrip mnuStrip)
 		{
-			foreach(ToolStripMenuItem mnuItem in mnuStrip.Items)
+			foreach(ToolStripItem mnuItem in mnuStrip.Items)
 			{
-				ChangeStripItem(mnuItem);
+				if(mnuItem is ToolStripMenuItem)
+					ChangeStripItem((ToolStripMenuItem)mnuItem);
 			}
 		}//ChangeMenuStrip
 			
