@@ -22,6 +22,8 @@ namespace TordeVel
 
         private C1.Win.C1Chart.C1Chart[] m_C1Chart = null;
         private C1.Win.C1FlexGrid.C1FlexGrid[] m_C1Grid = null;
+        private C1.Win.C1Chart.C1Chart[] m_C1ChartSource = null;
+        private C1.Win.C1FlexGrid.C1FlexGrid[] m_C1GridSource = null;
 
         private bool m_bBars = false;
         private bool m_bEvent = false;
@@ -51,6 +53,8 @@ namespace TordeVel
         {
             m_C1Chart = c1Charts;
             m_C1Grid = c1Grid;
+            m_C1ChartSource = c1Charts;
+            m_C1GridSource = c1Grid;
             m_bBars = bBars;
             if (m_Bitmap != null)
                 m_Bitmap.Dispose();
@@ -119,6 +123,8 @@ namespace TordeVel
             try
             {
                 m_Bitmap = bm;
+                m_C1ChartSource = null;
+                m_C1GridSource = null;
 
                 PrintPreviewDialog1 = new PrintPreviewDialog();
 
@@ -168,6 +174,8 @@ namespace TordeVel
         {
             m_C1Chart = c1Charts;
             m_C1Grid = c1Grid;
+            m_C1ChartSource = c1Charts;
+            m_C1GridSource = c1Grid;
             m_bBars = bBars;
             if (m_Bitmap != null)
                 m_Bitmap.Dispose();
@@ -221,11 +229,13 @@ namespace TordeVel
 
         #region m_DocToPrint_BeginPrint
         /// <summary>
-        /// Nothing is reset here, so m_Size and the grid and chart entries cleared by earlier runs
-        /// carry over.
+        /// m_Size carries over from earlier runs. The grid and chart entries are taken afresh as
+        /// copies of the arrays given to DrawTheDocument.
         /// </summary>
         private void m_DocToPrint_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
+            m_C1Grid = m_C1GridSource == null ? null : (C1.Win.C1FlexGrid.C1FlexGrid[])m_C1GridSource.Clone();
+            m_C1Chart = m_C1ChartSource == null ? null : (C1.Win.C1Chart.C1Chart[])m_C1ChartSource.Clone();
         }
         #endregion
 
@@ -269,8 +279,8 @@ namespace TordeVel
 
                         rc = GetPageRect();
                         RectangleF rcTemp = rc;
-                        // A size of 0 makes RenderGrid use its default Tahoma 8.
-                        RenderGrid(rcTemp, rc, c1Grid[i], 0);
+                        // Every grid uses the smallest size any of them needs.
+                        RenderGrid(rcTemp, rc, c1Grid[i], fontSize);
                         bDrawPage = true;
                     }
                 }
@@ -335,6 +345,7 @@ namespace TordeVel
                     SavePdfFile(DiaForm);
 
                 _pdf.Dispose();
+                _pdf = new C1.C1Pdf.C1PdfDocument(System.Drawing.Printing.PaperKind.A4);
             }
             catch (System.Exception e)
             {
@@ -363,6 +374,7 @@ namespace TordeVel
                     SavePdfFile(DiaForm);
                 }
                 _pdf.Dispose();
+                _pdf = new C1.C1Pdf.C1PdfDocument(System.Drawing.Printing.PaperKind.A4);
             }
             catch (System.Exception e)
             {
@@ -448,6 +460,7 @@ namespace TordeVel
                     SavePdfFile(DiaForm);
 
                 _pdf.Dispose();
+                _pdf = new C1.C1Pdf.C1PdfDocument(System.Drawing.Printing.PaperKind.A4);
             }
             catch (System.Exception e)
             {
@@ -482,8 +495,8 @@ namespace TordeVel
                 m_PdfMargins = m_PdfPageSettings.Margins;
 
                 // Clear drops pages from an earlier export. On Cancel none of this runs: the
-                // document keeps its earlier content and settings, and the caller still draws and
-                // offers to save.
+                // document keeps its current settings, and the caller still draws and offers to
+                // save.
                 _pdf.Clear();
                 _pdf.PageSize = new SizeF(m_PdfPageSettings.PaperSize.Width, m_PdfPageSettings.PaperSize.Height);
                 _pdf.PaperKind = m_PdfPageSettings.PaperSize.Kind;
@@ -612,10 +625,12 @@ namespace TordeVel
 
             if (dialog.ShowDialog() == DialogResult.OK)                         // user want to save the file. It should return OK
             {
-                DiaForm.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+                if (DiaForm != null)
+                    DiaForm.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 if (dialog.FileName != null && dialog.FileName.Trim() != "" && _pdf != null)             // file specified
                     _pdf.Save(dialog.FileName);
-                DiaForm.Cursor = System.Windows.Forms.Cursors.Default;
+                if (DiaForm != null)
+                    DiaForm.Cursor = System.Windows.Forms.Cursors.Default;
             }
         }
         #endregion
@@ -657,8 +672,8 @@ namespace TordeVel
 
                         // Each PrintPage call draws one grid and stops here at the next one still
                         // left, asking for another page. Drawn grids are set to null so the next
-                        // call skips them. m_C1Grid is the array the caller passed in, so the
-                        // caller sees these entries become null.
+                        // call skips them. m_C1Grid is a copy made in BeginPrint, so the caller's
+                        // array keeps its entries.
                         if (bm)
                         {
                             e.HasMorePages = true;
@@ -768,10 +783,13 @@ namespace TordeVel
                 {
                     if (e.PageSettings.Landscape == false)
                     {
-                        // RotateFlip turns the bitmap in place, so the turned image stays in
-                        // m_Bitmap for later pages and runs.
+                        // A copy is turned, so m_Bitmap keeps its original orientation for later
+                        // pages and runs.
                         if (bImageUsed == false)
+                        {
+                            img = (Image)img.Clone();
                             img.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                        }
 
                         rc = new RectangleF(e.PageSettings.PrintableArea.Left, e.PageSettings.PrintableArea.Top,
                             e.PageSettings.PrintableArea.Width, e.PageSettings.PrintableArea.Height);
@@ -784,6 +802,8 @@ namespace TordeVel
                             e.PageSettings.PrintableArea.Height, e.PageSettings.PrintableArea.Width);
                     }
                     e.Graphics.DrawImage(img, rc);
+                    if (img != m_Bitmap)
+                        img.Dispose();
                 }
             }
             catch (System.Exception ex)
