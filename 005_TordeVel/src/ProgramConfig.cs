@@ -993,8 +993,9 @@ namespace TordeVel
             cnfData.szAuthor     = (string)row["Author"];
             szRel                = (string)row["ProjectDir"];
             szRel                = szRel.Trim();
-            // A ProjectDir starting with ".\\" or "..\\" is appended to the szBaseDir the caller
-            // already put into cnfData. Init sets that to the startup path. For example, base
+            // A ProjectDir starting with ".\\" is appended to the szBaseDir the caller already put
+            // into cnfData, and one starting with "..\\" to the parent folder of that szBaseDir.
+            // Init sets that to the startup path. For example, base
             // C:\App with ".\\Proj" gives C:\App\Proj. Any other text replaces szBaseDir
             // completely.
             if (szRel.StartsWith(".\\", StringComparison.Ordinal)) {
@@ -1008,6 +1009,10 @@ namespace TordeVel
             else if (szRel.StartsWith("..\\", StringComparison.Ordinal)) {
               // höheres Verzeichnis
               szRel = szRel.Substring(3);
+              if (!string.IsNullOrEmpty(cnfData.szBaseDir)) {
+                int iPos = cnfData.szBaseDir.TrimEnd('\\').LastIndexOf("\\");
+                if (iPos != -1) cnfData.szBaseDir = cnfData.szBaseDir.Substring(0, iPos);
+              }
               if (szRel.Length > 0) {
                 szRel = szRel.Replace("/", "\\");
                 cnfData.szBaseDir = cnfData.szBaseDir + "\\" + szRel;
