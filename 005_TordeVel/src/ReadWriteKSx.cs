@@ -724,8 +724,8 @@ namespace TordeVel
             if (!bDigitalTrack)
             {
                 // The array sizes must match the header counts the writer sends. Block 11 holds 14
-                // set values and 13 times; other blocks hold 11 and 10.
-                l = nBlkNo == 11 ? 14 : 11;
+                // set values and 13 times, as do blocks 15 and 19; other blocks hold 11 and 10.
+                l = (nBlkNo == 11 || nBlkNo == 15 || nBlkNo == 19) ? 14 : 11;
                 fTimeValues = new float[l - 1];
                 fSetValues = new float[l];
                 foreach (string strVal in strValues)
