@@ -207,6 +207,35 @@ namespace BlueEdit.Tests
             finally { ed.Dispose(); }
         }
 
+        [Fact]
+        public void Iso1745GridWithTwoDigitalTracks()
+        {
+            Env.Reset();
+            // the ISO 1745 programmer gets a second digital track "Luft"
+            TordeVel.DatabaseAccess db = Env.ProgrammerDb();
+            DataTable dt = null;
+            Assert.True(db.GetDataTableForWriting(ref dt, "SELECT * FROM Programmgeber WHERE Prog_ID = 2", "Programmgeber"));
+            dt.Rows[0]["Nr_d_spur"] = 2;
+            Assert.True(db.CloseForWriting("Programmgeber"));
+            Assert.True(db.GetDataTableForWriting(ref dt, "SELECT * FROM ProgSpuren WHERE Programmgeber_nr = 2", "ProgSpuren"));
+            DataRow r = dt.NewRow();
+            r["Programmgeber_nr"] = 2; r["Spur_Nr"] = 2; r["Spur_Typ"] = "D"; r["Name"] = "Luft";
+            r["Dev_Address"] = 1; r["Dev_Channel"] = 4; r["MaxValue"] = 255f; r["MinValue"] = 0f;
+            dt.Rows.Add(r);
+            Assert.True(db.CloseForWriting("ProgSpuren"));
+            db.CloseDB();
+
+            ProgramEditor ed = Open("E", Env.ISO, "1");
+            try
+            {
+                C1FlexGrid g = Grid(ed);
+                Assert.Equal(2 + 2 * 3 + 2 * 7, g.Cols.Count);               // 3 columns per analog, 7 per digital track
+                Assert.Equal("Luft", Convert.ToString(g[0, 2 + 6 + 7]));       // second digital track: time column
+                Assert.Equal("12", Convert.ToString(g[1, 2 + 6 + 7 + 6]));     // and its last check column
+            }
+            finally { ed.Dispose(); }
+        }
+
         static MouseEventArgs At(Point p) { return new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0); }
 
         // Clicks a grid cell with the mouse (check boxes toggle on a click).

@@ -344,6 +344,28 @@ namespace ConfigDesigner.Tests
             finally { Env.Close(d); }
         }
 
+        // A KS108 dropped on the OPC interface (a Modbus TCP row, drawn as interface 0) whose add dialog
+        // is cancelled leaves the interface table as it was, with nothing to save.
+        [Fact]
+        public void CancelledDeviceOnTheOpcInterfaceLeavesNoInterfaceRow()
+        {
+            Env.Exec("INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, IPAdresse, Port, BlockAdresse, OPCServer, OPCNode, Timeout, Retries) VALUES (2, 15, 0, '127.0.0.1', 502, 0, '', '', 500, 1)");
+            Env.Exec("INSERT INTO Devices (Interfacenummer, Adresse, GeraeteFamilie, GeraeteCodierung, GeraeteBeschreibung) VALUES (2, 1, 15, 41, 'KS108')");
+            GardeRen.ConfigDesigner d = Env.Start();
+            try
+            {
+                Ui.Click(d, "ifc_Click", Env.Tiles<IfcControl>(d).Find(i => i.m_ifcType == (short)IFCTYPE.e_IFCTYPE.OPC));
+                List<string> seen = Drop(d, (ToolBoxItem)Hover(d)[1].Items[0], Ui.Fill<AddNewDeviceFrm>(f => { }, DialogResult.Cancel));
+                Assert.True(seen.Count == 1 && seen[0].StartsWith("AddNewDeviceFrm"), string.Join("; ", seen));
+                Assert.Single(Env.Tiles<DeviceControl>(d).FindAll(x => x.m_deviceType == 41));
+                DataTable ifcs = Ui.Get<DataTable>(d, "m_dtIfc");
+                string rows = "";
+                foreach (DataRow r in ifcs.Rows) rows += r["Nr"] + "/" + r["Protokoll"] + "/" + r.RowState + " ";
+                Assert.True(ifcs.Rows.Count == 2 && !Ui.Get<bool>(d, "m_bIfcTableChanged"), rows);
+            }
+            finally { Env.Close(d); }
+        }
+
         // Issue 17: with a Modbus interface selected the toolbox offers the KS98-1, which is dropped.
         [Fact]
         public void ToolboxOffersAndDropsAKs98_1OnAModbusInterface()

@@ -107,5 +107,34 @@ namespace ConfigDesigner.Tests
                 Assert.Equal(0L, (long)new SqliteCommand("SELECT COUNT(*) FROM ProgrammgeberKS108", c).ExecuteScalar());
             }
         }
+
+        // Deleting a programmer tile, then its device, removes only the programmer rows at that device's
+        // address, not those of another device on the same interface.
+        [Fact]
+        public void ProgrammerOfOneAddressIsDeletedWithItsTileAndDevice()
+        {
+            Env.Exec("INSERT INTO Devices (Interfacenummer, Adresse, GeraeteFamilie, GeraeteCodierung, GeraeteBeschreibung) VALUES (1, 2, 0, 7, 'KS98')");
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + Path.Combine(Env.DataDir, "Standard_Progr.cdb")))
+            {
+                c.Open();
+                for (int a = 1; a <= 2; a++)
+                    new SqliteCommand("INSERT INTO Programmgeber (Prog_ID, Name, IfcNo, DevAddr, Directory, Device, DeviceType, Nr_Progs, Anz_Segm, Nr_a_spur, Nr_d_spur, Show, Anz_Add) " +
+                        "VALUES (" + a + ", 'Ofen" + a + "', 1, " + a + ", 'PROG', 'KS98', 7, 1, 3, 1, 0, 1, 0)", c).ExecuteNonQuery();
+            }
+            GardeRen.ConfigDesigner d = Env.Start();
+            List<string> seen = new List<string>();
+            try
+            {
+                Assert.Equal(2, Env.Tiles<ProgrammerControl>(d).Count);
+                seen.AddRange(Ui.Dialogs(() => Ui.Click(d, "progCtrl_DeleteDevice", Env.Tiles<ProgrammerControl>(d).Find(p => p.m_usAddr == 1)), Ui.Answer(DialogResult.Yes)));
+                Assert.True(Env.Tiles<ProgrammerControl>(d).Exists(p => p.m_usAddr == 2), "programmer tiles " + Env.Tiles<ProgrammerControl>(d).Count + " | " + string.Join("; ", seen));
+                seen.AddRange(Ui.Dialogs(() => Ui.Click(d, "dev_DeleteDevice", Env.Tiles<DeviceControl>(d).Find(x => x.m_usAddr == 1)), Ui.Answer(DialogResult.Yes)));
+                Ui.Click(d, "saveProjectMI_Click");
+            }
+            finally { Env.Close(d); }
+            string rows = "";
+            foreach (DataRow r in Env.Query("SELECT * FROM Programmgeber", Path.Combine(Env.DataDir, "Standard_Progr.cdb")).Rows) rows += r["IfcNo"] + "/" + r["DevAddr"] + " ";
+            Assert.True(rows == "1/2 ", rows + "| " + string.Join("; ", seen));
+        }
     }
 }

@@ -51,6 +51,31 @@ namespace GALMEVIA.Tests
         }
 
         [Fact]
+        public void HistoryTableReducedHoursOfOneSampleEach()
+        {
+            DateTime t0 = DateTime.Today.AddDays(-14).AddHours(8);
+            for (int h = 0; h < 3; h++)                          // one sample at 8:00, 9:00 and 10:00: Bus/Wert 10, Anlage/Sollwert 50
+                Env.WriteHistory("Gruppe1", t0.AddHours(h), 1, h > 0);
+            Env.Range(t0.AddMinutes(-1), t0.AddHours(2).AddMinutes(5));
+            Env.Pick("Bus/Wert", "Anlage/Sollwert");
+            ComboBox time = Env.Field<ComboBox>(Env.Main, "redTimeCB");
+            Env.Field<ComboBox>(Env.Main, "redValueCB").SelectedIndex = 4;   // time-weighted average
+            time.SelectedIndex = 1;                                          // hour
+            HistoryTableForm frm = Env.Open<HistoryTableForm>("HistoryTable");
+            time.SelectedIndex = 0;
+            Assert.True(Env.Pump(() => !Env.Field<Timer>(frm, "HisDrawTimer").Enabled, 10000), "archive read to the end");
+            C1FlexGrid g = frm.c1FlexGrid1;
+            Assert.Equal(4, g.Rows.Count);                       // header + one row per hour, each opened by its only sample
+            for (int r = 1; r < 4; r++)
+            {
+                Assert.Equal(t0.AddHours(r).AddTicks(99999999).ToString(), g[r, 0]);
+                Assert.Equal(10.0, double.Parse((string)g[r, 1]), 6);   // the constant itself
+                Assert.Equal(50.0, double.Parse((string)g[r, 3]), 6);
+            }
+            frm.Close();
+        }
+
+        [Fact]
         public void AlarmTableShowsTheAlarmArchiveOfTheRange()
         {
             SchemaDataSetAlarm ds = new SchemaDataSetAlarm();
@@ -94,6 +119,24 @@ namespace GALMEVIA.Tests
             Assert.DoesNotContain("E too old", texts);
             Assert.Equal(DateTime.Now.ToString("dd.MM.yyyy"), ((string)g[1, 0]).Substring(0, 10));
             frm.Close();
+        }
+
+        [Fact]
+        public void MessageListShowsTheReadErrorOfTheMessageFile()
+        {
+            GalmeViaMainForm main = Env.Main;                     // its DebugInfo names the message file
+            string file = (string)typeof(DebugInfo).GetField("m_MsgFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            DebugInfo.AddMessageToMessageFile((short)MSGTYPE.ERROR, "Dev1 not reachable");
+            FileStream held = null;                               // another program holds the file: the list gets the read error's text, a line without "[ "
+            Assert.True(Env.Pump(() => { try { held = new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None); } catch (IOException) { } return held != null; }, 5000), "file held");
+            using (held)
+            {
+                string error = Assert.ThrowsAny<IOException>(() => File.OpenText(file)).Message;
+                MessageListForm frm = Env.Open<MessageListForm>("MessageList");
+                Assert.Equal(2, frm.C1FG1.Rows.Count);
+                Assert.Equal(error, frm.C1FG1[1, 2]);
+                frm.Close();
+            }
         }
     }
 }

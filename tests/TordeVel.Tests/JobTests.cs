@@ -61,6 +61,29 @@ namespace TordeVel.Tests
             Assert.Equal(2525, pc.GetMailData().Port);
         }
 
+        [Fact]
+        public void ProgramConfigInitResolvesAProjectDirOneFolderUp()
+        {
+            // The program is in up/bin, its project "..\\Proj" beside it in up/Proj.
+            string up = Path.Combine(Temp.Dir, "up"), bin = Path.Combine(up, "bin");
+            ProgramConfig pc = new ProgramConfig();
+            Assert.True(pc.Open(WriteConfig(Win(bin), 2525)));
+            Assert.True(pc.ChangeProject(new CONFIG { szName = "Standard", szAuthor = "N/A", szBaseDir = "..\\Proj", szDataDir = "DATA", szHisDir = "HIS",
+                szAlrDir = "ALR", szBatchDir = "BATCH", szRepDir = "REP", szPicDir = "PIC", dtUpdate = DateTime.Now }));
+            Assert.True(pc.Update());
+            Assert.True(new MSIConfDB().CreateNewProjectDatabase(Templates, Path.Combine(up, "Proj", "DATA", "Standard")));
+
+            // A missing database would be offered with a question; "No" lets Init return false.
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += delegate { foreach (Form f in Application.OpenForms) if (f.Modal) { f.DialogResult = DialogResult.No; return; } };
+            answer.Start();
+            MSICONFIGSTRUCT cd = new MSICONFIGSTRUCT();
+            bool ok = new ProgramConfig().Init(ref cd, bin, SoftwareType, "de");
+            answer.Stop();
+            Assert.Equal(Win(up) + "\\Proj", cd.CnfData.szBaseDir);
+            Assert.True(ok);
+        }
+
         static double Eval(string formula, ulong expectedError = 0)
         {
             ulong err = 0; short pos = 0;

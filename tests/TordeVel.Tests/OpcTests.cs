@@ -124,6 +124,28 @@ namespace TordeVel.Tests
             server.Disconnect();
         }
 
+        [Fact]
+        public void KsProgramBlock15ReadsFourteenSetValuesAndThirteenTimes()
+        {
+            Opc.Da.Server server = Connect(ProgId);
+            ReadWriteKSx ks = new ReadWriteKSx(server, 1);
+            Backend.Items["PELRAVEL_Internals/ISO1745EngTool_1"] = null;
+            // KS94 block 15 (header 13): 14 set values 1..14, then 13 times 101..113 (seconds)
+            StringBuilder reply = new StringBuilder("B2,1,15=90,13");
+            for (int i = 1; i <= 14; i++) reply.Append(",").Append(i);
+            for (int i = 101; i <= 113; i++) reply.Append(",").Append(i);
+            Backend.EngToolReply = reply.ToString();
+            float[] set = null, time = null;
+            Assert.Equal(0, ks.ReadProgramValues(1, 15, ref set, ref time, 0, false, 1));
+            Assert.Equal("K\u000401B2,1,15\0", Frame());
+            Assert.Equal(14, set.Length);
+            Assert.Equal(14f, set[13]);
+            Assert.Equal(13, time.Length);
+            Assert.Equal(101f, time[0]);
+            Assert.Equal(113f, time[12]);
+            server.Disconnect();
+        }
+
         static string Frame()
         {
             lock (Backend.Items) return Encoding.ASCII.GetString((byte[])Backend.Items["PELRAVEL_Internals/ISO1745EngTool_1"]);

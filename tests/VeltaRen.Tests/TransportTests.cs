@@ -71,6 +71,23 @@ namespace VeltaRen.Tests
         }
 
         [Fact]
+        public void OpenAgainAfterRefusedConnectionReachesTheSlave()
+        {
+            Modbus m = new Modbus();
+            int port = FreePort();
+            m.SetTcpIpParameter("127.0.0.1", (ushort)port);
+            Assert.NotEqual(0, m.OpenComport(1));
+            ModbusTcpSlave late = new ModbusTcpSlave(port);
+            late.Registers[12] = 321;
+            Assert.Equal(0, m.OpenComport(1));
+            READWRITE rw = new READWRITE { addr = 1, rFunc = 3, memAddr = 12, noWords = 1, iFormat = 1 };
+            float[] vals = new float[1];
+            Assert.Equal(0, m.ReadData(rw, ref vals, 1, false));
+            Assert.Equal(321f, vals[0]);
+            Assert.Equal(0, m.CloseComport());
+        }
+
+        [Fact]
         public void RtuFramesCarryWordCountAndLowByteFirstCrc()
         {
             Type rtu = typeof(Modbus).Assembly.GetType("VeltaRen.ModbusRTU");
@@ -145,6 +162,17 @@ namespace VeltaRen.Tests
             Assert.Equal(0, iso.ReadData(rw, ref vals, 1, ISO1745.SINGLEREAD, false));
             Assert.True(sw.ElapsedMilliseconds < iso.m_Timeout / 2, sw.ElapsedMilliseconds + " ms");
             Assert.Equal(7f, vals[0]);
+            iso.CloseComport();
+        }
+
+        [Fact]
+        public void BitWriteOnKs40KeepsTheOtherBitsOfTheWord()
+        {
+            ISO1745 iso = Open(Controller.Port);
+            Controller.Memory["01|03"] = "7";     // block 0, first real (pos 2)
+            ISO1745READWRITE[] rw = { new ISO1745READWRITE { devType = 1, addr = 1, code = 3, pos = 2, bitNr = 2 } };
+            Assert.Equal(0, iso.WriteData(rw, new float[] { 0f }, 1, ISO1745.ALIREALWRITE));
+            Assert.Equal("5", Controller.Memory["01|03,00,00"]);
             iso.CloseComport();
         }
 
