@@ -41,7 +41,7 @@ namespace BlueEdit.Tests
         public string Get(string key) { string v; lock (Rig.Iso.Memory) return Rig.Iso.Memory.TryGetValue(key, out v) ? v : null; }
     }
 
-    // The device jobs of issue 9 behind the licence check: the OPC server program of the SytaLin tests
+    // The device jobs behind the licence check: the OPC server program of the SytaLin tests
     // (Rig: interface 1 ISO 1745 controller, interface 2 Modbus TCP KS108 on 127.0.0.1) with the licence
     // state the test sets, the editor made through its second constructor with a connected server, as
     // GalmeVia hosts it. The KS108's FTP store is pyftpdlib on 127.0.0.1:21 (the server builds

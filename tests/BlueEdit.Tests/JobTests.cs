@@ -12,7 +12,7 @@ using Xunit;
 
 namespace BlueEdit.Tests
 {
-    // The jobs of issue 8, each from the program's start (new ProgramEditor(args), shown) on the databases of Env.
+    // The editing jobs, each from the program's start (new ProgramEditor(args), shown) on the databases of Env.
     public class JobTests
     {
         // KS108 grid columns: 3 + 5 per analog track (type, time, set value, band, gradient), 3 per digital track.

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ConfigDesigner.Tests
 {
-    // Issues 12 and 13: design surface rules, the OPC server on the saved project, Edit-menu forms.
+    // Design surface rules, the OPC server on the saved project, Edit-menu forms.
     public class DesignTests
     {
         public DesignTests() { Assert.Empty(Ui.Dialogs(Env.Reset)); }
@@ -159,7 +159,7 @@ namespace ConfigDesigner.Tests
             }, DialogResult.Cancel));
         }
 
-        // Issue 17: the items grid's function editor refuses a malformed function and one naming an
+        // The items grid's function editor refuses a malformed function and one naming an
         // item the project lacks; a well-formed one lands in the cell, the item row and the saved project.
         [Fact]
         public void FunctionEditorOfTheItemsGridWritesTheFormula()

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace ConfigDesigner.Tests
 {
-    // Issues 11 and 12: the remaining jobs, each through the designer's own handlers, checked in
+    // The remaining jobs, each through the designer's own handlers, checked in
     // the saved <Name>.cdb / <Name>_Progr.cdb.
     public class DesignerJobTests
     {
@@ -105,7 +105,7 @@ namespace ConfigDesigner.Tests
             }
         }
 
-        // Issue 11: new project from the templates, open another, delete the new one (both files).
+        // New project from the templates, open another, delete the new one (both files).
         [Fact]
         public void NewOpenAndDeleteProject()
         {
@@ -138,7 +138,7 @@ namespace ConfigDesigner.Tests
             seen.AddRange(Drop(d, (ToolBoxItem)Hover(d)[1].Items[0], Execute<AddNewDeviceFrm>()));
         }
 
-        // Issue 17: in a new project, a device dropped with its items is saved, then one of its
+        // In a new project, a device dropped with its items is saved, then one of its
         // items is deleted and the project saved again.
         [Fact]
         public void ItemsAddedAndSavedAreDeletedAndSavedInTheSameSession()
@@ -158,7 +158,7 @@ namespace ConfigDesigner.Tests
             Assert.True(seen.Count == 2 && rows.Rows.Count == 0, string.Join("; ", seen));
         }
 
-        // Issue 17: after File → New, a programmer's tracks and programs are saved in the new
+        // After File → New, a programmer's tracks and programs are saved in the new
         // project's _Progr.cdb, not in the one read at the start.
         [Fact]
         public void ProgrammerOfANewProjectIsSavedInItsOwnDatabase()
@@ -179,7 +179,7 @@ namespace ConfigDesigner.Tests
             Assert.True(rows == "Programmgeber 1/0 ProgSpuren 1/0 Programme 1/0 ", rows + "| " + string.Join("; ", seen));
         }
 
-        // Issue 11: the item context menu's add, copy, delete and search and replace.
+        // The item context menu's add, copy, delete and search and replace.
         [Fact]
         public void ItemsAreAddedCopiedDeletedAndReplaced()
         {
@@ -216,7 +216,7 @@ namespace ConfigDesigner.Tests
             Assert.Equal(3L, Convert.ToInt64(Env.Query("SELECT LastPid FROM PID").Rows[0][0]));
         }
 
-        // Issue 11: CSV and XML export of the items into files picked in the save dialog.
+        // CSV and XML export of the items into files picked in the save dialog.
         [Fact]
         public void ItemsAreExportedAsCsvAndXml()
         {
@@ -240,7 +240,7 @@ namespace ConfigDesigner.Tests
             Assert.Equal("CH0001", Convert.ToString(Assert.Single(dt.Rows.Cast())["Itemname"]).Trim());
         }
 
-        // Issue 11: COM port and Profibus parameters (c1FG3) and the device row (c1FG4) write back.
+        // COM port and Profibus parameters (c1FG3) and the device row (c1FG4) write back.
         [Fact]
         public void ComPortProfibusAndDeviceRowsWriteBack()
         {
@@ -279,7 +279,7 @@ namespace ConfigDesigner.Tests
             Assert.Equal("Ofen 1", Convert.ToString(Env.Query("SELECT GeraeteBeschreibung FROM Devices WHERE Interfacenummer = 1").Rows[0][0]).Trim());
         }
 
-        // Issue 12: the toolbox offers interfaces, the devices of the family, a programmer; an
+        // The toolbox offers interfaces, the devices of the family, a programmer; an
         // interface, a device and an ISO 1745 programmer (with tracks and programs) are dropped.
         [Fact]
         public void ToolboxOffersAndDropsInterfaceDeviceAndProgrammer()
@@ -366,7 +366,7 @@ namespace ConfigDesigner.Tests
             finally { Env.Close(d); }
         }
 
-        // Issue 17: with a Modbus interface selected the toolbox offers the KS98-1, which is dropped.
+        // With a Modbus interface selected the toolbox offers the KS98-1, which is dropped.
         [Fact]
         public void ToolboxOffersAndDropsAKs98_1OnAModbusInterface()
         {
@@ -386,7 +386,7 @@ namespace ConfigDesigner.Tests
             finally { Env.Close(d); }
         }
 
-        // Issue 12: the device tile menu's copy (CopyDeviceFrm) and change address (ChangeDeviceAddrFrm).
+        // The device tile menu's copy (CopyDeviceFrm) and change address (ChangeDeviceAddrFrm).
         [Fact]
         public void DeviceTileCopiesAndChangesAddress()
         {
@@ -412,7 +412,7 @@ namespace ConfigDesigner.Tests
             Assert.Equal("ISO1745/IFC1/ADR09", Convert.ToString(items.Rows[1]["Hierachie"]).Trim());
         }
 
-        // Issue 12: the programmers grid: add, copy, the programs and tracks editors and the
+        // The programmers grid: add, copy, the programs and tracks editors and the
         // directory picker of the programmer's record.
         [Fact]
         public void ProgrammersGridAddsCopiesAndEditsProgramsAndTracks()

@@ -49,7 +49,7 @@ namespace ConfigDesigner.Tests
         }
     }
 
-    // Issue 12: OPC items of an external server, browsed and added to an OPC interface.
+    // OPC items of an external server, browsed and added to an OPC interface.
     public class OpcItemsTests
     {
         public OpcItemsTests() { Assert.Empty(Ui.Dialogs(Env.Reset)); }

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ConfigDesigner.Tests
 {
-    // Issue 11: start, project jobs, grids, menus.
+    // Start, project jobs, grids, menus.
     public class ProjectTests
     {
         public ProjectTests() { Assert.Empty(Ui.Dialogs(Env.Reset)); }
@@ -132,7 +132,7 @@ namespace ConfigDesigner.Tests
             finally { Env.Close(d); }
         }
 
-        // Issue 13: a configuration imported into an empty project (the Import menu item).
+        // A configuration imported into an empty project (the Import menu item).
         [Fact]
         public void ImportFillsAnEmptyProject()
         {

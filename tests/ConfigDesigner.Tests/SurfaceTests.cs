@@ -10,7 +10,7 @@ using Xunit;
 
 namespace ConfigDesigner.Tests
 {
-    // Issue 12: the tool bar's copy, paste and delete; a KS108 programmer deleted through its tile.
+    // The tool bar's copy, paste and delete; a KS108 programmer deleted through its tile.
     public class SurfaceTests
     {
         public SurfaceTests() { Assert.Empty(Ui.Dialogs(Env.Reset)); }
@@ -53,7 +53,7 @@ namespace ConfigDesigner.Tests
             Assert.Equal(2, Env.Query("SELECT * FROM Items").Rows.Count);
         }
 
-        // Issue 17: a device copied and pasted into a second ISO 1745 interface is written there.
+        // A device copied and pasted into a second ISO 1745 interface is written there.
         [Fact]
         public void ToolBarPastesADeviceIntoAnotherInterface()
         {
