@@ -256,7 +256,7 @@ namespace SytaLin.Tests
         public void DeviceListsAndDebugInfoReadGood()
         {
             Opc.Da.Server server = Rig.Connect(Rig.ProgId);
-            Rig.MakeCache().AddMessageToLogFile(1, "issue19 message");
+            Rig.MakeCache().AddMessageToLogFile(1, "logged message");
             List<object> messages = new List<object>();
             ItemValueResult debug;
             do
@@ -265,7 +265,7 @@ namespace SytaLin.Tests
                 Assert.Equal(Quality.Good, debug.Quality);
                 messages.Add(debug.Value);
             } while ((string)debug.Value != "" && messages.Count < 200);
-            Assert.Contains("issue19 message", messages);
+            Assert.Contains("logged message", messages);
             string[][] lists = { new[] { "1;1;7;KS98" }, new[] { "2;1;42;KS108" }, new[] { "2;1;42;KS108" } };
             string[] names = { "ISO1745Devices", "ModbusDevices", "KS108Devices" };
             for (int i = 0; i < names.Length; i++)
