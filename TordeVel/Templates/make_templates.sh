@@ -5,7 +5,7 @@
 #                     (history, programmer and program databases) and then adds the tables itself.
 #   Excel_tmpl.xls    empty; DatabaseAccess copies it for Excel exports and adds the sheet table.
 #   Project_tmpl.cdb  the project database <Name>.cdb the ConfigDesigner reads and writes; Items
-#                     has the columns the OPC server program reads (004_SytaLin ItemsInDatabase),
+#                     has the columns the OPC server program reads (SytaLin ItemsInDatabase),
 #                     HisGroups the history groups (fields of HISGROUP) that items name.
 #   Progr_tmpl.cdb    the programmer database <Name>_Progr.cdb, with the tables of DataSetProgrammer.
 # Needs the sqlite3 command (Debian package sqlite3). Run: sh make_templates.sh
