@@ -152,7 +152,7 @@ namespace GardeRen
             m_bInitDone = false;
             // Device type 41 uses the KS108 programmer copy. -1 is passed as the third argument in
             // both cases.
-            if (dev.m_deviceType == 41)
+            if (dev.m_deviceType == DEVTYPE_KS108)
             {
               CopyProgrammerKS108(CopyOfdev, usDevIfcNr, -1);
             }//if
@@ -310,7 +310,7 @@ namespace GardeRen
           if (CopyOfdev != null)
           {
             m_bInitDone = false;
-            if (dev.m_deviceType == 41)
+            if (dev.m_deviceType == DEVTYPE_KS108)
               CopyProgrammerKS108(CopyOfdev, dev.m_DevIfcNr, -1);
             else
               CopyProgrammer(CopyOfdev, usDevIfcNr, -1);

@@ -821,7 +821,7 @@ namespace GardeRen
 						dr.Delete();
 						// Device code 41 uses the KS108 programmer table, and all other codes use
 						// the general one, whose rows are also selected by the device address.
-						if (devCode == 41)
+						if (devCode == DEVTYPE_KS108)
 						{
 							if (DeleteProgrammerKS108(-1, nIfcNr, false) > 0)
 								m_bProgDtKS108Changed = true;

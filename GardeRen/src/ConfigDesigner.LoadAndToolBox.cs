@@ -686,7 +686,7 @@ namespace GardeRen
 			{
 				m_ToolBox.AddTab( res.GetString("TOOLBOX_MODBUSTCPTAB"), 2);
 				tabindex = 1;
-				m_ToolBox[tabindex].AddItem( "KS108", 50, true, new DeviceControl( m_CultureString, 41, 9999, "000.000.000.000", null));
+				m_ToolBox[tabindex].AddItem( "KS108", 50, true, new DeviceControl( m_CultureString, DEVTYPE_KS108, 9999, "000.000.000.000", null));
 			}
 			else if( CheckActiveControl( m_ActiveControl, 8, 0))
 			{

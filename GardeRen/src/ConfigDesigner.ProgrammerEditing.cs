@@ -74,7 +74,7 @@ namespace GardeRen
 
                 System.Data.DataTable dTable = null;
 
-                if (m_ActiveDeviceType == 41)
+                if (m_ActiveDeviceType == DEVTYPE_KS108)
                 {// Set KS108 Table
                     dTable = m_ProgDTKS108;
                 }
@@ -145,7 +145,7 @@ namespace GardeRen
                                             }
                                         }
                                     }
-                                    if (m_ActiveDeviceType != 41)
+                                    if (m_ActiveDeviceType != DEVTYPE_KS108)
                                     {
                                         m_bProgDtChanged = true;
                                     }
@@ -175,7 +175,7 @@ namespace GardeRen
             // range, and this handler has no catch.
             nPid = Convert.ToInt16(C1FG_Prog[nRow, 0]);
 
-            if (m_ActiveDeviceType != 41)
+            if (m_ActiveDeviceType != DEVTYPE_KS108)
             {// Programmer ISO 1745
                 AfterEditProgrammer((int)nPid, e);
                 m_bProgDtChanged = true;
@@ -291,7 +291,7 @@ namespace GardeRen
             // disabled.
             if (nPid >= 0)
             {// Is Programmer available
-                if (m_ActiveDeviceType == 41)
+                if (m_ActiveDeviceType == DEVTYPE_KS108)
                 {// Programmer KS108
                     ReadProgrammerToFlexGrid(nPid, e.NewRange.r1);
                 }
@@ -329,7 +329,7 @@ namespace GardeRen
                 // again, so c1FG3 stays hidden.
                 c1FG1.Visible = false;
                 c1FG3.Visible = false;
-                if (m_ActiveDeviceType == 41)
+                if (m_ActiveDeviceType == DEVTYPE_KS108)
                 {// KS108
                     cfgFG5.SetKS108ProgrammerItemToGrid(m_ProgDTKS108, szRowFilter);
                     // Removing the handler before adding it keeps exactly one subscription,
@@ -579,7 +579,7 @@ namespace GardeRen
         {
             if (m_ActiveProgControl != null)
             {
-                if (m_ActiveDeviceType == 41)
+                if (m_ActiveDeviceType == DEVTYPE_KS108)
                 { // Get Pid
                     
                     int nPid = cfgFG4.GetProgID();
@@ -639,7 +639,7 @@ namespace GardeRen
                 int nPid =    Convert.ToInt32(C1FG_Prog[C1FG_Prog.Selection.r1, "Prog_ID"]);
 
                 int nCnt = 0;
-                if (m_ActiveDeviceType == 41)
+                if (m_ActiveDeviceType == DEVTYPE_KS108)
                 {//KS108
                     nCnt = DeleteProgrammerKS108(nPid, (byte)nIfcNr, true);
                     if (nCnt > 0)
@@ -692,7 +692,7 @@ namespace GardeRen
                             this.SaveTLB.Enabled = true;
 
                             this.saveProjectMI.Enabled = true;
-                            if (dc.m_deviceType == 41)
+                            if (dc.m_deviceType == DEVTYPE_KS108)
                             {
                                 m_bProgDtKS108Changed = true;
                             }

@@ -211,7 +211,7 @@ namespace GardeRen
 		private Color m_savColor = Color.Black;
 		private Color m_ifcSavColor = Color.Black;
 		private Color m_progSavColor = Color.Black;
-		private short m_ActiveDeviceType = 41;
+		private short m_ActiveDeviceType = DEVTYPE_KS108;
 		private ToolBarButton toolBarButton1;
 		private Label label1;
         private C1FlexGrid c1FG2;
