@@ -192,7 +192,7 @@ namespace GALMEVIA
 							rChannels[i].dTimeCount += ts.Ticks;
 							// Integral in value-hours: ticks are 100 ns, so 3600 * 10^7 ticks make
 							// one hour. Example: value 10 held for 30 minutes adds 10 * 0.5 = 5.
-							rChannels[i].dTimeSum += dMeasValue * ts.Ticks / (3600 * 10000000.0);
+							rChannels[i].dTimeSum += dMeasValue * ts.Ticks / TimeSpan.TicksPerHour;
 						
 							szValue = "PID" + (j + 1).ToString();
 							rChannels[i].pid = DBUTILS.GetDbValue(rChannels[i].pid, szValue, dataRow);
@@ -254,7 +254,7 @@ namespace GALMEVIA
 						
 								TimeSpan ts = tsRow;
 								rChannels[i].dTimeCount = ts.Ticks;
-								rChannels[i].dTimeSum = dMeasValue * ts.Ticks / (3600 * 10000000.0);
+								rChannels[i].dTimeSum = dMeasValue * ts.Ticks / TimeSpan.TicksPerHour;
 							
 								szValue = "PID" + (j + 1).ToString();
 								rChannels[i].pid = DBUTILS.GetDbValue(rChannels[i].pid, szValue, dataRow);
@@ -355,7 +355,7 @@ namespace GALMEVIA
 					return rChannel.dArithmSum;
 				case 4:
 					if (rChannel.dTimeCount != 0)
-						return rChannel.dTimeSum * (3600 * 10000000.0) / rChannel.dTimeCount;
+						return rChannel.dTimeSum * TimeSpan.TicksPerHour / rChannel.dTimeCount;
 					else
 						return Double.NegativeInfinity;
 				case 5:
