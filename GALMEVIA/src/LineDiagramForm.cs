@@ -1628,7 +1628,6 @@ namespace GALMEVIA
                 if (properties.Length > 0)
                 {
                     Global.CheckProperties(properties, m_Subscription);
-                    row = 0;
                     for (int i = 0; i < properties.Length && i < m_Subscription.Items.Length; i++)
                     {
                         if (((ArrayList)properties[i]).Count > 0 && properties[i].ResultID == ResultID.S_OK)
@@ -1647,7 +1646,6 @@ namespace GALMEVIA
                             {
                                 m_NoDecimals[itemName] = properties[i][1].Value;
                             }
-                            row++;
                         }
                     }
                 }

@@ -487,7 +487,7 @@ namespace GardeRen
                     {
                         dr = drs[i];
                        dr.Delete();
-                       n=n+1;;
+                       n=n+1;
                     }
                     return n;
                 }

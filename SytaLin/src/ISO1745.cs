@@ -525,7 +525,7 @@ namespace SytaLin
 
 				// The bit mask is applied here even to the INVALID marker unless bNoBitMask is
 				// set, so a failed read of a bit item comes back as 0 or 1.
-				if (r[i].bitNr > 0 && bNoBitMask == (bool)false)
+				if (r[i].bitNr > 0 && !bNoBitMask)
 				{
 					short wert = (short)retValues[i];
 					short bit = (short)(1 << r[i].bitNr-1);
@@ -549,7 +549,7 @@ namespace SytaLin
 			ret = dll_ali_real_read(m_Hline, r.addr, channel, r.code, ref retValue_hlp, (short)vod);					
 
 			retValue = retValue_hlp;
-			if (r.bitNr > 0 && bNoBitMask == (bool)false)
+			if (r.bitNr > 0 && !bNoBitMask)
 			{
 				short wert = (short)retValue;
 				short bit = (short)(1 << r.bitNr-1);
@@ -587,7 +587,7 @@ namespace SytaLin
 				else
 					retValues[i] = (float)T_INVALID.INVALID;
 
-				if (r[i].bitNr > 0 && bNoBitMask == (bool)false)
+				if (r[i].bitNr > 0 && !bNoBitMask)
 				{
 					short wert = (short)retValues[i];
 					short bit = (short)(1 << r[i].bitNr-1);
@@ -626,7 +626,7 @@ namespace SytaLin
 				else
 					retValues[i] = (float)T_INVALID.INVALID;
 
-				if (r[i].bitNr > 0 && bNoBitMask == (bool)false)
+				if (r[i].bitNr > 0 && !bNoBitMask)
 				{
 					short wert = (short)retValues[i];
 					short bit = (short)(1 << r[i].bitNr-1);
