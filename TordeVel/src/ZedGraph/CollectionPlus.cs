@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 
-namespace ElroTia
+namespace ZedGraph
 {
 	/// <summary>
 	/// CollectionPlus derives of the baseclass for User Defined Lists

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 
-namespace ElroTia 
+namespace ZedGraph 
 {
 	#region Structures
 

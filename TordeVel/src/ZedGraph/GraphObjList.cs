@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 
-namespace ElroTia
+namespace ZedGraph
 {
     [Serializable]
     public class GraphObjList : List<GraphObj>, ICloneable
