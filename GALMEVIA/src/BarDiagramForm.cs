@@ -92,7 +92,7 @@ namespace GALMEVIA
             }
             catch (Exception exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1,"(NI-BD9) Exception: " + exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR,"(NI-BD9) Exception: " + exc.Message);
                 MessageBox.Show(exc.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return false;
@@ -147,7 +147,7 @@ namespace GALMEVIA
                         {
                             string errText = ((ItemIdentifier)addResults[i]).ItemName + " : " +
                                 TordeVel.OPCUTILS.GetErrorText(addResults[i].ResultID, newSubscription);
-                            TordeVel.DebugInfo.AddMessageToLogFile((short)1, errText);
+                            TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR, errText);
                             MessageBox.Show(errText, m_Res.GetString("ERROR"),
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -201,7 +201,7 @@ namespace GALMEVIA
             }
             catch (Exception exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1,"(NI-BD8) Exception: " + exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR,"(NI-BD8) Exception: " + exc.Message);
                 MessageBox.Show(exc.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -391,7 +391,7 @@ namespace GALMEVIA
             }
             catch (Exception exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1,"(NI-BD1) Exception: " + exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR,"(NI-BD1) Exception: " + exc.Message);
             }
             WindowState = FormWindowState.Maximized;
         }
@@ -439,7 +439,7 @@ namespace GALMEVIA
             }
             catch (Exception exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1,"(NI-BD2) Exception: " + exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR,"(NI-BD2) Exception: " + exc.Message);
             }
         }
 
@@ -521,7 +521,7 @@ namespace GALMEVIA
             }
             catch (Exception exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1,"(NI-BD7) Exception: " + exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR,"(NI-BD7) Exception: " + exc.Message);
             }
         }
 
@@ -558,7 +558,7 @@ namespace GALMEVIA
             }
             catch (Exception exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1,"(NI-BD3) Exception: " + exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR,"(NI-BD3) Exception: " + exc.Message);
             }
         }
 
@@ -706,7 +706,7 @@ namespace GALMEVIA
             }
             catch (Exception exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1,"(NI-BD20) Exception: " + exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR,"(NI-BD20) Exception: " + exc.Message);
             }
         }
 
@@ -723,7 +723,7 @@ namespace GALMEVIA
             }
             catch (Exception exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1,"(NI-BD4) Exception: " + exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR,"(NI-BD4) Exception: " + exc.Message);
             }
         }
 
@@ -772,7 +772,7 @@ namespace GALMEVIA
             }
             catch (Exception exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1,"(NI-BD5) Exception: " + exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR,"(NI-BD5) Exception: " + exc.Message);
             }
         }
 
@@ -837,7 +837,7 @@ namespace GALMEVIA
             }
             catch (Exception exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1,"(NI-BD19) Exception: " + exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR,"(NI-BD19) Exception: " + exc.Message);
             }
         }
 
@@ -936,7 +936,7 @@ namespace GALMEVIA
             }
             catch (Exception exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1,"(NI-BD6) Exception: " + exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR,"(NI-BD6) Exception: " + exc.Message);
             }
         }
 

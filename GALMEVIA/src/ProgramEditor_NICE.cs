@@ -335,7 +335,7 @@ namespace GALMEVIA
             {
                 // Any exception is logged and shown. The method then returns -1, and the controls
                 // keep whatever was filled so far.
-                TordeVel.DebugInfo.AddMessageToLogFile((short) 1, "(NI-PED3) Exception: " + ex.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR, "(NI-PED3) Exception: " + ex.Message);
                 MessageBox.Show(ex.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -651,7 +651,7 @@ namespace GALMEVIA
             }
             catch (Exception ex)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short) 1, "(NI-PED4) Exception: " + ex.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR, "(NI-PED4) Exception: " + ex.Message);
                 MessageBox.Show(ex.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -102,7 +102,7 @@ namespace TordeVel
             }
             catch (System.Exception e)
             {
-                DebugInfo.AddMessageToLogFile((short)1, "(NI-PC2) Exception: " + e.Message, HighResClock.Now);
+                DebugInfo.AddMessageToLogFile((short)MSGTYPE.ERROR, "(NI-PC2) Exception: " + e.Message, HighResClock.Now);
                 MessageBox.Show(e.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -156,7 +156,7 @@ namespace TordeVel
             }
             catch (System.Exception e)
             {
-                DebugInfo.AddMessageToLogFile((short)1, "(NI-PC2) Exception: " + e.Message, HighResClock.Now);
+                DebugInfo.AddMessageToLogFile((short)MSGTYPE.ERROR, "(NI-PC2) Exception: " + e.Message, HighResClock.Now);
                 MessageBox.Show(e.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -219,7 +219,7 @@ namespace TordeVel
             }
             catch (System.Exception e)
             {
-                DebugInfo.AddMessageToLogFile((short)1, "(NI-PC2) Exception: " + e.Message, HighResClock.Now);
+                DebugInfo.AddMessageToLogFile((short)MSGTYPE.ERROR, "(NI-PC2) Exception: " + e.Message, HighResClock.Now);
                 MessageBox.Show(e.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
@@ -349,7 +349,7 @@ namespace TordeVel
             }
             catch (System.Exception e)
             {
-                DebugInfo.AddMessageToLogFile((short)1, "(NI-PC1) Exception: " + e.Message, HighResClock.Now);
+                DebugInfo.AddMessageToLogFile((short)MSGTYPE.ERROR, "(NI-PC1) Exception: " + e.Message, HighResClock.Now);
                 MessageBox.Show(e.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -378,7 +378,7 @@ namespace TordeVel
             }
             catch (System.Exception e)
             {
-                DebugInfo.AddMessageToLogFile((short)1, "(NI-PC11) Exception: " + e.Message, HighResClock.Now);
+                DebugInfo.AddMessageToLogFile((short)MSGTYPE.ERROR, "(NI-PC11) Exception: " + e.Message, HighResClock.Now);
                 MessageBox.Show(e.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -464,7 +464,7 @@ namespace TordeVel
             }
             catch (System.Exception e)
             {
-                DebugInfo.AddMessageToLogFile((short)1, "(NI-PC1) Exception: " + e.Message, HighResClock.Now);
+                DebugInfo.AddMessageToLogFile((short)MSGTYPE.ERROR, "(NI-PC1) Exception: " + e.Message, HighResClock.Now);
                 MessageBox.Show(e.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -808,7 +808,7 @@ namespace TordeVel
             }
             catch (System.Exception ex)
             {
-                DebugInfo.AddMessageToLogFile((short)1, "(NI-PC3) Exception: " + ex.Message, HighResClock.Now);
+                DebugInfo.AddMessageToLogFile((short)MSGTYPE.ERROR, "(NI-PC3) Exception: " + ex.Message, HighResClock.Now);
                 MessageBox.Show(ex.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
