@@ -22,7 +22,7 @@ namespace GALMEVIA
     }
 
     /// <summary>
-    /// Grund für OnDisconnect. 0 trennt endgültig (ReopenProgram, Closing1), 2 gibt nach einem
+    /// Grund für OnDisconnect. 0 trennt endgültig (ReopenProgram, StopAndDisconnect), 2 gibt nach einem
     /// Wiederverbinden die geparkte alte Verbindung frei (ReOpenServerConnection).
     /// </summary>
     internal enum DisConnectReason

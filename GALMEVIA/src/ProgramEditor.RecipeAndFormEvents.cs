@@ -82,7 +82,7 @@ namespace GALMEVIA
             }
             catch (Exception Exc)
             {
-                TordeVel.DebugInfo.AddMessageToLogFile((short)1, "(NI-PED20) Exception: " + Exc.Message);
+                TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR, "(NI-PED20) Exception: " + Exc.Message);
                 MessageBox.Show(Exc.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -204,7 +204,7 @@ namespace GALMEVIA
 			}
 			catch (Exception Exc)
 			{
-				TordeVel.DebugInfo.AddMessageToLogFile((short)1, "(NI-PED21) Exception: " + Exc.Message);
+				TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR, "(NI-PED21) Exception: " + Exc.Message);
 				MessageBox.Show(Exc.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			return false;
@@ -307,7 +307,7 @@ namespace GALMEVIA
 			}
 			catch (Exception Exc)
 			{
-				TordeVel.DebugInfo.AddMessageToLogFile((short)1, "(NI-PED22) Exception: " + Exc.Message);
+				TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.ERROR, "(NI-PED22) Exception: " + Exc.Message);
 				MessageBox.Show(Exc.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			return false;
@@ -583,11 +583,11 @@ namespace GALMEVIA
 		/// <summary>
 		/// Stops the status timer, logs the termination and disconnects
 		/// </summary>
-		private void Closing1()
+		private void StopAndDisconnect()
 		{
 			statusTimer.Enabled = false;
 			bStopTimer = true;
-			TordeVel.DebugInfo.AddMessageToLogFile((short)4, m_Res.GetString("BLUEEDIT_TERMINATED"));
+			TordeVel.DebugInfo.AddMessageToLogFile((short)TordeVel.MSGTYPE.INFO, m_Res.GetString("BLUEEDIT_TERMINATED"));
 
 			OnDisconnect(0);
 		}
@@ -607,7 +607,7 @@ namespace GALMEVIA
 			if (SicherheitsAbfrage("MSG_DOCLOSING1") == DialogResult.No)
 			   	e.Cancel = true;
 		   	else
-		   		Closing1();
+		   		StopAndDisconnect();
 		}
 
 		/// <summary>

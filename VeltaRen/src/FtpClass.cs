@@ -276,7 +276,7 @@ namespace VeltaRen
         /// </summary>
         public string[] List(string listUrl)
         {
-            ArrayList industryList = new ArrayList();
+            ArrayList listLines = new ArrayList();
             StreamReader streamReader = null;
             string[] retList = null;
             string outMsg;
@@ -298,19 +298,19 @@ namespace VeltaRen
                 string line;
                 while ((line = streamReader.ReadLine()) != null)
                 {
-                    industryList.Add(line);
+                    listLines.Add(line);
                 }
 
-                if (industryList.Count > 0)
+                if (listLines.Count > 0)
                 {
                     int i = 0;
-                    retList = new string[industryList.Count];
-                    foreach (string s in industryList)
+                    retList = new string[listLines.Count];
+                    foreach (string s in listLines)
                     {
                         retList[i++] = s;
                         // The break only fires after the last element, so every collected line is
                         // copied.
-                        if (i >= industryList.Count)
+                        if (i >= listLines.Count)
                             break;
                     }
                 }
