@@ -75,7 +75,7 @@ namespace TordeVel
                 buffer[index++] = (byte)'2';
                 buffer[index++] = (byte)'0';
                 buffer[index++] = (byte)'=';
-                conv = GetBytesFromFloatValue(x_f(fValue));
+                conv = GetBytesFromFloatValue(SpaceToZero(fValue));
                 foreach (byte b in conv)
                     buffer[index++] = b;
                 // A trailing 0 byte is copied into the sent buffer as a terminator.
@@ -270,7 +270,7 @@ namespace TordeVel
                 for (int nCtl = 0; nCtl < fTimeValues.Length && nCtl < fSetValues.Length; nCtl++)
                 {
                     float f = fTimeValues[nTimeCount++];
-                    conv = GetBytesFromFloatValue(x_ft(f, nTimeBase));
+                    conv = GetBytesFromFloatValue(ToDeviceTime(f, nTimeBase));
                     foreach (byte b in conv)
                     {
                         buffer[index++] = b;
@@ -278,9 +278,9 @@ namespace TordeVel
                     buffer[index++] = (byte)',';
                     f = fSetValues[nSetCount++];
                     if (!bDigitalTrack)
-                        conv = GetBytesFromFloatValue(x_f(f));
+                        conv = GetBytesFromFloatValue(SpaceToZero(f));
                     else
-                        conv = GetBytesFromIntValue(x_f_d(f));
+                        conv = GetBytesFromIntValue(BitsToDecimalDigits(f));
                     foreach (byte b in conv)
                     {
                         buffer[index++] = b;
@@ -407,12 +407,12 @@ namespace TordeVel
                         // Only the first ten entries go through fSPACE mapping and time-base
                         // scaling. Later entries are sent unchanged.
                         if (nCtl < 10)
-                            conv = GetBytesFromFloatValue(x_f(f));
+                            conv = GetBytesFromFloatValue(SpaceToZero(f));
                         else
                             conv = GetBytesFromFloatValue(f);
                     }
                     else
-                        conv = GetBytesFromIntValue(x_f_d(f));
+                        conv = GetBytesFromIntValue(BitsToDecimalDigits(f));
                     foreach (byte b in conv)
                     {
                         buffer[index++] = b;
@@ -423,7 +423,7 @@ namespace TordeVel
                 {
                     float f = fTimeValues[nTimeCount++];
                     if (nCtl < 10)
-                        conv = GetBytesFromFloatValue(x_ft(f, nTimeBase));
+                        conv = GetBytesFromFloatValue(ToDeviceTime(f, nTimeBase));
                     else
                         conv = GetBytesFromFloatValue(f);
                     foreach (byte b in conv)
@@ -646,13 +646,13 @@ namespace TordeVel
                     string f0 = strVal.Replace(",", v);
                     f0 = f0.Replace(".", v);
                     if (nCount % 2 == 0)
-                        fTimeValues[nTimeCount++] = x_ToSec(Convert.ToSingle(f0), nTimeBase);
+                        fTimeValues[nTimeCount++] = DeviceTimeToSeconds(Convert.ToSingle(f0), nTimeBase);
                     else
                     {
                         if (!bDigitalTrack)
                             fSetValues[nSetCount++] = Convert.ToSingle(f0);
                         else
-                            fSetValues[nSetCount++] = x_d_f(Convert.ToSingle(f0));
+                            fSetValues[nSetCount++] = DecimalDigitsToBits(Convert.ToSingle(f0));
                     }
                     nCount++;
                 }
@@ -743,7 +743,7 @@ namespace TordeVel
                         else if (nTimeCount < fTimeValues.Length)
                         {
                             if (nTimeCount < 10)
-                                fTimeValues[nTimeCount++] = x_ToSec(Convert.ToSingle(f0), nTimeBase);
+                                fTimeValues[nTimeCount++] = DeviceTimeToSeconds(Convert.ToSingle(f0), nTimeBase);
                             else
                                 fTimeValues[nTimeCount++] = Convert.ToSingle(f0);
                         }
@@ -765,9 +765,9 @@ namespace TordeVel
                         string f0 = strVal.Replace(",", v);
                         f0 = f0.Replace(".", v);
                         if (nCount < 10)
-                            fTimeValues[nTimeCount++] = x_ToSec(Convert.ToSingle(f0), nTimeBase);
+                            fTimeValues[nTimeCount++] = DeviceTimeToSeconds(Convert.ToSingle(f0), nTimeBase);
                         else if (nSetCount < l)
-                            fSetValues[nSetCount++] = x_d_f(Convert.ToSingle(f0));
+                            fSetValues[nSetCount++] = DecimalDigitsToBits(Convert.ToSingle(f0));
                         nCount++;
                     }
                 }
@@ -832,10 +832,10 @@ namespace TordeVel
         }
 
         /// <summary>
-        /// x_f
+        /// SpaceToZero
         /// </summary>
         /// <param name="f"></param>
-        private float x_f(float f)
+        private float SpaceToZero(float f)
         {
             // fSPACE (-32000) marks an unused entry. As a start or set value it is sent as 0.
             if (f == fSPACE)
@@ -844,10 +844,10 @@ namespace TordeVel
         }
 
         /// <summary>
-        /// x_f_d
+        /// BitsToDecimalDigits
         /// </summary>
         /// <param name="f"></param>
-        private int x_f_d(float f)
+        private int BitsToDecimalDigits(float f)
         {
             int n = 0;
             // An fSPACE entry is sent as 0, meaning all bits clear, instead of the marker value.
@@ -885,10 +885,10 @@ namespace TordeVel
         }
 
         /// <summary>
-        /// x_d_f
+        /// DecimalDigitsToBits
         /// </summary>
         /// <param name="f"></param>
-        private float x_d_f(float f)
+        private float DecimalDigitsToBits(float f)
         {
             float n = 0;
             // The fSPACE marker maps to 0 here, so an unused track entry reads back as all bits
@@ -921,10 +921,10 @@ namespace TordeVel
         }
 
         /// <summary>
-        /// x_ft
+        /// ToDeviceTime
         /// </summary>
         /// <param name="f"></param>
-        private float x_ft(float f, short nTimeBase)
+        private float ToDeviceTime(float f, short nTimeBase)
         {
             // fSPACE passes through unchanged, so unused time slots keep the marker instead of
             // being scaled.
@@ -940,16 +940,16 @@ namespace TordeVel
         }
 
         /// <summary>
-        /// x_ToSec
+        /// DeviceTimeToSeconds
         /// </summary>
         /// <param name="f"></param>
-        private float x_ToSec(float f, short nTimeBase)
+        private float DeviceTimeToSeconds(float f, short nTimeBase)
         {
             if (f == fSPACE)
                 return fSPACE;
             if (nTimeBase == 0)
                 return f;
-            // This is the inverse of x_ft for time base 1, so a device value of 2 reads back as
+            // This is the inverse of ToDeviceTime for time base 1, so a device value of 2 reads back as
             // 120. Other bases come back unscaled.
             if (nTimeBase == 1)
                 return f * 60;
