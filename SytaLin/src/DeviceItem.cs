@@ -4982,12 +4982,12 @@ namespace SytaLin
                 // quality.
                 while (pos != -1)
                 {
-                    string str1542 = szModFormelString.Substring(pos + 2);
-                    int pos1542 = str1542.IndexOf("'");
-                    if (pos1542 != -1)
+                    string szRest = szModFormelString.Substring(pos + 2);
+                    int posQuote = szRest.IndexOf("'");
+                    if (posQuote != -1)
                     {
-                        string str1543 = str1542.Substring(0, pos1542);
-                        object val1543 = null;
+                        string szRefItem = szRest.Substring(0, posQuote);
+                        object refResult = null;
 
                         // The index is taken from the first "[" anywhere in the formula, not
                         // necessarily the one after this reference. "#'A'[2]" picks element 2 of
@@ -4997,8 +4997,8 @@ namespace SytaLin
                         string szArrayStr = "";
                         if (posnArrayStart != -1)
                         {
-                            str1542 = szModFormelString.Substring(posnArrayStart + 1);
-                            nArrayPos = ExtractNumber(str1542);
+                            szRest = szModFormelString.Substring(posnArrayStart + 1);
+                            nArrayPos = ExtractNumber(szRest);
                             int posnArrayEnd = szModFormelString.IndexOf(szValStrPara2);
                             if (posnArrayEnd == -1 || (posnArrayEnd <= posnArrayStart))
                             {
@@ -5014,30 +5014,30 @@ namespace SytaLin
 
                         if (!bGradient)
                         {
-                            val1543 = m_cache.ReadLastvalue(str1543, false);
+                            refResult = m_cache.ReadLastvalue(szRefItem, false);
                         }
                         else if ((posGrad + 9) == pos)
                         {
-                            val1543 = m_cache.ReadLastvalue(str1543, true);
+                            refResult = m_cache.ReadLastvalue(szRefItem, true);
                         }
                         else
                         {
-                            val1543 = m_cache.ReadLastvalue(str1543, false);
+                            refResult = m_cache.ReadLastvalue(szRefItem, false);
                         }
 
-                        if (val1543 != null)
+                        if (refResult != null)
                         {
-                            if (((ItemValueResult)val1543).ResultID.Succeeded())
+                            if (((ItemValueResult)refResult).ResultID.Succeeded())
                             {
-                                object val1911 = ((ItemValueResult)val1543).Value;
-                                if (((ItemValueResult)val1543).Quality == Opc.Da.Quality.Good)
+                                object refValue = ((ItemValueResult)refResult).Value;
+                                if (((ItemValueResult)refResult).Quality == Opc.Da.Quality.Good)
                                 {
                                     // With an index, the referenced value must be an array, or the
                                     // formula is refused as a configuration error. An index past
                                     // the end of the array throws and ends in the catch below.
                                     if ((nArrayPos >= 0) && (!string.IsNullOrEmpty(szArrayStr)))
                                     {
-                                        if (!(val1911 != null && val1911.GetType().IsArray))
+                                        if (!(refValue != null && refValue.GetType().IsArray))
                                         {
                                             retQuality = Quality.Bad;
                                             retQuality.QualityBits = Opc.Da.qualityBits.badConfigurationError;
@@ -5045,22 +5045,22 @@ namespace SytaLin
                                         }
                                         else
                                         {
-                                            object val1569 = ((Array)val1911).GetValue(nArrayPos);
+                                            object arrElem = ((Array)refValue).GetValue(nArrayPos);
 
-                                            object val1572 = ChangeValue(val1569, typeof(double));
-                                            double tmpVal = (double)val1572;
+                                            object dArrElem = ChangeValue(arrElem, typeof(double));
+                                            double tmpVal = (double)dArrElem;
                                             szOrgVal = tmpVal.ToString();
                                             szOrgValPoint = szOrgVal.Replace(",", ".");
-                                            szModFormelString = szModFormelString.Replace("#'" + str1543 + "'" + szArrayStr, szOrgValPoint);
+                                            szModFormelString = szModFormelString.Replace("#'" + szRefItem + "'" + szArrayStr, szOrgValPoint);
                                             pos = szModFormelString.IndexOf("#'");
                                             posGrad = szModFormelString.IndexOf("gradient(#'");
                                             continue;
                                         }
                                     }
 
-                                    szOrgVal = val1911.ToString();
+                                    szOrgVal = refValue.ToString();
                                     szOrgValPoint = szOrgVal.Replace(",", ".");
-                                    szModFormelString = szModFormelString.Replace("#'" + str1543 + "'", szOrgValPoint);
+                                    szModFormelString = szModFormelString.Replace("#'" + szRefItem + "'", szOrgValPoint);
                                     pos = szModFormelString.IndexOf("#'");
                                     posGrad = szModFormelString.IndexOf("gradient(#'");
                                     continue;
@@ -5069,7 +5069,7 @@ namespace SytaLin
                                 {
                                     // A referenced item with non-Good quality passes its quality
                                     // on unchanged, and the formula is not evaluated.
-                                    retQuality = ((ItemValueResult)val1543).Quality;
+                                    retQuality = ((ItemValueResult)refResult).Quality;
                                     return szModFormelString;
                                 }
                             }
