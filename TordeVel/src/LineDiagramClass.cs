@@ -15,10 +15,10 @@ namespace TordeVel
 		private int m_LineIndex = 0;
 		/// <summary>
 		/// Holds the series counts of Group0 and Group1, not indices. A flat line index below
-		/// m_LineIndex0 addresses Group0; the next m_LineIndex1 indices address Group1.
+		/// m_nLinesGroup0 addresses Group0; the next m_nLinesGroup1 indices address Group1.
 		/// </summary>
-		private int m_LineIndex0 = 0;
-		private int m_LineIndex1 = 0;
+		private int m_nLinesGroup0 = 0;
+		private int m_nLinesGroup1 = 0;
 
 		public LineDiagramClass(C1.Win.C1Chart.C1Chart LineChart, int LineIndex)
 			{
@@ -27,8 +27,8 @@ namespace TordeVel
 
 			// Both counts are read once, here. Series added to or removed from either group later
 			// do not move the boundary between the groups.
-			m_LineIndex0 = m_LineChart.ChartGroups.Group0.ChartData.SeriesList.Count;
-			m_LineIndex1 = m_LineChart.ChartGroups.Group1.ChartData.SeriesList.Count;
+			m_nLinesGroup0 = m_LineChart.ChartGroups.Group0.ChartData.SeriesList.Count;
+			m_nLinesGroup1 = m_LineChart.ChartGroups.Group1.ChartData.SeriesList.Count;
 			}
 
 		/// <summary>
@@ -54,20 +54,20 @@ namespace TordeVel
 				// Every property resolves the flat index the same way. With 3 series in Group0 and
 				// 2 in Group1, index 1 is Group0 series 1, index 4 is Group1 series 1 (4 - 3), and
 				// index 5 hits neither group and gets the fallback value.
-				if(m_LineIndex<m_LineIndex0)
+				if(m_LineIndex<m_nLinesGroup0)
 					return m_LineChart.ChartGroups.Group0.ChartData.SeriesList[ m_LineIndex ].LineStyle.Color;
-				else if(m_LineIndex-m_LineIndex0<m_LineIndex1)
-					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[ m_LineIndex-m_LineIndex0 ].LineStyle.Color;
+				else if(m_LineIndex-m_nLinesGroup0<m_nLinesGroup1)
+					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[ m_LineIndex-m_nLinesGroup0 ].LineStyle.Color;
 				else
 					return System.Drawing.Color.Black;
 				}
 			// When the index is past both groups the assignment does nothing, so the grid keeps
 			// showing the fallback value.
 			set {
-				if(m_LineIndex<m_LineIndex0)
+				if(m_LineIndex<m_nLinesGroup0)
 					m_LineChart.ChartGroups.Group0.ChartData.SeriesList[ m_LineIndex ].LineStyle.Color = value;
-				else if(m_LineIndex-m_LineIndex0<m_LineIndex1)
-					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[ m_LineIndex-m_LineIndex0 ].LineStyle.Color = value;
+				else if(m_LineIndex-m_nLinesGroup0<m_nLinesGroup1)
+					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[ m_LineIndex-m_nLinesGroup0 ].LineStyle.Color = value;
 				}
 			}
 
@@ -79,25 +79,25 @@ namespace TordeVel
 		public C1.Win.C1Chart.LinePatternEnum LinePattern
 			{
 			get { 
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					return m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].LineStyle.Pattern;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].LineStyle.Pattern;
+					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].LineStyle.Pattern;
 					}
 				else
 					return C1.Win.C1Chart.LinePatternEnum.None;
 				}
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].LineStyle.Pattern = value;
 					}
-				else if(m_LineIndex-m_LineIndex0<m_LineIndex1)
+				else if(m_LineIndex-m_nLinesGroup0<m_nLinesGroup1)
 					{
-					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex-m_LineIndex0].LineStyle.Pattern = value;
+					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex-m_nLinesGroup0].LineStyle.Pattern = value;
 					}
 				}
 			}
@@ -110,25 +110,25 @@ namespace TordeVel
 		public int LineThickness
 			{
 			get {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					return m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].LineStyle.Thickness;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].LineStyle.Thickness;
+					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].LineStyle.Thickness;
 					}
 				else
 					return 1;
 				}
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].LineStyle.Thickness = value;
 					}
-				else if(m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if(m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].LineStyle.Thickness = value;
+					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].LineStyle.Thickness = value;
 					}
 				}
 			}
@@ -141,25 +141,25 @@ namespace TordeVel
 		public System.Drawing.Color SymbolColor
 			{
 			get {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					return m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].SymbolStyle.Color;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.Color;
+					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.Color;
 					}
 				else
 					return System.Drawing.Color.Black;
 				}
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].SymbolStyle.Color = value;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.Color = value;
+					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.Color = value;
 					}
 				}
 			}
@@ -172,25 +172,25 @@ namespace TordeVel
 		public C1.Win.C1Chart.SymbolShapeEnum Symbol
 			{
 			get {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					return m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].SymbolStyle.Shape;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.Shape;
+					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.Shape;
 					}
 				else
 					return C1.Win.C1Chart.SymbolShapeEnum.None;
 				}
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].SymbolStyle.Shape = value;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.Shape = value;
+					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.Shape = value;
 					}
 				}
 			}
@@ -203,25 +203,25 @@ namespace TordeVel
 		public int SymbolSize
 			{
 			get {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					return m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].SymbolStyle.Size;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.Size;
+					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.Size;
 					}
 				else
 					return 1;
 				}
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].SymbolStyle.Size = value;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.Size = value;
+					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.Size = value;
 					}
 				}
 			}
@@ -236,7 +236,7 @@ namespace TordeVel
 			// Outline on or off is derived from the width alone; any width above zero counts as
 			// on.
 			get {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					if (m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].SymbolStyle.OutlineWidth > 0)
 						{
@@ -247,9 +247,9 @@ namespace TordeVel
 						return false;
 						}
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					if (m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.OutlineWidth > 0)
+					if (m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.OutlineWidth > 0)
 						{
 						return true;
 						}
@@ -262,7 +262,7 @@ namespace TordeVel
 					return false;
 				}
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					// Turning the outline on always sets it to width 1 and black, whatever width
 					// or colour it had before.
@@ -279,17 +279,17 @@ namespace TordeVel
 						m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].SymbolStyle.OutlineColor = m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].SymbolStyle.Color;
 						}
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
 					if (value)
 						{
-						m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.OutlineWidth = 1;
-						m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.OutlineColor = System.Drawing.Color.Black;
+						m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.OutlineWidth = 1;
+						m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.OutlineColor = System.Drawing.Color.Black;
 						}
 					else
 						{
-						m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.OutlineWidth = 0;
-						m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.OutlineColor = m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].SymbolStyle.Color;
+						m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.OutlineWidth = 0;
+						m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.OutlineColor = m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].SymbolStyle.Color;
 						}
 					}
 				}
@@ -305,25 +305,25 @@ namespace TordeVel
 			// The fallback for an out-of-range index is a straight line, the same type a series
 			// without curve fitting would report.
 			get {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					return m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].FitType;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].FitType;
+					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].FitType;
 					}
 				else
 					return C1.Win.C1Chart.FitTypeEnum.Line;
 				}
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].FitType = value;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].FitType = value;
+					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].FitType = value;
 					}
 				}
 			}
@@ -338,7 +338,7 @@ namespace TordeVel
 			// Chart type belongs to the whole chart group, not to one series. Reading it for any
 			// series in a group gives the same answer.
 			get {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					// Every chart type other than Area is reported as Line.
 					if (m_LineChart.ChartGroups.Group0.ChartType == C1.Win.C1Chart.Chart2DTypeEnum.Area)
@@ -346,7 +346,7 @@ namespace TordeVel
 					else
 						return TordeVel.LineChartTypeEnum.Line;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
 					if (m_LineChart.ChartGroups.Group1.ChartType == C1.Win.C1Chart.Chart2DTypeEnum.Area)
 						return TordeVel.LineChartTypeEnum.Area;
@@ -359,13 +359,13 @@ namespace TordeVel
 			// Changing the type here changes every series that shares the group, not only the
 			// selected line.
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					// The cast is by numeric value, so each LineChartTypeEnum member must have the
 					// same number as the Chart2DTypeEnum member it stands for.
 					m_LineChart.ChartGroups.Group0.ChartType = (C1.Win.C1Chart.Chart2DTypeEnum)value;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
 					m_LineChart.ChartGroups.Group1.ChartType = (C1.Win.C1Chart.Chart2DTypeEnum)value;
 					}
@@ -381,7 +381,7 @@ namespace TordeVel
 			{
 			// Any fill type other than Hatch is reported as SolidColor.
 			get {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					if (m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].FillStyle.FillType == C1.Win.C1Chart.FillTypeEnum.Hatch)
 						{
@@ -390,9 +390,9 @@ namespace TordeVel
 					else
 						return TordeVel.LineFillTypeEnum.SolidColor;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{					
-					if (m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].FillStyle.FillType == C1.Win.C1Chart.FillTypeEnum.Hatch)
+					if (m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].FillStyle.FillType == C1.Win.C1Chart.FillTypeEnum.Hatch)
 						{
 						return TordeVel.LineFillTypeEnum.Hatch;
 						}
@@ -403,15 +403,15 @@ namespace TordeVel
 					return LineFillTypeEnum.SolidColor;
 				}
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					// The cast is by numeric value, so LineFillTypeEnum members must have the same
 					// numbers as the matching FillTypeEnum members.
 					m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].FillStyle.FillType = (C1.Win.C1Chart.FillTypeEnum)value;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].FillStyle.FillType = (C1.Win.C1Chart.FillTypeEnum)value;
+					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].FillStyle.FillType = (C1.Win.C1Chart.FillTypeEnum)value;
 					}
 				}
 			}
@@ -426,25 +426,25 @@ namespace TordeVel
 			// Area colour is the fill's first colour. For an index past both groups it falls back
 			// to the first Group0 series, which requires Group0 to hold at least one series.
 			get {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					return m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].FillStyle.Color1;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].FillStyle.Color1;
+					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].FillStyle.Color1;
 					}
 				else
 					return m_LineChart.ChartGroups.Group0.ChartData.SeriesList[0].FillStyle.Color1;
 				}
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].FillStyle.Color1 = value;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].FillStyle.Color1 = value;
+					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].FillStyle.Color1 = value;
 					}
 				}
 			}
@@ -459,25 +459,25 @@ namespace TordeVel
 			// Hatch colour is the fill's second colour. It is drawn only while FillType is Hatch
 			// but is kept either way.
 			get {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					return m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].FillStyle.Color2;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].FillStyle.Color2;
+					return m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].FillStyle.Color2;
 					}
 				else
 					return System.Drawing.Color.Black;
 				}
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].FillStyle.Color2 = value;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].FillStyle.Color2 = value;
+					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].FillStyle.Color2 = value;
 					}
 				}
 			}
@@ -490,30 +490,30 @@ namespace TordeVel
 		public LineHatchStyleEnum HatchStyle
 			{
 			get {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					// Both directions cast by numeric value between LineHatchStyleEnum and
 					// System.Drawing.Drawing2D.HatchStyle. A stored style with no matching
 					// LineHatchStyleEnum member comes back as a bare number.
 					return (LineHatchStyleEnum)m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].FillStyle.HatchStyle;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					return (LineHatchStyleEnum)m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].FillStyle.HatchStyle;
+					return (LineHatchStyleEnum)m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].FillStyle.HatchStyle;
 					}
 				else
 					return LineHatchStyleEnum.ForwardDiagonal;
 				}
 			set {
-				if (m_LineIndex < m_LineIndex0)
+				if (m_LineIndex < m_nLinesGroup0)
 					{
 					// A hatch style set while FillType is SolidColor is stored and takes effect
 					// once the fill is switched to Hatch.
 					m_LineChart.ChartGroups.Group0.ChartData.SeriesList[m_LineIndex].FillStyle.HatchStyle = (System.Drawing.Drawing2D.HatchStyle)value;
 					}
-				else if (m_LineIndex - m_LineIndex0 < m_LineIndex1)
+				else if (m_LineIndex - m_nLinesGroup0 < m_nLinesGroup1)
 					{
-					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_LineIndex0].FillStyle.HatchStyle = (System.Drawing.Drawing2D.HatchStyle)value;
+					m_LineChart.ChartGroups.Group1.ChartData.SeriesList[m_LineIndex - m_nLinesGroup0].FillStyle.HatchStyle = (System.Drawing.Drawing2D.HatchStyle)value;
 					}
 				}
 			}
