@@ -49,7 +49,7 @@ namespace VeltaRen
         public const byte KSX_PAR               = 198;
         public const byte KSX_KON               = 199;
 
-        private ISO145_IFC m_IFC = null;
+        private ISO1745_IFC m_IFC = null;
 
 
         public ISO1745() 
@@ -79,14 +79,14 @@ namespace VeltaRen
 
             // Setting the parameters replaces the interface, so a line opened earlier through the
             // old interface is no longer reachable from here.
-            m_IFC = new ISO145_IFC(true);
+            m_IFC = new ISO1745_IFC(true);
         }
 
         public void SetTcpIpParameter(string szIpAddress, ushort usTcpPort)
         {
             m_szIpAddress = szIpAddress;
             m_usTcpPort = usTcpPort;
-            m_IFC = new ISO145_IFC(false);
+            m_IFC = new ISO1745_IFC(false);
         }
 
 

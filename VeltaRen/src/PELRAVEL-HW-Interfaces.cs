@@ -809,32 +809,32 @@ namespace VeltaRen
 
             if (bytesIn.Length > 0)
                 {
-                byte[] neew = new byte[noBytes];
+                byte[] swappedBytes = new byte[noBytes];
 
                 for (int i = 0; (i < noBytes) && (i < bytesIn.Length); i++)
-                    neew[i] = bytesIn[i];
+                    swappedBytes[i] = bytesIn[i];
 
                 if ((nMemFormat == 1 && nBusFormat == 0) || (nMemFormat == 1 && nBusFormat == 1))
-                    neew = SwapBytes(bytesIn, noBytes);
+                    swappedBytes = SwapBytes(bytesIn, noBytes);
 
                 switch (iFormat)
                     {
                     case 0:
 
                         if (nMemFormat == 1 && nBusFormat == 0)
-                            neew = SwapBytes(bytesIn, 2);
+                            swappedBytes = SwapBytes(bytesIn, 2);
 
-                        retValue = System.Convert.ToSByte(neew[0]);
+                        retValue = System.Convert.ToSByte(swappedBytes[0]);
 
                         break;
 
                     case 1:
                         if (nMemFormat == 1 && nBusFormat == 0)
                             {
-                            neew = SwapBytes(bytesIn, 2);
+                            swappedBytes = SwapBytes(bytesIn, 2);
                             }
 
-                        retValue = ((byte)neew[0]);
+                        retValue = ((byte)swappedBytes[0]);
                         break;
 
                     case 2:
@@ -842,41 +842,41 @@ namespace VeltaRen
                         // Bus format 0 means the value arrives high byte first, so it is swapped
                         // before BitConverter reads it.
                         if (nBusFormat == 0)
-                            neew = SwapBytes(bytesIn, 2);
+                            swappedBytes = SwapBytes(bytesIn, 2);
 
-                        retValue = (short)System.BitConverter.ToInt16(neew, 0);
+                        retValue = (short)System.BitConverter.ToInt16(swappedBytes, 0);
                         break;
 
                     case 3:
 
                         if (nBusFormat == 0)
-                            neew = SwapBytes(bytesIn, 2);
+                            swappedBytes = SwapBytes(bytesIn, 2);
 
-                        retValue = (ushort)System.BitConverter.ToUInt16(neew, 0);
+                        retValue = (ushort)System.BitConverter.ToUInt16(swappedBytes, 0);
 
                         break;
 
                     case 4:
                         if (nBusFormat == 0)
-                            neew = SwapBytes(bytesIn, 4);
+                            swappedBytes = SwapBytes(bytesIn, 4);
 
-                        retValue = (int)System.BitConverter.ToInt32(neew, 0);
+                        retValue = (int)System.BitConverter.ToInt32(swappedBytes, 0);
 
                         break;
 
                     case 5:
                         if (nBusFormat == 0)
-                            neew = SwapBytes(bytesIn, 4);
+                            swappedBytes = SwapBytes(bytesIn, 4);
 
-                        retValue = System.BitConverter.ToUInt32(neew, 0);
+                        retValue = System.BitConverter.ToUInt32(swappedBytes, 0);
 
                         break;
 
                     case 6:
                         if (nBusFormat == 0)
-                            neew = SwapFloatBytes(bytesIn);
+                            swappedBytes = SwapFloatBytes(bytesIn);
 
-                        retValue = (float)System.BitConverter.ToSingle(neew, 0);
+                        retValue = (float)System.BitConverter.ToSingle(swappedBytes, 0);
 
                         break;
 

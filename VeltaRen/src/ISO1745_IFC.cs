@@ -5,7 +5,7 @@ namespace VeltaRen
 	/// Driver for the character-based request/response protocol; every request goes out through
 	/// AliDir and the reply is checked by CheckInputBytes before any parsing.
 	/// </summary>
-	internal class ISO145_IFC
+	internal class ISO1745_IFC
 	{
 		private const byte STX = 2; //Ctrl+B
 		private const byte ETX = 3; //Ctrl+C
@@ -24,7 +24,7 @@ namespace VeltaRen
         /// The flag picks exactly one transport: only the matching Open overload works, the other
         /// returns -7 because its comm object stays null.
         /// </summary>
-        public ISO145_IFC(bool bSerialComm)
+        public ISO1745_IFC(bool bSerialComm)
         {
             m_bSerialComm = bSerialComm;
             if (bSerialComm)
