@@ -89,10 +89,10 @@ namespace GALMEVIA
         private bool                    m_bServerAvailable = true;
         /// <summary>
         /// Filled from OPC reads and callbacks and drained by DisplayTimer_Tick. Every access goes
-        /// through thisLock1.
+        /// through m_ValueQueueLock.
         /// </summary>
         private Queue ValueQueue       = new Queue();
-        private object thisLock1       = new object();
+        private object m_ValueQueueLock       = new object();
         private int m_maxChar=0;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.PropertyGrid propertyGrid1;
@@ -2135,7 +2135,7 @@ namespace GALMEVIA
                     return;
                 }
                 
-                lock (thisLock1)
+                lock (m_ValueQueueLock)
                 {
                     foreach (ItemValueResult value in values)
                     {
@@ -2176,7 +2176,7 @@ namespace GALMEVIA
                         values = m_Subscription.Read(m_Subscription.Items);
                 }
 
-                lock (thisLock1)
+                lock (m_ValueQueueLock)
                 {
                     foreach (ItemValueResult value in values)
                     {
@@ -2235,7 +2235,7 @@ namespace GALMEVIA
                         }
                     }
                     values = m_Subscription.Read(items);
-                    lock (thisLock1)
+                    lock (m_ValueQueueLock)
                     {
                         foreach (ItemValueResult value in values)
                         {
@@ -3697,7 +3697,7 @@ namespace GALMEVIA
                 // The queue is emptied into an array under the lock, and the values are drawn
                 // after the lock is released. Adding to the queue is therefore never held up by
                 // chart or grid work.
-                lock (thisLock1)
+                lock (m_ValueQueueLock)
                 {
                     if (ValueQueue.Count <= 0)
                     {

@@ -802,7 +802,7 @@ namespace GALMEVIA
 		/// Löscht ohne Rückfrage die Programmdaten des gewählten Programms
 		/// aus den KS108-Tabellen.
 		/// </summary>
-		private void DeleteOldKS1008Prog()
+		private void DeleteOldKS108Prog()
 		{
 			// Unlike DeleteProgKS108, this asks for no confirmation and leaves the recipe entry in
 			// place. Only the analog and digital track rows are removed.
@@ -861,7 +861,7 @@ namespace GALMEVIA
 			{
 				MESSAGE.Exception(ex.Message);
 			}//catch
-		}//DeleteOldKS1008Prog()
+		}//DeleteOldKS108Prog()
 
 
 		private void neuToolStripButton_Click(object sender, System.EventArgs e)

@@ -857,7 +857,7 @@ namespace GALMEVIA
 						if (m_bKS108Active)
 						{
 							ReadEditorGridKS108();
-							DeleteOldKS1008Prog();
+							DeleteOldKS108Prog();
 							SaveKS108ToDatabase(szNewName, szNewRezept);
 							InitProgramEditor(szNewName, szMR, szNewRezept);
 						}

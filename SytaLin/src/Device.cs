@@ -1418,7 +1418,7 @@ namespace SytaLin
         {
             // Creates one protocol object per interface, chosen by protocol family. Unknown
             // families give null, and a failing constructor is logged and also gives null.
-            object ressiv = null;
+            object comIfc = null;
             try
             {
                 short type = (bProtocolType == 15) ? (short)IFCTYPE.enumIfcFamily.MODBUS : IFCTYPE.GetFamilyType(bProtocolType);
@@ -1427,32 +1427,32 @@ namespace SytaLin
                 {
                     case (short)IFCTYPE.enumIfcFamily.ISO1745: //0
                         {
-                            ressiv = new ISO1745();
+                            comIfc = new ISO1745();
                             break;
                         }
                     case (short)IFCTYPE.enumIfcFamily.MODBUS: //5
                         {
-                            ressiv = new Modbus();
+                            comIfc = new Modbus();
                             break;
                         }
                     case (short)IFCTYPE.enumIfcFamily.PROFIBUS: //9
                         {
-                            ressiv = new VeltaRen.Profibus();
+                            comIfc = new VeltaRen.Profibus();
                             break;
                         }
                     case (short)IFCTYPE.enumIfcFamily.CANBUS: //11
                         {
-                            ressiv = new Canbus();
+                            comIfc = new Canbus();
                             break;
                         }
                     case (short)IFCTYPE.enumIfcFamily.MSIOPCCLIENT: //12
                         {
-                            ressiv = new MSIOPCClientDLL(m_cache);
+                            comIfc = new MSIOPCClientDLL(m_cache);
                             break;
                         }
                     default:
                         {
-                            ressiv = null;
+                            comIfc = null;
                             break;
                         }
                 }
@@ -1461,7 +1461,7 @@ namespace SytaLin
             {
                 m_cache.AddMessageToLogFile(0x01, "(DV9) Exception: " + Exp.Message);
             }
-            return ressiv;
+            return comIfc;
         }
         //----------------------------------------------------------------------------
 		//----------------------------------------------------------------------------

@@ -110,7 +110,7 @@ namespace TordeVel
 			Subscription sub = (Subscription)server.CreateSubscription(state);
 			// Add Items to subscription
 			if (sub != null && bAddItems)
-				AddItemsToSubscriptionB(sub, selectedItems);			
+				TryAddItemsToSubscription(sub, selectedItems);			
 			return sub;
 		}	// end CreateSubscription
 
@@ -165,7 +165,7 @@ namespace TordeVel
 		}	// CreateSubscriptions
 
 		// overload because different Arrays (item identifier-item class)
-		private static bool AddItemsToSubscriptionB(Subscription subscription, ArrayList[] selectedItems) {
+		private static bool TryAddItemsToSubscription(Subscription subscription, ArrayList[] selectedItems) {
 			Item[] items = GetItemsFromSelection(selectedItems);
 			ItemResult[] results = subscription.AddItems(items);
 			// True whenever the server returned any result, including per-item failures.

@@ -24,7 +24,7 @@ namespace TordeVel
 		private string m_szAccessFile = null;
 		private IDbConnection m_conn = null;
 		private IDbDataAdapter m_da = null;
-		private DataSet m_ds1 = null;
+		private DataSet m_ds = null;
 		private System.Data.DataTable m_DT = null;
         private System.Data.DataRow m_dr = null;
 		private IDbCommand m_CB = null;
@@ -505,7 +505,7 @@ namespace TordeVel
 				// GetConnection also stores the connection in m_conn. It returns null when the
 				// file is missing, which is why the null check comes before Open.
 				m_conn = GetConnection(m_connType, MyXsdDS, false);
-				m_ds1 = new DataSet();
+				m_ds = new DataSet();
 				m_DT = null;
 			    m_dr = null;
 				m_CB = null;
@@ -530,11 +530,11 @@ namespace TordeVel
 				m_da.UpdateCommand = m_CB;
 				// Only the schema is loaded, never existing rows. Clear keeps the table empty, so
 				// every row added afterwards is an insert.
-				FillDataAdapterSchema(m_connType, m_da, m_ds1, szTableName);
-				m_ds1.Clear();
+				FillDataAdapterSchema(m_connType, m_da, m_ds, szTableName);
+				m_ds.Clear();
 				// m_DT is null when the table name does not match the name FillSchema used.
 				// NewDataRow and AddRow then do nothing.
-				m_DT = m_ds1.Tables[szTableName];
+				m_DT = m_ds.Tables[szTableName];
 			}
 			catch(Exception e)
 			{
@@ -605,7 +605,7 @@ namespace TordeVel
 			}
 			m_conn = null;
 			m_da = null;
-			m_ds1 = null;
+			m_ds = null;
 			m_DT = null;
             m_dr = null;
 			m_CB = null;
@@ -634,7 +634,7 @@ namespace TordeVel
 			{
 				// Pending added rows are written before closing. If this throws, the connection is
 				// closed and the exception is passed on, with the rows still pending.
-				UpdateDataAdapter(m_connType, m_da, m_ds1, szTableName);
+				UpdateDataAdapter(m_connType, m_da, m_ds, szTableName);
 				CloseDB();
 			}
 			catch(Exception e)
@@ -660,7 +660,7 @@ namespace TordeVel
             {
                 // Same write-back as CloseForWriting, but the connection stays open for further
                 // rows.
-                UpdateDataAdapter(m_connType, m_da, m_ds1, szTableName);
+                UpdateDataAdapter(m_connType, m_da, m_ds, szTableName);
             }
             catch(Exception e)
             {
@@ -720,9 +720,9 @@ namespace TordeVel
 				{
 					m_dr[index] = newRow[index];
 				}
-			    // Tables[0] is assumed to be the opened table; m_ds1 holds only the table filled
+			    // Tables[0] is assumed to be the opened table; m_ds holds only the table filled
 			    // by OpenForWriting.
-			    m_ds1.Tables[0].Rows.Add(m_dr);
+			    m_ds.Tables[0].Rows.Add(m_dr);
 			}
 			catch(Exception e)
 			{
@@ -789,7 +789,7 @@ namespace TordeVel
 			{
 				DataSet MyXsdDS = m_XsdDS;
 				m_conn = GetConnection(m_connType, MyXsdDS, false);
-				m_ds1 = new DataSet();
+				m_ds = new DataSet();
 				m_DT = null;
 				m_dr = null;
 				m_CB = null;
@@ -800,9 +800,9 @@ namespace TordeVel
 				m_da = GetDataAdapter(m_connType, "Select * From Measvalues", m_conn);
 				m_CB = GetCommandBuilder(m_connType, m_da, CBCOMMANDS.INSERT);
 				m_da.InsertCommand = m_CB;
-				FillDataAdapterSchema(m_connType, m_da, m_ds1, "Measvalues");
-				m_ds1.Clear();
-				m_DT = m_ds1.Tables["Measvalues"];
+				FillDataAdapterSchema(m_connType, m_da, m_ds, "Measvalues");
+				m_ds.Clear();
+				m_DT = m_ds.Tables["Measvalues"];
 			}
 			catch(Exception e)
 			{
@@ -857,7 +857,7 @@ namespace TordeVel
 					m_dr[colIndex++] = hisChannelArray[index].dVal;
 					m_dr[colIndex++] = hisChannelArray[index].modifier;
 				}
-				m_ds1.Tables[0].Rows.Add(m_dr); //Add Datenzeile into Datensatz
+				m_ds.Tables[0].Rows.Add(m_dr); //Add Datenzeile into Datensatz
 			}
 			catch(Exception e)
 			{
@@ -903,7 +903,7 @@ namespace TordeVel
 					m_dr[colIndex++] = MyHisChannel.dVal;
 					m_dr[colIndex++] = MyHisChannel.modifier;
 				}
-				m_ds1.Tables[0].Rows.Add(m_dr); //Add Datenzeile into Datensatz
+				m_ds.Tables[0].Rows.Add(m_dr); //Add Datenzeile into Datensatz
 			}
 			catch(Exception e)
 			{
@@ -2030,7 +2030,7 @@ namespace TordeVel
 			{
 				DataSet MyXsdDS = m_XsdDS;
 				m_conn = GetConnection(m_connType, MyXsdDS, false);
-				m_ds1 = new DataSet();
+				m_ds = new DataSet();
 				m_dr = null;
 				m_CB = null;
 				if(m_conn == null)
@@ -2046,12 +2046,12 @@ namespace TordeVel
 				// The adapter's select command is replaced by itself here; for Excel it is
 				// replaced by a query on the first schema table.
 				m_da.SelectCommand = m_CB;
-				FillDataAdapter(m_connType, m_da, m_ds1, szTableName);
-                if(m_conn.State == ConnectionState.Open && m_ds1 != null)
+				FillDataAdapter(m_connType, m_da, m_ds, szTableName);
+                if(m_conn.State == ConnectionState.Open && m_ds != null)
                 {
                     // The result is the table named szTableName; it is null if Fill used another
                     // name.
-                    dt = m_ds1.Tables[szTableName];
+                    dt = m_ds.Tables[szTableName];
                     return true;
                 }
 			}
@@ -2077,7 +2077,7 @@ namespace TordeVel
 			{
 				DataSet MyXsdDS = m_XsdDS;
 				m_conn = GetConnection(m_connType, MyXsdDS, false);
-				m_ds1 = new DataSet();
+				m_ds = new DataSet();
 				m_dr = null;
 				m_CB = null;
 				if(m_conn == null)
@@ -2089,10 +2089,10 @@ namespace TordeVel
 				m_da = GetDataAdapter(m_connType, SQLcmd, m_conn);
 				m_CB = GetCommandBuilder(m_connType, m_da, CBCOMMANDS.SELECT);
 				m_da.SelectCommand = m_CB;
-				FillDataAdapter(m_connType, m_da, m_ds1, szTableName);
-                if(m_conn.State == ConnectionState.Open && m_ds1 != null)
+				FillDataAdapter(m_connType, m_da, m_ds, szTableName);
+                if(m_conn.State == ConnectionState.Open && m_ds != null)
                 {
-                    dt = m_ds1.Tables[szTableName];
+                    dt = m_ds.Tables[szTableName];
 					// nMode is a bit mask. Each set DBOMODE bit attaches the matching write
 					// command, so changes to dt can later be saved with Update.
 					if((nMode & DBOMODE.DELETE) == DBOMODE.DELETE)
@@ -2132,7 +2132,7 @@ namespace TordeVel
 			{
 				DataSet MyXsdDS = m_XsdDS;
 				m_conn = GetConnection(m_connType, MyXsdDS, false);
-				m_ds1 = new DataSet();
+				m_ds = new DataSet();
 				m_dr = null;
 				m_CB = null;
 				if(m_conn == null)
@@ -2146,10 +2146,10 @@ namespace TordeVel
 				m_da.InsertCommand = m_CB;
 				// Unlike OpenForWriting, existing rows are loaded as well, so new rows are
 				// appended alongside them.
-				FillDataAdapter(m_connType, m_da, m_ds1, szTableName);
-                if(m_conn.State == ConnectionState.Open && m_ds1 != null)
+				FillDataAdapter(m_connType, m_da, m_ds, szTableName);
+                if(m_conn.State == ConnectionState.Open && m_ds != null)
                 {
-                    dt = m_ds1.Tables[szTableName];
+                    dt = m_ds.Tables[szTableName];
                     return true;
                 }
 			}
@@ -2348,7 +2348,7 @@ namespace TordeVel
 		{
 			DataSet xsdDS = null;
 			DataColumn[] dcPK = new DataColumn[1];
-			bool bperCnt = false;
+			bool bHasPrimaryKey = false;
 
 			try
 			{
@@ -2367,7 +2367,7 @@ namespace TordeVel
 						xsdDS.Tables["Exportvalues"].Columns.Add("RefNo", typeof(int));
 						xsdDS.Tables["Exportvalues"].Columns["RefNo"].AutoIncrement = true;
 						dcPK[0] = xsdDS.Tables["Exportvalues"].Columns["RefNo"];
-						bperCnt = true;
+						bHasPrimaryKey = true;
 					}
 					else if(anzPids > 0 && (mode & 2) == 2 && (mode & EXPORT_MODE.NANO) == EXPORT_MODE.NANO)
 					{
@@ -2378,7 +2378,7 @@ namespace TordeVel
 						xsdDS.Tables["Exportvalues"].Columns.Add("dwNanoSec", typeof(int));
 						dcPK[1] = xsdDS.Tables["Exportvalues"].Columns["dwNanoSec"];
 
-						bperCnt = true;
+						bHasPrimaryKey = true;
 					}
 				}
 
@@ -2411,7 +2411,7 @@ namespace TordeVel
 						// The key is set after all columns exist. In the time-key case,
 						// DateAndTime and dwNanoSec were already added above, so they are not
 						// added again here.
-						if(bperCnt)
+						if(bHasPrimaryKey)
 							xsdDS.Tables["Exportvalues"].PrimaryKey = dcPK;
 					}
 					else
@@ -2442,7 +2442,7 @@ namespace TordeVel
 							xsdDS.Tables["Exportvalues"].Columns.Add("MeasValue", typeof(double));
 						if((mode & EXPORT_MODE.MODIFIED) == EXPORT_MODE.MODIFIED)
 							xsdDS.Tables["Exportvalues"].Columns.Add("Modified", typeof(short));
-						if(bperCnt)
+						if(bHasPrimaryKey)
 							xsdDS.Tables["Exportvalues"].PrimaryKey = dcPK;
 					}
 				}
@@ -2470,7 +2470,7 @@ namespace TordeVel
 								xsdDS.Tables["Exportvalues"].Columns.Add("MeasValue"+szNo, typeof(double));
 							if ((mode & EXPORT_MODE.MODIFIED) == EXPORT_MODE.MODIFIED)
 								xsdDS.Tables["Exportvalues"].Columns.Add("Modified"+szNo, typeof(short));
-							if (bperCnt)
+							if (bHasPrimaryKey)
 								xsdDS.Tables["Exportvalues"].PrimaryKey = dcPK;
 						}
 						else //XLS
@@ -2498,7 +2498,7 @@ namespace TordeVel
 								xsdDS.Tables["Exportvalues"].Columns.Add("MeasValue" + szNo, typeof(double));
 							if ((mode & EXPORT_MODE.MODIFIED) == EXPORT_MODE.MODIFIED)
 								xsdDS.Tables["Exportvalues"].Columns.Add("Modified" + szNo, typeof(short));
-							if (bperCnt)
+							if (bHasPrimaryKey)
 								xsdDS.Tables["Exportvalues"].PrimaryKey = dcPK;
 
 						}
