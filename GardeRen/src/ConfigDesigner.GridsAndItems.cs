@@ -58,7 +58,7 @@ namespace GardeRen
 			m_dev.ForeColor = Color.White;
 			 m_dev.lblDescr.ForeColor = Color.LightBlue;
 			ReadDeviceToFlexGrid(m_dev.m_DevIfcNr, m_dev.m_usAddr);
-			if (m_dev.m_ParentIfcCtrl.m_ifcType == IfcTypes.OPCxcbine)
+			if (m_dev.m_ParentIfcCtrl.m_ifcType == (short)IFCTYPE.e_IFCTYPE.OPC)
 			{
 				ReadInterfaceToFlexGrid(m_dev.m_DevIfcNr);
 				// Widens the right panel to the last grid column's right edge plus a 30-pixel
@@ -872,7 +872,7 @@ namespace GardeRen
 			try
 			{
 				DeviceControl dev = (DeviceControl)sender;
-				if (dev.m_ParentIfcCtrl.m_ifcType == IfcTypes.OPCxcbine)
+				if (dev.m_ParentIfcCtrl.m_ifcType == (short)IFCTYPE.e_IFCTYPE.OPC)
 				{
 					CopyDevice(dev, 0, true);			
 				}

@@ -37,11 +37,6 @@ namespace GardeRen
 		public const short TST40_COMBINED = 15;
 	}
 
-	public class IfcTypes
-	{
-		public const short OPCxcbine = 15;
-	}
-
 	public enum Interface_Type : short
 	{
 		IF_LOCAL = 15
