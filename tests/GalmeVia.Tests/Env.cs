@@ -173,11 +173,11 @@ namespace GALMEVIA.Tests
             return t0;
         }
 
-        /// <summary>Opens a history window through "Fenster" with the reduction hour / mean chosen in the main window.</summary>
-        internal static T OpenReduced<T>(string menuText) where T : Form
+        /// <summary>Opens a history window through "Fenster" with the reduction hour and the reduced value (0 = mean) chosen in the main window.</summary>
+        internal static T OpenReduced<T>(string menuText, int value = 0) where T : Form
         {
             ComboBox time = Field<ComboBox>(Main, "redTimeCB");
-            Field<ComboBox>(Main, "redValueCB").SelectedIndex = 0;
+            Field<ComboBox>(Main, "redValueCB").SelectedIndex = value;
             time.SelectedIndex = 1;
             T frm = Open<T>(menuText);
             time.SelectedIndex = 0;

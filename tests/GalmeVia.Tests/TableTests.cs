@@ -58,11 +58,7 @@ namespace GALMEVIA.Tests
                 Env.WriteHistory("Gruppe1", t0.AddHours(h), 1, h > 0);
             Env.Range(t0.AddMinutes(-1), t0.AddHours(2).AddMinutes(5));
             Env.Pick("Bus/Wert", "Anlage/Sollwert");
-            ComboBox time = Env.Field<ComboBox>(Env.Main, "redTimeCB");
-            Env.Field<ComboBox>(Env.Main, "redValueCB").SelectedIndex = 4;   // time-weighted average
-            time.SelectedIndex = 1;                                          // hour
-            HistoryTableForm frm = Env.Open<HistoryTableForm>("HistoryTable");
-            time.SelectedIndex = 0;
+            HistoryTableForm frm = Env.OpenReduced<HistoryTableForm>("HistoryTable", 4);   // hour, time-weighted average
             Assert.True(Env.Pump(() => !Env.Field<Timer>(frm, "HisDrawTimer").Enabled, 10000), "archive read to the end");
             C1FlexGrid g = frm.c1FlexGrid1;
             Assert.Equal(4, g.Rows.Count);                       // header + one row per hour, each opened by its only sample
