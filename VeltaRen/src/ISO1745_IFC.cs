@@ -250,8 +250,8 @@ namespace VeltaRen
         }
         /// <summary>
         /// Same frame layout as FbWrite's read counterpart, with the block payload after '='. Type,
-        /// counts and ints are written without zero padding, and there is no separator between
-        /// fields.
+        /// counts and ints are written without zero padding, and the fields are separated by ','
+        /// as in FbRead's reply.
         /// </summary>
         public int FbWrite(Int16 nAddr, Int16 nFbNr, Int16 nFNr, Int16 nCode, ICS_FB_RB fbWrite)
         {
@@ -270,12 +270,20 @@ namespace VeltaRen
                 nOff = GetBytesFromIntValue(ref msg_out, nOff, nFNr, true);
                 msg_out[nOff++] = 61;
                 nOff = GetBytesFromIntValue(ref msg_out, nOff, fbWrite.fb_typ_nr, false);
+                msg_out[nOff++] = 44;
                 nOff = GetBytesFromIntValue(ref msg_out, nOff, fbWrite.nr_real, false);
                 for(i = 0; (( i < fbWrite.nr_real) && (i < fbWrite.data_real.Length)); i++)
+                {
+                    msg_out[nOff++] = 44;
                     nOff = GetBytesFromFloatValue(ref msg_out, nOff, fbWrite.data_real[i]);
+                }
+                msg_out[nOff++] = 44;
                 nOff = GetBytesFromIntValue(ref msg_out, nOff, fbWrite.nr_int, false);
                 for (i = 0; (i < fbWrite.nr_int) && (i < fbWrite.data_int.Length); i++)
+                {
+                    msg_out[nOff++] = 44;
                     nOff = GetBytesFromIntValue(ref msg_out, nOff, fbWrite.data_int[i], false);
+                }
 
                 msg_out[nOff++] = ETX;
                 // As in RealWrite, the count nOff - 3 from index 3 includes the ETX byte.

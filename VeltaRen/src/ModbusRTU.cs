@@ -58,6 +58,7 @@ namespace VeltaRen
             do
             {
                 retry = false;
+                lpBytesWritten = 0;
                 // Rebuilt on every retry; the frame is the same each time.
                 totBytesToWrite = BuildRtuCommandStr((byte)nAddr, (byte)nFunc, usMemAddr, noWords, ref lpData);
 
@@ -71,8 +72,8 @@ namespace VeltaRen
                 {
                     dtLastTime = DateTime.Now;
 
-                    // lpBytesWritten and nRet are not reset between retries, so a retry appends to
-                    // the bytes already received and continues from the same checker state.
+                    // Each attempt receives from the start of retBuffer. nRet keeps the failed
+                    // result of the last attempt, so the receive loop is entered again.
                     while (nRet != (int)SERIALCOMM_ERROR_CODES.SERCOM_NO_ERROR)
                     {
                         // Reads one byte at a time into retBuffer at the running offset; retBuffer

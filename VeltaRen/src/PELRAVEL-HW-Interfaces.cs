@@ -656,10 +656,11 @@ namespace VeltaRen
                     byte bit;
                     bit = w[0].bitNr;
                     // bitNr is cleared on the caller's entry so that ReadData returns the whole
-                    // word unmasked; the entry keeps bitNr 0 after this call.
+                    // word unmasked, and restored after the read.
                     w[0].bitNr = 0;
 
                     ret = ReadData(w, ref vals, 1, true);
+                    w[0].bitNr = bit;
 
                     if (ret == 0)
                         {
@@ -674,9 +675,12 @@ namespace VeltaRen
 
                         mask <<= (bit - 1);
 
-                        // If the read fails, val keeps the caller's raw value and is written as it
-                        // is.
                         val = ((UInt16)(val_lokal | mask));
+                        }
+                    else
+                        {
+                        // Without the current word no bit can be set in it, so nothing is written.
+                        return ret;
                         }
                     }
                 else
@@ -824,7 +828,7 @@ namespace VeltaRen
                         if (nMemFormat == 1 && nBusFormat == 0)
                             swappedBytes = SwapBytes(bytesIn, 2);
 
-                        retValue = System.Convert.ToSByte(swappedBytes[0]);
+                        retValue = (sbyte)swappedBytes[0];
 
                         break;
 

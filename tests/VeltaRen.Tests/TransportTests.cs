@@ -146,6 +146,12 @@ namespace VeltaRen.Tests
             byte[] poll = { 4, (byte)'0', (byte)'1', (byte)'0', (byte)'7', (byte)',', (byte)'0', (byte)'2', (byte)',', (byte)'0', (byte)'3', 5 };
             Assert.Equal(0, iso.AliDirReadWrite(ref answer, poll));
             Assert.Equal("07=42.5", System.Text.Encoding.ASCII.GetString(answer));
+
+            // A function block entry: the block is read, the entry changed and the block written back.
+            Controller.Memory["01|B1,02,03"] = "5,2,1.5,2.5,1,7";
+            ISO1745READWRITE[] fb = { new ISO1745READWRITE { devType = 7, addr = 1, code = 0xB1, fbNr = 2, fNr = 3, pos = 1, Float_Int = ISO1745.IN_FLOAT_ARRAY } };
+            Assert.Equal(0, iso.WriteData(fb, new float[] { 9.5f }, 1, ISO1745.ALIFBWRITE));
+            Assert.Equal("5,2,1.5,9.5,1,7", Controller.Memory["01|B1,02,03"]);
             Assert.Contains("Version", iso.GetVersion());
             Assert.Equal(0, iso.CloseComport());
         }
@@ -268,6 +274,19 @@ namespace VeltaRen.Tests
             float[] vals = new float[1];
             Assert.Equal(0, pb.ReadData(w, ref vals, 1, false));
             Assert.Equal(25.5f, vals[0], 3);
+            // One bit of a word, set and then cleared again through the same entry.
+            PROFIBUSREADWRITE[] word = { new PROFIBUSREADWRITE { usMemAddr = 20, iFormat = 3, ReadWrite = 1 } };
+            Assert.Equal(0, pb.WriteData(word, new float[] { 4f }, 1));
+            PROFIBUSREADWRITE[] bit = { new PROFIBUSREADWRITE { usMemAddr = 20, iFormat = 3, ReadWrite = 1, bitNr = 1 } };
+            Assert.Equal(0, pb.WriteData(bit, new float[] { 1f }, 1));
+            Assert.Equal(0, pb.WriteData(bit, new float[] { 0f }, 1));
+            Assert.Equal(0, pb.ReadData(word, ref vals, 1, false));
+            Assert.Equal(4f, vals[0]);
+            // A signed byte below zero.
+            PROFIBUSREADWRITE[] sb = { new PROFIBUSREADWRITE { usMemAddr = 24, iFormat = 0, ReadWrite = 1 } };
+            Assert.Equal(0, pb.WriteData(sb, new float[] { -5f }, 1));
+            Assert.Equal(0, pb.ReadData(sb, ref vals, 1, false));
+            Assert.Equal(-5f, vals[0]);
             w[0].ReadWrite = 0;
             Assert.Equal(1112, pb.WriteData(w, new float[] { 1f }, 1));
             Assert.Equal(0, pb.CloseComport());
