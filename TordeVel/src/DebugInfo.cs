@@ -363,8 +363,11 @@ namespace TordeVel
                 }
                 StreamReader myFile = File.OpenText(m_File);
                 myFile.BaseStream.Seek(m_lastReadPos, SeekOrigin.Begin);
-                string ret = ReadLog(myFile, dt, (short)DebugMessageStatus.ALL);
-                m_lastReadPos = myFile.BaseStream.Position;
+                // The reader buffers ahead, so the position moves on by the bytes of the text up
+                // to the returned line, not to where the stream stands.
+                string rest = myFile.ReadToEnd();
+                string ret = ReadLog(new StringReader(rest), dt, (short)DebugMessageStatus.ALL);
+                m_lastReadPos += myFile.CurrentEncoding.GetByteCount((ret == null) ? rest : rest.Substring(0, rest.IndexOf(ret, StringComparison.Ordinal) + ret.Length));
                 myFile.Close();
                 return ret;
             }

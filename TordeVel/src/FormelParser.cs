@@ -772,6 +772,8 @@ namespace TordeVel
 			string szCmp;
 			string szBuf;
 
+			// Blanks before an operator or a bracket are passed over.
+			szExpr = szExpr.TrimStart();
 			foreach (string szTemp in szCompArray)
 			{
 				szCmp = szTemp;

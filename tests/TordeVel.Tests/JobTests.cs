@@ -96,6 +96,7 @@ namespace TordeVel.Tests
         public void FormelParserEvaluatesAndChecks()
         {
             Assert.Equal(7.0, Eval("1+2*3"));
+            Assert.Equal(3.0, Eval("1 + 2"));
             Assert.Equal(3.0, Eval("8-3-2"));                          // left-associative
             Assert.Equal(12.0, Eval("sqrt(16)+pow(2;3)"));
             Assert.Equal(1.0, Eval("7MOD3"));
@@ -121,6 +122,7 @@ namespace TordeVel.Tests
         {
             string dir = Path.Combine(Temp.Dir, "log");
             new DebugInfo(SoftwareType + ".log", Win(dir), SoftwareType, (int)MSGTYPE.ALL, false);
+            DateTime start = HighResClock.Now;
             DebugInfo.AddMessageToLogFile((short)MSGTYPE.ERROR, "Pumpe 3 steht");
             DebugInfo.AddMessageToLogFile((short)MSGTYPE.DEBUG, "nur im Debug-Log");
             string log = File.ReadAllText(Path.Combine(dir, SoftwareType + ".log"));
@@ -132,6 +134,9 @@ namespace TordeVel.Tests
             // As MessageListForm reads them: the errors of the last day.
             ArrayList lines = DebugInfo.GetLastMessagesFromMessageFile(DateTime.Now.AddDays(-1), (short)MSGTYPE.ERROR, true);
             Assert.Contains(lines.ToArray(), l => ((string)l).EndsWith("[E] Pumpe 3 steht"));
+            // The log line by line from a time on.
+            Assert.EndsWith("[E] Pumpe 3 steht", DebugInfo.GetLastMessageFromLogFile(start));
+            Assert.EndsWith("[D] nur im Debug-Log", DebugInfo.GetLastMessageFromLogFile(start));
         }
 
         [Fact]
