@@ -1882,11 +1882,27 @@ namespace TordeVel
 					szUpdateCmd += ")";
 					OleDbCommand myXCmd = new OleDbCommand(szUpdateCmd, (OleDbConnection)m_conn);
 
+					// The parameters follow the placeholders: the new values of SET, then for
+					// WHERE the original value of the auto-increment column, and a null flag
+					// and the original value of each other column.
 					for(int i = 0; i < iColNums; i++)
 					{
 						string szColName = m_XsdDS.Tables[0].Columns[i].ColumnName;
 						Type colType = m_XsdDS.Tables[0].Columns[i].DataType;
-						myXCmd.Parameters.Add("@"+szColName, GetOleDbType(colType), 255, szColName);
+						if(m_XsdDS.Tables[0].Columns[i].AutoIncrement == false)
+							myXCmd.Parameters.Add("@"+szColName, GetOleDbType(colType), 255, szColName);
+					}
+					for(int i = 0; i < iColNums; i++)
+					{
+						string szColName = m_XsdDS.Tables[0].Columns[i].ColumnName;
+						Type colType = m_XsdDS.Tables[0].Columns[i].DataType;
+						if(m_XsdDS.Tables[0].Columns[i].AutoIncrement == false)
+						{
+							System.Data.Common.DbParameter pNull = myXCmd.Parameters.Add("@IsNull_"+szColName, OleDbType.Integer, 0, szColName);
+							pNull.SourceColumnNullMapping = true;
+							pNull.SourceVersion = DataRowVersion.Original;
+						}
+						myXCmd.Parameters.Add("@Original_"+szColName, GetOleDbType(colType), 255, szColName).SourceVersion = DataRowVersion.Original;
 					}
 					idbCmd = myXCmd;
 					break;
@@ -2457,6 +2473,12 @@ namespace TordeVel
 						string szNo = no.ToString();
 						if(m_connType != (int)ConnTypes.XLS)
 						{
+							// The time columns come once, before the first group, unless the
+							// time key above has already added them.
+							if((mode & 2) == 2 && i == 0 && !xsdDS.Tables["Exportvalues"].Columns.Contains("DateAndTime"))
+								xsdDS.Tables["Exportvalues"].Columns.Add("DateAndTime", typeof(DateTime));
+							if ((mode & EXPORT_MODE.NANO) == EXPORT_MODE.NANO && i == 0 && !xsdDS.Tables["Exportvalues"].Columns.Contains("dwNanoSec"))
+								xsdDS.Tables["Exportvalues"].Columns.Add("dwNanoSec", typeof(int));
 							if((mode & EXPORT_MODE.ITEM) == EXPORT_MODE.ITEM)
 							{
 								xsdDS.Tables["Exportvalues"].Columns.Add("Itemname"+szNo, typeof(string));
