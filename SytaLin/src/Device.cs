@@ -84,7 +84,7 @@ namespace SytaLin
                     }
 
 					ItemsInDatabase reader = new ItemsInDatabase(cache);
-					for (short ifcNo = 1; ifcNo < 32; ifcNo++)
+					for (short ifcNo = 1; ifcNo <= 32; ifcNo++)
 					{
 						if (m_IfcNr == 0 || m_IfcNr == ifcNo) Initialize(cache, ifcNo, reader);
 					}

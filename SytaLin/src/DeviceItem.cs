@@ -1138,15 +1138,16 @@ namespace SytaLin
 
             // Update1 splits the clock into whole sampling periods, taking one millisecond as
             // 10,000 clock ticks. At 100 ms a period is 1,000,000 ticks, and ticksNow is the index
-            // of the current period. m_LastUpdateTimer holds such a period index here, while
-            // Update and UpdateValueOfReadlist store raw UTC ticks in the same field.
+            // of the current period. m_LastUpdateTimer holds raw UTC ticks, as Update and
+            // UpdateValueOfReadlist store them, and lastPeriod is its period index.
             Int64 nSecIntv = m_samplingRate * 10000L;
             Int64 tempTicks = TordeVel.HighResClock.UtcNowTicks;
             Int64 ticksNow = tempTicks / nSecIntv;
+            Int64 lastPeriod = m_LastUpdateTimer / nSecIntv;
             // Returns 2 as long as the current period index has not moved past the stored one. A
             // clock that jumped backwards also lands here, so no read happens until the index
             // passes the old value again.
-            if (ticksNow <= m_LastUpdateTimer)
+            if (ticksNow <= lastPeriod)
             {
                 if (!m_FirstReadDone)
                 {
@@ -1161,7 +1162,7 @@ namespace SytaLin
                 // 50, a poll in period 52 returns 1 and a poll in period 53 returns -1. The first
                 // read (timer still 0) and items whose ID contains "PELRAVEL_Internals" never
                 // report -1.
-                if (m_LastUpdateTimer > 0 && ticksNow > (m_LastUpdateTimer + (Int64)2))
+                if (m_LastUpdateTimer > 0 && ticksNow > (lastPeriod + (Int64)2))
                 {
                     bRet = -1; // Update missed
                 }
@@ -1178,7 +1179,7 @@ namespace SytaLin
             // The timer moves on before the device is touched. A failed port open or read
             // therefore still uses up this period, and the next attempt waits for the following
             // one.
-            m_LastUpdateTimer = ticksNow;
+            m_LastUpdateTimer = tempTicks;
             m_FirstReadDone = true;
             Parameters parameters = new Parameters();
             parameters.SamplingRate = m_samplingRate;
@@ -2818,9 +2819,10 @@ namespace SytaLin
                                         }
                                         value = Opc.Convert.ChangeType(retValues[arrayIndex], RetValTypes[arrayIndex]);
                                         dvItem.UpdateValueOfReadlist(value, quality, paramArray[arrayIndex], NowTicks, timeStamp);
-                                        arrayIndex += 1;
 
                                     }
+                                    // The item's own slot in the list is passed over too.
+                                    arrayIndex += 1;
                                 }
                             }
                         }
@@ -3015,9 +3017,10 @@ namespace SytaLin
                                     }
                                     actVal = Opc.Convert.ChangeType(retValues[arrayIndex], RetValTypes[arrayIndex]);
                                     dvItem.UpdateValueOfReadlist(actVal, quality, paramArray[arrayIndex], NowTicks, timeStamp);
-                                    arrayIndex += 1;
 
                                 }
+                                // The item's own slot in the list is passed over too.
+                                arrayIndex += 1;
                             }
                         }
                     }

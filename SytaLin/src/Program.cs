@@ -48,7 +48,7 @@ namespace SytaLin
             ItemsInDatabase reader = new ItemsInDatabase(cache);
             Device internals = new Device();
             internals.Initialize(cache, reader, true);
-            for (short ifcNo = 1; ifcNo < 32; ifcNo++)
+            for (short ifcNo = 1; ifcNo <= 32; ifcNo++)
             {
                 if (reader.OpenReaderForItemWithInterface(ifcNo))
                 {
