@@ -755,7 +755,7 @@ namespace GardeRen
                 // value by value below.
                 m_ProgDtClone = m_ProgDT.Clone();
                 System.Data.DataRow[] nRows = m_ProgDT.Select(
-                 "IfcNo=" + m_dev.m_DevIfcNr.ToString() + " AND DevAddr=" + m_dev.m_usAddr.ToString());
+                 "IfcNo=" + dev.m_DevIfcNr.ToString() + " AND DevAddr=" + dev.m_usAddr.ToString());
                 // Returns true for any non-null device, even when no row matched.
                 foreach (System.Data.DataRow nRow in nRows)
                 {
@@ -775,16 +775,28 @@ namespace GardeRen
         {
             if (dev != null)
             {
-                // Devices on a local interface are pasted with interface number 0. All others keep
-                // their own number.
+                // Programmers pasted to a device on a local interface get interface number 0. All
+                // others get the device's number.
+                short nIfcNr;
                 if (dev.m_ParentIfcCtrl.m_ifcType == (short)Interface_Type.IF_LOCAL)
                 {
-                    CopyDevice(dev, 0, m_dtDevClone, m_dtItemClone, true);
+                    nIfcNr = 0;
                 }
                 else
                 {
-                    CopyDevice(dev, dev.m_IfcNr, m_dtDevClone, m_dtItemClone, true);
+                    nIfcNr = dev.m_IfcNr;
                 }   
+                // The copied programmer rows go to this device, each under the next free Prog_ID.
+                foreach (System.Data.DataRow nRow in m_ProgDtClone.Rows)
+                {
+                    System.Data.DataRow newProgRow = m_ProgDT.NewRow();
+                    newProgRow.ItemArray = nRow.ItemArray;
+                    newProgRow["Prog_ID"] = GetFreeProgID(m_ProgDT);
+                    newProgRow["IfcNo"] = nIfcNr;
+                    newProgRow["DevAddr"] = dev.m_usAddr;
+                    m_ProgDT.Rows.Add(newProgRow);
+                }
+                m_bProgDtChanged = true;
                 return true;
             }
             return false;
