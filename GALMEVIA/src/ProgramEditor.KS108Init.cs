@@ -85,8 +85,8 @@ namespace GALMEVIA
                             m_ProgramPath = m_ProgramPath.Trim();
                         // Relative paths are resolved against the base directory. An empty path
                         // becomes BaseDir\DataDir, ".\Rec" becomes BaseDir + "\Rec", and "Rec"
-                        // becomes BaseDir + "\Rec". A path starting with a backslash is kept as it
-                        // is.
+                        // becomes BaseDir + "\Rec". A path starting with a backslash or a drive
+                        // letter ("D:\Rec") is kept as it is.
                         if ((m_ProgramPath == null) || (m_ProgramPath == ""))
                         {
                             m_ProgramPath = m_ConfigData.CnfData.szBaseDir + "\\" + m_ConfigData.CnfData.szDataDir;
@@ -95,7 +95,7 @@ namespace GALMEVIA
                         {
                             m_ProgramPath = m_ConfigData.CnfData.szBaseDir + m_ProgramPath.Substring(1);
                         }
-                        else if (m_ProgramPath.Substring(0, 1) != "\\")
+                        else if ((m_ProgramPath.Substring(0, 1) != "\\") && (m_ProgramPath.IndexOf(':') != 1))
                         {
                             m_ProgramPath = m_ConfigData.CnfData.szBaseDir + "\\" + m_ProgramPath;
                         }
@@ -350,10 +350,16 @@ namespace GALMEVIA
 
                                         if (dbp.GetDataTable(ref pDataTableProgrammeKS108, szDbCommand, "SpurenKS108Digital"))
                                         {
-                                            pDataRow = pDataTableProgrammeKS108.Rows[0];
-                                            szProgName = DBUTILS.GetDbValue(szProgName, "ProgName", pDataRow);
-                                            szProgName = szProgName.Trim();
-                                            RNr = DBUTILS.GetDbValue((short)1, "RezeptNr", pDataRow);
+                                            // Without digital rows the analog recipe's name and
+                                            // number stay, and the digital slots keep their
+                                            // placeholders.
+                                            if (pDataTableProgrammeKS108.Rows.Count > 0)
+                                            {
+                                                pDataRow = pDataTableProgrammeKS108.Rows[0];
+                                                szProgName = DBUTILS.GetDbValue(szProgName, "ProgName", pDataRow);
+                                                szProgName = szProgName.Trim();
+                                                RNr = DBUTILS.GetDbValue((short)1, "RezeptNr", pDataRow);
+                                            }
                                             szDbCommand = "ProgName = '" + szProgName.Replace("'", "''") + "' AND RezeptNr = " + RNr.ToString();
 
                                             DataRow[] rowsD = pDataTableProgrammeKS108.Select(szDbCommand, "SegmentNr");
