@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using C1.Win.C1Chart;
 using C1.Win.C1FlexGrid;
 using GALMEVIA;
+using TordeVel;
 using Xunit;
 
 namespace BlueEdit.Tests
@@ -83,9 +84,19 @@ namespace BlueEdit.Tests
                 Assert.Equal(2.0, Y(c1, 1, 0, 1));                            // second track on the right axis
                 Assert.Equal(0, c2.ChartGroups[0].ChartData.SeriesList.Count);
 
+                // Number 2 stored without digital rows.
+                DatabaseAccess db = Env.ProgramDb("Ofen108_Prog");
+                DataTable dt = null;
+                Assert.True(db.GetDataTableForWriting(ref dt, "SELECT * FROM SpurenKS108Digital WHERE RezeptNr = 2", "SpurenKS108Digital"));
+                foreach (DataRow r in dt.Rows) r.Delete();
+                Assert.True(db.CloseForWriting("SpurenKS108Digital"));
+                db.CloseDB();
+
                 Quiet(() => Ui.Pick(Box(ed, "ProgrammerComboBox"), Env.KS108));
                 Assert.True(Ui.Get<bool>(ed, "m_bKS108Active"));
                 Assert.Equal(801.0, Num(g[3, SP1]));
+                Quiet(() => Ui.Pick(Box(ed, "PNrComboBox"), "002"));
+                Assert.Equal(802.0, Num(g[3, SP1]));
             }
             finally { ed.Dispose(); }
         }
