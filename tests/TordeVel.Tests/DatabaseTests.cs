@@ -88,6 +88,47 @@ namespace TordeVel.Tests
         }
 
         [Fact]
+        public void MultiChannelCsvExportCarriesTheTimeOfEachRow()
+        {
+            DBFILE f = File("EXP", "Export_2ch");
+            DatabaseAccess db = new DatabaseAccess(f, null, true, (int)ConnTypes.CSV, 2, HISMODE.EXPORT, (short)(2 | EXPORT_MODE.VALUE), "en");
+            Assert.True(db.OpenForExportWriting("Exportvalues"));
+            DateTime t = new DateTime(2026, 4, 3, 10, 0, 5);
+            DataRow r = db.NewDataRow();
+            r["DateAndTime"] = t; r["MeasValue1"] = 1.5; r["MeasValue2"] = -2.0;
+            db.WriteExport(r);
+            Assert.True(db.CloseForWriting("Exportvalues"));
+            Assert.Equal(new[] { "DateAndTime;MeasValue1;MeasValue2", string.Join(";", t, 1.5, -2.0) },
+                System.IO.File.ReadAllLines(Path.Combine(f.Path, "Export_2ch.csv")));
+        }
+
+        [Fact]
+        public void ExcelExportRowChangedAndSavedIsReadBackChanged()
+        {
+            DBFILE f = File("XLS", "Export_xls");
+            f.BaseDir = Path.GetDirectoryName(f.ExecutingAssembly);   // Templates\Excel_tmpl.xls
+            DatabaseAccess db = new DatabaseAccess(f, null, true, (int)ConnTypes.XLS, 2, HISMODE.EXPORT, (short)(2 | EXPORT_MODE.VALUE), "en");
+            Assert.True(db.OpenForExportWriting("Exportvalues"));
+            DataRow r = db.NewDataRow();
+            r["DateAndTime"] = "03.04.2026 10:00:05"; r["MeasValue1"] = 1.5; r["MeasValue2"] = -2.0;
+            db.WriteExport(r);
+            Assert.True(db.CloseForWriting("Exportvalues"));
+
+            DataTable dt = null;
+            Assert.True(db.GetDataTable(ref dt, "SELECT * FROM [Exportvalues]", "Exportvalues", DBOMODE.UPDATE));
+            dt.Rows[0]["MeasValue2"] = 7.25;
+            Assert.True(db.Update("Exportvalues"));
+            db.CloseDB();
+
+            DataTable back = null;
+            Assert.True(db.GetDataTable(ref back, "SELECT * FROM [Exportvalues]", "Exportvalues"));
+            db.CloseDB();
+            Assert.Equal(1, back.Rows.Count);
+            Assert.Equal(1.5, Convert.ToDouble(back.Rows[0]["MeasValue1"]));
+            Assert.Equal(7.25, Convert.ToDouble(back.Rows[0]["MeasValue2"]));
+        }
+
+        [Fact]
         public void LicenceCheckRefuses()
         {
             MSIResources res = new MSIResources("en");
