@@ -18,7 +18,8 @@ namespace SytaLin.Tests
 {
     /// <summary>
     /// The server as Program.Main joins it, on a project database made from Project_tmpl.cdb:
-    /// interface 1 ISO 1745 over TCP, 2 Modbus TCP/IP (KS108), 3 OPC client, 4 Profibus, with the
+    /// interface 1 ISO 1745 over TCP, 2 Modbus TCP/IP (KS108), 3 OPC client, 4 Profibus, 32 the last
+    /// one, ISO 1745 again, with the
     /// device stand-ins on 127.0.0.1. The licence state is the test's own choice (5).
     /// </summary>
     public static class Rig
@@ -62,7 +63,7 @@ namespace SytaLin.Tests
         {
             ItemsInDatabase reader = new ItemsInDatabase(cache);
             new Device().Initialize(cache, reader, true);
-            for (short ifcNo = 1; ifcNo < 32; ifcNo++)
+            for (short ifcNo = 1; ifcNo <= 32; ifcNo++)
             {
                 if (reader.OpenReaderForItemWithInterface(ifcNo))
                 {
@@ -85,6 +86,7 @@ namespace SytaLin.Tests
                 Exec(c, "INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, IPAdresse, Port, Timeout, Retries) VALUES (2, 15, 0, '127.0.0.1', @p, 300, 1)", Modbus.Port);
                 Exec(c, "INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, OPCServer, OPCNode, Timeout, Retries) VALUES (3, 12, 0, @p, 'localhost', 300, 1)", SecondProgId);
                 Exec(c, "INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, Timeout, Retries) VALUES (4, 9, 1, 50, 2)");
+                Exec(c, "INSERT INTO Interfaces (Nr, Protokoll, Schnittstelle, IPAdresse, Port, Timeout, Retries) VALUES (32, 3, 0, '127.0.0.1', @p, 300, 1)", Iso.Port);
                 Exec(c, "INSERT INTO Profibus (Nr, Speicherformat, Busformat, Offset) VALUES (1, 0, 0, 0)");
                 Exec(c, "INSERT INTO Devices (Interfacenummer, Adresse, GeraeteFamilie, GeraeteCodierung, GeraeteBeschreibung) VALUES (1, 1, 0, 7, 'KS98')");
                 Exec(c, "INSERT INTO Devices (Interfacenummer, Adresse, GeraeteFamilie, GeraeteCodierung, GeraeteBeschreibung) VALUES (2, 1, 5, 42, 'KS108')");
@@ -93,6 +95,8 @@ namespace SytaLin.Tests
                         "VALUES (1, 'Ofen/Istwert', 0, 7, 1, 1, 4, 3, 100, 7, 2, 3)");
                 Exec(c, "INSERT INTO Items (PID, Itemname, GeraeteFamilie, GeraeteCodierung, Interfacenummer, Adresse, Canonialtype, Accessrights, Intervall, Code, Funktionsblocknummer, Funktionsnummer) " +
                         "VALUES (5, 'Ofen/Sollwert', 0, 7, 1, 1, 4, 3, 100, 8, 2, 3)");
+                Exec(c, "INSERT INTO Items (PID, Itemname, GeraeteFamilie, GeraeteCodierung, Interfacenummer, Adresse, Canonialtype, Accessrights, Intervall, Code, Funktionsblocknummer, Funktionsnummer) " +
+                        "VALUES (7, 'Ofen32/Istwert', 0, 7, 32, 2, 4, 3, 100, 7, 2, 3)");
                 // a function-block value (code 0xB1, ALIFB read): real number 1 of block 2/4
                 Exec(c, "INSERT INTO Items (PID, Itemname, GeraeteFamilie, GeraeteCodierung, Interfacenummer, Adresse, Canonialtype, Accessrights, Intervall, Code, Funktionsblocknummer, Funktionsnummer, B1Format, ArrayPosition) " +
                         "VALUES (6, 'Ofen/Parameter', 0, 7, 1, 1, 4, 1, 100, 177, 2, 4, 0, 1)");
@@ -164,6 +168,7 @@ namespace SytaLin.Tests
                 Rig.Iso.Memory["01|07,02,03"] = "21.5";
                 Rig.Iso.Memory["01|08,02,03"] = "30";
                 Rig.Iso.Memory["01|B1,02,04"] = "5,2,1.5,2.5,0";     // type, 2 reals, 0 ints
+                Rig.Iso.Memory["02|07,02,03"] = "17";
             }
             lock (Rig.Modbus.Registers) Rig.Modbus.Registers[40] = 123;
             Opc.Da.Server server = Rig.Connect(Rig.ProgId);
@@ -173,6 +178,7 @@ namespace SytaLin.Tests
             Assert.Equal(21.5f, iso.Value);
             Assert.Equal(30f, Rig.ReadUntil(server, "Ofen/Sollwert", 30f).Value);
             Assert.Equal(2.5f, Rig.ReadUntil(server, "Ofen/Parameter", 2.5f).Value);
+            Assert.Equal(17f, Rig.ReadUntil(server, "Ofen32/Istwert", 17f).Value);    // on interface 32
             ItemValueResult mb = Rig.ReadUntil(server, "Anlage/Sollwert", 12.3f);
             Assert.Equal(Quality.Good, mb.Quality);
             Assert.Equal(12.3f, (float)mb.Value, 3);
